@@ -1,0 +1,1317 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DorriLia
+{
+    public partial class FrmMainOBD : Form
+    {
+        /// <summary>
+        /// Spin-box maxima of 255 and 65535 keep values within 8-bit and 16-bit ranges.
+        /// </summary>
+        private void InitializeComponentPart2()
+        {
+            this.radManualSetDevice.UseVisualStyleBackColor = true;
+            this.radManualSetDevice.CheckedChanged += new System.EventHandler(this.radManualSetDevice_CheckedChanged);
+
+            //
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(494, 15);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(125, 23);
+            this.btnSave.TabIndex = 17;
+            this.btnSave.Text = "Confirm";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // radAutoCheckDevice
+            // 
+            this.radAutoCheckDevice.Checked = true;
+            this.radAutoCheckDevice.Location = new System.Drawing.Point(33, 15);
+            this.radAutoCheckDevice.Name = "radAutoCheckDevice";
+            this.radAutoCheckDevice.Size = new System.Drawing.Size(173, 23);
+            this.radAutoCheckDevice.TabIndex = 14;
+            this.radAutoCheckDevice.TabStop = true;
+            this.radAutoCheckDevice.Text = "Check Device Automaticlly";
+            this.radAutoCheckDevice.UseVisualStyleBackColor = true;
+            this.radAutoCheckDevice.CheckedChanged += new System.EventHandler(this.radAutoCheckDevice_CheckedChanged);
+            // 
+            // panel29
+            // 
+            this.panel29.Controls.Add(this.numTowSeconds);
+            this.panel29.Controls.Add(this.lblTowSeconds);
+            this.panel29.Controls.Add(this.lbls5);
+            this.panel29.Controls.Add(this.btnWriteLog);
+            this.panel29.Controls.Add(this.numLogInterval);
+            this.panel29.Controls.Add(this.lblLogInterval);
+            this.panel29.Controls.Add(this.lblSeconds);
+            this.panel29.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel29.Location = new System.Drawing.Point(3, 371);
+            this.panel29.Name = "panel29";
+            this.panel29.Size = new System.Drawing.Size(947, 55);
+            this.panel29.TabIndex = 12;
+            // 
+            // numTowSeconds
+            // 
+            this.numTowSeconds.Location = new System.Drawing.Point(625, 20);
+            this.numTowSeconds.Maximum = new decimal(new int[] {
+            255,
+            0,
+            0,
+            0});
+            this.numTowSeconds.Name = "numTowSeconds";
+            this.numTowSeconds.Size = new System.Drawing.Size(84, 21);
+            this.numTowSeconds.TabIndex = 15;
+            this.numTowSeconds.Leave += new System.EventHandler(this.RecoverNum);
+            // 
+            // lblTowSeconds
+            // 
+            this.lblTowSeconds.Location = new System.Drawing.Point(467, 22);
+            this.lblTowSeconds.Name = "lblTowSeconds";
+            this.lblTowSeconds.Size = new System.Drawing.Size(152, 15);
+            this.lblTowSeconds.TabIndex = 16;
+            this.lblTowSeconds.Text = "Tow Alarm";
+            // 
+            // lbls5
+            // 
+            this.lbls5.AutoSize = true;
+            this.lbls5.Location = new System.Drawing.Point(721, 24);
+            this.lbls5.Name = "lbls5";
+            this.lbls5.Size = new System.Drawing.Size(53, 15);
+            this.lbls5.TabIndex = 17;
+            this.lbls5.Text = "seconds";
+            // 
+            // btnWriteLog
+            // 
+            this.btnWriteLog.Location = new System.Drawing.Point(780, 16);
+            this.btnWriteLog.Name = "btnWriteLog";
+            this.btnWriteLog.Size = new System.Drawing.Size(134, 23);
+            this.btnWriteLog.TabIndex = 13;
+            this.btnWriteLog.Text = "Write";
+            this.btnWriteLog.UseVisualStyleBackColor = true;
+            this.btnWriteLog.Click += new System.EventHandler(this.btnWriteLog_Click);
+            // 
+            // numLogInterval
+            // 
+            this.numLogInterval.Location = new System.Drawing.Point(159, 20);
+            this.numLogInterval.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
+            this.numLogInterval.Name = "numLogInterval";
+            this.numLogInterval.Size = new System.Drawing.Size(84, 21);
+            this.numLogInterval.TabIndex = 12;
+            this.numLogInterval.Leave += new System.EventHandler(this.RecoverNum);
+            // 
+            // lblLogInterval
+            // 
+            this.lblLogInterval.AutoSize = true;
+            this.lblLogInterval.Location = new System.Drawing.Point(30, 25);
+            this.lblLogInterval.Name = "lblLogInterval";
+            this.lblLogInterval.Size = new System.Drawing.Size(70, 15);
+            this.lblLogInterval.TabIndex = 13;
+            this.lblLogInterval.Text = "Log Interval";
+            // 
+            // lblSeconds
+            // 
+            this.lblSeconds.AutoSize = true;
+            this.lblSeconds.Location = new System.Drawing.Point(249, 24);
+            this.lblSeconds.Name = "lblSeconds";
+            this.lblSeconds.Size = new System.Drawing.Size(53, 15);
+            this.lblSeconds.TabIndex = 14;
+            this.lblSeconds.Text = "seconds";
+            // 
+            // panel28
+            // 
+            this.panel28.Controls.Add(this.btnClearFault);
+            this.panel28.Controls.Add(this.btnClearSMS);
+            this.panel28.Controls.Add(this.btnClearBuffer);
+            this.panel28.Controls.Add(this.btnClearFlash);
+            this.panel28.Controls.Add(this.lblFault);
+            this.panel28.Controls.Add(this.lblSMS);
+            this.panel28.Controls.Add(this.lblBuffer);
+            this.panel28.Controls.Add(this.lblBufferCap);
+            this.panel28.Controls.Add(this.lblSMSLeft);
+            this.panel28.Controls.Add(this.proOBDFault);
+            this.panel28.Controls.Add(this.proSMS);
+            this.panel28.Controls.Add(this.proBuffer);
+            this.panel28.Controls.Add(this.lblFaultCount);
+            this.panel28.Controls.Add(this.lblFlash);
+            this.panel28.Controls.Add(this.lblFlashCap);
+            this.panel28.Controls.Add(this.proFlash);
+            this.panel28.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel28.Location = new System.Drawing.Point(3, 228);
+            this.panel28.Name = "panel28";
+            this.panel28.Size = new System.Drawing.Size(947, 143);
+            this.panel28.TabIndex = 11;
+            // 
+            // btnClearFault
+            // 
+            this.btnClearFault.Location = new System.Drawing.Point(470, 99);
+            this.btnClearFault.Name = "btnClearFault";
+            this.btnClearFault.Size = new System.Drawing.Size(125, 23);
+            this.btnClearFault.TabIndex = 11;
+            this.btnClearFault.Text = "Clear Fault";
+            this.btnClearFault.UseVisualStyleBackColor = true;
+            this.btnClearFault.Click += new System.EventHandler(this.btnClearFault_Click);
+            // 
+            // btnClearSMS
+            // 
+            this.btnClearSMS.Location = new System.Drawing.Point(470, 69);
+            this.btnClearSMS.Name = "btnClearSMS";
+            this.btnClearSMS.Size = new System.Drawing.Size(125, 23);
+            this.btnClearSMS.TabIndex = 11;
+            this.btnClearSMS.Text = "Clear SMS";
+            this.btnClearSMS.UseVisualStyleBackColor = true;
+            this.btnClearSMS.Click += new System.EventHandler(this.btnClearSMS_Click);
+            // 
+            // btnClearBuffer
+            // 
+            this.btnClearBuffer.Location = new System.Drawing.Point(470, 40);
+            this.btnClearBuffer.Name = "btnClearBuffer";
+            this.btnClearBuffer.Size = new System.Drawing.Size(125, 23);
+            this.btnClearBuffer.TabIndex = 10;
+            this.btnClearBuffer.Text = "Clear Buffer";
+            this.btnClearBuffer.UseVisualStyleBackColor = true;
+            this.btnClearBuffer.Click += new System.EventHandler(this.btnClearBuffer_Click);
+            // 
+            // btnClearFlash
+            // 
+            this.btnClearFlash.Location = new System.Drawing.Point(470, 11);
+            this.btnClearFlash.Name = "btnClearFlash";
+            this.btnClearFlash.Size = new System.Drawing.Size(125, 23);
+            this.btnClearFlash.TabIndex = 9;
+            this.btnClearFlash.Text = "Clear Flash";
+            this.btnClearFlash.UseVisualStyleBackColor = true;
+            this.btnClearFlash.Click += new System.EventHandler(this.btnClearFlash_Click);
+            // 
+            // lblFault
+            // 
+            this.lblFault.AutoSize = true;
+            this.lblFault.Location = new System.Drawing.Point(32, 103);
+            this.lblFault.Name = "lblFault";
+            this.lblFault.Size = new System.Drawing.Size(34, 15);
+            this.lblFault.TabIndex = 9;
+            this.lblFault.Text = "Fault";
+            // 
+            // lblSMS
+            // 
+            this.lblSMS.AutoSize = true;
+            this.lblSMS.Location = new System.Drawing.Point(30, 73);
+            this.lblSMS.Name = "lblSMS";
+            this.lblSMS.Size = new System.Drawing.Size(34, 15);
+            this.lblSMS.TabIndex = 9;
+            this.lblSMS.Text = "SMS";
+            // 
+            // lblBuffer
+            // 
+            this.lblBuffer.AutoSize = true;
+            this.lblBuffer.Location = new System.Drawing.Point(354, 48);
+            this.lblBuffer.Name = "lblBuffer";
+            this.lblBuffer.Size = new System.Drawing.Size(0, 15);
+            this.lblBuffer.TabIndex = 11;
+            // 
+            // lblBufferCap
+            // 
+            this.lblBufferCap.AutoSize = true;
+            this.lblBufferCap.Location = new System.Drawing.Point(30, 40);
+            this.lblBufferCap.Name = "lblBufferCap";
+            this.lblBufferCap.Size = new System.Drawing.Size(39, 15);
+            this.lblBufferCap.TabIndex = 11;
+            this.lblBufferCap.Text = "Buffer";
+            // 
+            // lblSMSLeft
+            // 
+            this.lblSMSLeft.AutoSize = true;
+            this.lblSMSLeft.Location = new System.Drawing.Point(354, 75);
+            this.lblSMSLeft.Name = "lblSMSLeft";
+            this.lblSMSLeft.Size = new System.Drawing.Size(0, 15);
+            this.lblSMSLeft.TabIndex = 7;
+            // 
+            // proOBDFault
+            // 
+            this.proOBDFault.Location = new System.Drawing.Point(159, 98);
+            this.proOBDFault.Name = "proOBDFault";
+            this.proOBDFault.Size = new System.Drawing.Size(189, 23);
+            this.proOBDFault.TabIndex = 12;
+            // 
+            // proSMS
+            // 
+            this.proSMS.Location = new System.Drawing.Point(159, 69);
+            this.proSMS.Name = "proSMS";
+            this.proSMS.Size = new System.Drawing.Size(189, 23);
+            this.proSMS.TabIndex = 12;
+            // 
+            // proBuffer
+            // 
+            this.proBuffer.Location = new System.Drawing.Point(159, 40);
+            this.proBuffer.Name = "proBuffer";
+            this.proBuffer.Size = new System.Drawing.Size(189, 23);
+            this.proBuffer.TabIndex = 13;
+            // 
+            // lblFaultCount
+            // 
+            this.lblFaultCount.AutoSize = true;
+            this.lblFaultCount.Location = new System.Drawing.Point(354, 101);
+            this.lblFaultCount.Name = "lblFaultCount";
+            this.lblFaultCount.Size = new System.Drawing.Size(0, 15);
+            this.lblFaultCount.TabIndex = 10;
+            // 
+            // lblFlash
+            // 
+            this.lblFlash.AutoSize = true;
+            this.lblFlash.Location = new System.Drawing.Point(354, 19);
+            this.lblFlash.Name = "lblFlash";
+            this.lblFlash.Size = new System.Drawing.Size(0, 15);
+            this.lblFlash.TabIndex = 10;
+            // 
+            // lblFlashCap
+            // 
+            this.lblFlashCap.AutoSize = true;
+            this.lblFlashCap.Location = new System.Drawing.Point(30, 11);
+            this.lblFlashCap.Name = "lblFlashCap";
+            this.lblFlashCap.Size = new System.Drawing.Size(37, 15);
+            this.lblFlashCap.TabIndex = 10;
+            this.lblFlashCap.Text = "Flash";
+            // 
+            // proFlash
+            // 
+            this.proFlash.Location = new System.Drawing.Point(159, 11);
+            this.proFlash.Name = "proFlash";
+            this.proFlash.Size = new System.Drawing.Size(189, 23);
+            this.proFlash.TabIndex = 14;
+            // 
+            // panel27
+            // 
+            this.panel27.Controls.Add(this.radDeepSleep);
+            this.panel27.Controls.Add(this.radNormalSleep);
+            this.panel27.Controls.Add(this.radNoSleep);
+            this.panel27.Controls.Add(this.proPower);
+            this.panel27.Controls.Add(this.lblSleepMode);
+            this.panel27.Controls.Add(this.lblPowerLeft);
+            this.panel27.Controls.Add(this.lblPowerCap);
+            this.panel27.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel27.Location = new System.Drawing.Point(3, 153);
+            this.panel27.Name = "panel27";
+            this.panel27.Size = new System.Drawing.Size(947, 75);
+            this.panel27.TabIndex = 10;
+            // 
+            // radDeepSleep
+            // 
+            this.radDeepSleep.AutoSize = true;
+            this.radDeepSleep.Location = new System.Drawing.Point(500, 51);
+            this.radDeepSleep.Name = "radDeepSleep";
+            this.radDeepSleep.Size = new System.Drawing.Size(90, 19);
+            this.radDeepSleep.TabIndex = 8;
+            this.radDeepSleep.Text = "Deep Sleep";
+            this.radDeepSleep.UseVisualStyleBackColor = true;
+            this.radDeepSleep.CheckedChanged += new System.EventHandler(this.radDeepSleep_CheckedChanged);
+            // 
+            // radNormalSleep
+            // 
+            this.radNormalSleep.AutoSize = true;
+            this.radNormalSleep.Location = new System.Drawing.Point(320, 51);
+            this.radNormalSleep.Name = "radNormalSleep";
+            this.radNormalSleep.Size = new System.Drawing.Size(101, 19);
+            this.radNormalSleep.TabIndex = 7;
+            this.radNormalSleep.Text = "Normal Sleep";
+            this.radNormalSleep.UseVisualStyleBackColor = true;
+            this.radNormalSleep.CheckedChanged += new System.EventHandler(this.radNormalSleep_CheckedChanged);
+            // 
+            // radNoSleep
+            // 
+            this.radNoSleep.AutoSize = true;
+            this.radNoSleep.Checked = true;
+            this.radNoSleep.Location = new System.Drawing.Point(159, 51);
+            this.radNoSleep.Name = "radNoSleep";
+            this.radNoSleep.Size = new System.Drawing.Size(76, 19);
+            this.radNoSleep.TabIndex = 6;
+            this.radNoSleep.TabStop = true;
+            this.radNoSleep.Text = "No Sleep";
+            this.radNoSleep.UseVisualStyleBackColor = true;
+            this.radNoSleep.CheckedChanged += new System.EventHandler(this.radNoSleep_CheckedChanged);
+            // 
+            // proPower
+            // 
+            this.proPower.Location = new System.Drawing.Point(159, 16);
+            this.proPower.Name = "proPower";
+            this.proPower.Size = new System.Drawing.Size(189, 23);
+            this.proPower.TabIndex = 8;
+            // 
+            // lblSleepMode
+            // 
+            this.lblSleepMode.AutoSize = true;
+            this.lblSleepMode.Location = new System.Drawing.Point(30, 53);
+            this.lblSleepMode.Name = "lblSleepMode";
+            this.lblSleepMode.Size = new System.Drawing.Size(74, 15);
+            this.lblSleepMode.TabIndex = 6;
+            this.lblSleepMode.Text = "Sleep Mode";
+            // 
+            // lblPowerLeft
+            // 
+            this.lblPowerLeft.AutoSize = true;
+            this.lblPowerLeft.Location = new System.Drawing.Point(354, 24);
+            this.lblPowerLeft.Name = "lblPowerLeft";
+            this.lblPowerLeft.Size = new System.Drawing.Size(0, 15);
+            this.lblPowerLeft.TabIndex = 7;
+            // 
+            // lblPowerCap
+            // 
+            this.lblPowerCap.AutoSize = true;
+            this.lblPowerCap.Location = new System.Drawing.Point(30, 18);
+            this.lblPowerCap.Name = "lblPowerCap";
+            this.lblPowerCap.Size = new System.Drawing.Size(42, 15);
+            this.lblPowerCap.TabIndex = 7;
+            this.lblPowerCap.Text = "Power";
+            // 
+            // panel26
+            // 
+            this.panel26.Controls.Add(this.chkBuzzerOff);
+            this.panel26.Controls.Add(this.chkLEDOff);
+            this.panel26.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel26.Location = new System.Drawing.Point(3, 78);
+            this.panel26.Name = "panel26";
+            this.panel26.Size = new System.Drawing.Size(947, 75);
+            this.panel26.TabIndex = 9;
+            // 
+            // chkBuzzerOff
+            // 
+            this.chkBuzzerOff.Location = new System.Drawing.Point(33, 45);
+            this.chkBuzzerOff.Name = "chkBuzzerOff";
+            this.chkBuzzerOff.Size = new System.Drawing.Size(269, 19);
+            this.chkBuzzerOff.TabIndex = 5;
+            this.chkBuzzerOff.Text = "Buzzer Off";
+            this.chkBuzzerOff.UseVisualStyleBackColor = true;
+            this.chkBuzzerOff.CheckedChanged += new System.EventHandler(this.chkBuzzerOff_CheckedChanged);
+            // 
+            // chkLEDOff
+            // 
+            this.chkLEDOff.Location = new System.Drawing.Point(33, 20);
+            this.chkLEDOff.Name = "chkLEDOff";
+            this.chkLEDOff.Size = new System.Drawing.Size(210, 19);
+            this.chkLEDOff.TabIndex = 4;
+            this.chkLEDOff.Text = "LED Off";
+            this.chkLEDOff.UseVisualStyleBackColor = true;
+            this.chkLEDOff.CheckedChanged += new System.EventHandler(this.chkLEDOff_CheckedChanged);
+            // 
+            // panel25
+            // 
+            this.panel25.Controls.Add(this.cmbVehicleType);
+            this.panel25.Controls.Add(this.lblVehicleType);
+            this.panel25.Controls.Add(this.btnWriteName);
+            this.panel25.Controls.Add(this.lblTrackerIMEI);
+            this.panel25.Controls.Add(this.lblFirmwareVerCap);
+            this.panel25.Controls.Add(this.lblTrackerName);
+            this.panel25.Controls.Add(this.lblFirmwareVer);
+            this.panel25.Controls.Add(this.txtIMEI);
+            this.panel25.Controls.Add(this.txtTrackerName);
+            this.panel25.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel25.Location = new System.Drawing.Point(3, 4);
+            this.panel25.Name = "panel25";
+            this.panel25.Size = new System.Drawing.Size(947, 74);
+            this.panel25.TabIndex = 8;
+            // 
+            // cmbVehicleType
+            // 
+            this.cmbVehicleType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbVehicleType.FormattingEnabled = true;
+            this.cmbVehicleType.Location = new System.Drawing.Point(515, 43);
+            this.cmbVehicleType.Name = "cmbVehicleType";
+            this.cmbVehicleType.Size = new System.Drawing.Size(190, 23);
+            this.cmbVehicleType.TabIndex = 15;
+            // 
+            // lblVehicleType
+            // 
+            this.lblVehicleType.AutoSize = true;
+            this.lblVehicleType.Location = new System.Drawing.Point(411, 48);
+            this.lblVehicleType.Name = "lblVehicleType";
+            this.lblVehicleType.Size = new System.Drawing.Size(76, 15);
+            this.lblVehicleType.TabIndex = 14;
+            this.lblVehicleType.Text = "Vehicle Type";
+            // 
+            // btnWriteName
+            // 
+            this.btnWriteName.Location = new System.Drawing.Point(779, 46);
+            this.btnWriteName.Name = "btnWriteName";
+            this.btnWriteName.Size = new System.Drawing.Size(134, 23);
+            this.btnWriteName.TabIndex = 3;
+            this.btnWriteName.Text = "Write";
+            this.btnWriteName.UseVisualStyleBackColor = true;
+            this.btnWriteName.Click += new System.EventHandler(this.btnWriteName_Click);
+            // 
+            // lblTrackerIMEI
+            // 
+            this.lblTrackerIMEI.AutoSize = true;
+            this.lblTrackerIMEI.Location = new System.Drawing.Point(30, 18);
+            this.lblTrackerIMEI.Name = "lblTrackerIMEI";
+            this.lblTrackerIMEI.Size = new System.Drawing.Size(76, 15);
+            this.lblTrackerIMEI.TabIndex = 12;
+            this.lblTrackerIMEI.Text = "Tracker IMEI";
+            // 
+            // lblFirmwareVerCap
+            // 
+            this.lblFirmwareVerCap.AutoSize = true;
+            this.lblFirmwareVerCap.Location = new System.Drawing.Point(32, 46);
+            this.lblFirmwareVerCap.Name = "lblFirmwareVerCap";
+            this.lblFirmwareVerCap.Size = new System.Drawing.Size(103, 15);
+            this.lblFirmwareVerCap.TabIndex = 13;
+            this.lblFirmwareVerCap.Text = "Firmware Version";
+            // 
+            // lblTrackerName
+            // 
+            this.lblTrackerName.AutoSize = true;
+            this.lblTrackerName.Location = new System.Drawing.Point(408, 20);
+            this.lblTrackerName.Name = "lblTrackerName";
+            this.lblTrackerName.Size = new System.Drawing.Size(85, 15);
+            this.lblTrackerName.TabIndex = 11;
+            this.lblTrackerName.Text = "Tracker Name";
+            // 
+            // lblFirmwareVer
+            // 
+            this.lblFirmwareVer.AutoSize = true;
+            this.lblFirmwareVer.Location = new System.Drawing.Point(158, 46);
+            this.lblFirmwareVer.Name = "lblFirmwareVer";
+            this.lblFirmwareVer.Size = new System.Drawing.Size(11, 15);
+            this.lblFirmwareVer.TabIndex = 10;
+            this.lblFirmwareVer.Text = "-";
+            // 
+            // txtIMEI
+            // 
+            this.txtIMEI.Location = new System.Drawing.Point(159, 16);
+            this.txtIMEI.MaxLength = 15;
+            this.txtIMEI.Name = "txtIMEI";
+            this.txtIMEI.ReadOnly = true;
+            this.txtIMEI.Size = new System.Drawing.Size(189, 21);
+            this.txtIMEI.TabIndex = 1;
+            // 
+            // txtTrackerName
+            // 
+            this.txtTrackerName.Location = new System.Drawing.Point(515, 16);
+            this.txtTrackerName.MaxLength = 16;
+            this.txtTrackerName.Name = "txtTrackerName";
+            this.txtTrackerName.Size = new System.Drawing.Size(190, 21);
+            this.txtTrackerName.TabIndex = 2;
+            // 
+            // pagSMS
+            // 
+            this.pagSMS.Controls.Add(this.panel4);
+            this.pagSMS.Controls.Add(this.panel3);
+            this.pagSMS.Controls.Add(this.panel2);
+            this.pagSMS.Controls.Add(this.panel1);
+            this.pagSMS.Location = new System.Drawing.Point(4, 27);
+            this.pagSMS.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.pagSMS.Name = "pagSMS";
+            this.pagSMS.Padding = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.pagSMS.Size = new System.Drawing.Size(953, 579);
+            this.pagSMS.TabIndex = 1;
+            this.pagSMS.Text = "SMS";
+            this.pagSMS.UseVisualStyleBackColor = true;
+            // 
+            // panel4
+            // 
+            this.panel4.Controls.Add(this.txtMonitorNO2);
+            this.panel4.Controls.Add(this.btnWriteMonitor);
+            this.panel4.Controls.Add(this.lblMonitorNumber);
+            this.panel4.Controls.Add(this.txtMonitorNO1);
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel4.Location = new System.Drawing.Point(3, 473);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(947, 39);
+            this.panel4.TabIndex = 3;
+            // 
+            // txtMonitorNO2
+            // 
+            this.txtMonitorNO2.Location = new System.Drawing.Point(329, 10);
+            this.txtMonitorNO2.MaxLength = 16;
+            this.txtMonitorNO2.Name = "txtMonitorNO2";
+            this.txtMonitorNO2.Size = new System.Drawing.Size(161, 21);
+            this.txtMonitorNO2.TabIndex = 66;
+            // 
+            // btnWriteMonitor
+            // 
+            this.btnWriteMonitor.Location = new System.Drawing.Point(735, 10);
+            this.btnWriteMonitor.Name = "btnWriteMonitor";
+            this.btnWriteMonitor.Size = new System.Drawing.Size(134, 23);
+            this.btnWriteMonitor.TabIndex = 67;
+            this.btnWriteMonitor.Text = "Write";
+            this.btnWriteMonitor.UseVisualStyleBackColor = true;
+            this.btnWriteMonitor.Click += new System.EventHandler(this.btnWriteMonitor_Click);
+            // 
+            // lblMonitorNumber
+            // 
+            this.lblMonitorNumber.AutoSize = true;
+            this.lblMonitorNumber.Location = new System.Drawing.Point(18, 13);
+            this.lblMonitorNumber.Name = "lblMonitorNumber";
+            this.lblMonitorNumber.Size = new System.Drawing.Size(112, 15);
+            this.lblMonitorNumber.TabIndex = 2;
+            this.lblMonitorNumber.Text = "Monitor Phone NO.";
+            // 
+            // txtMonitorNO1
+            // 
+            this.txtMonitorNO1.Location = new System.Drawing.Point(145, 10);
+            this.txtMonitorNO1.MaxLength = 16;
+            this.txtMonitorNO1.Name = "txtMonitorNO1";
+            this.txtMonitorNO1.Size = new System.Drawing.Size(161, 21);
+            this.txtMonitorNO1.TabIndex = 65;
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.cmbSMSReportTimes);
+            this.panel3.Controls.Add(this.btnWriteSMSTrack);
+            this.panel3.Controls.Add(this.lblSMSTrackNO);
+            this.panel3.Controls.Add(this.lblminutes2);
+            this.panel3.Controls.Add(this.numSMSInterval);
+            this.panel3.Controls.Add(this.txtSMSTrackNO);
+            this.panel3.Controls.Add(this.lblSMSTrackInterval);
+            this.panel3.Controls.Add(this.lblSMSReportTimes);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel3.Location = new System.Drawing.Point(3, 512);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(947, 63);
+            this.panel3.TabIndex = 2;
+            // 
+            // cmbSMSReportTimes
+            // 
+            this.cmbSMSReportTimes.FormattingEnabled = true;
+            this.cmbSMSReportTimes.Location = new System.Drawing.Point(725, 7);
+            this.cmbSMSReportTimes.MaxLength = 5;
+            this.cmbSMSReportTimes.Name = "cmbSMSReportTimes";
+            this.cmbSMSReportTimes.Size = new System.Drawing.Size(121, 23);
+            this.cmbSMSReportTimes.TabIndex = 70;
+            // 
+            // btnWriteSMSTrack
+            // 
+            this.btnWriteSMSTrack.Location = new System.Drawing.Point(735, 36);
+            this.btnWriteSMSTrack.Name = "btnWriteSMSTrack";
+            this.btnWriteSMSTrack.Size = new System.Drawing.Size(134, 23);
+            this.btnWriteSMSTrack.TabIndex = 71;
+            this.btnWriteSMSTrack.Text = "Write";
+            this.btnWriteSMSTrack.UseVisualStyleBackColor = true;
+            this.btnWriteSMSTrack.Click += new System.EventHandler(this.btnWriteSMSTrack_Click);
+            // 
+            // lblSMSTrackNO
+            // 
+            this.lblSMSTrackNO.AutoSize = true;
+            this.lblSMSTrackNO.Location = new System.Drawing.Point(19, 12);
+            this.lblSMSTrackNO.Name = "lblSMSTrackNO";
+            this.lblSMSTrackNO.Size = new System.Drawing.Size(91, 15);
+            this.lblSMSTrackNO.TabIndex = 6;
+            this.lblSMSTrackNO.Text = "SMS Track NO.";
+            // 
+            // lblminutes2
+            // 
+            this.lblminutes2.AutoSize = true;
+            this.lblminutes2.Location = new System.Drawing.Point(537, 11);
+            this.lblminutes2.Name = "lblminutes2";
+            this.lblminutes2.Size = new System.Drawing.Size(51, 15);
+            this.lblminutes2.TabIndex = 7;
+            this.lblminutes2.Text = "minutes";
+            // 
+            // numSMSInterval
+            // 
+            this.numSMSInterval.Location = new System.Drawing.Point(448, 8);
+            this.numSMSInterval.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
+            this.numSMSInterval.Name = "numSMSInterval";
+            this.numSMSInterval.Size = new System.Drawing.Size(81, 21);
+            this.numSMSInterval.TabIndex = 69;
+            this.numSMSInterval.Leave += new System.EventHandler(this.RecoverNum);
+            // 
+            // txtSMSTrackNO
+            // 
+            this.txtSMSTrackNO.Location = new System.Drawing.Point(143, 9);
+            this.txtSMSTrackNO.MaxLength = 16;
+            this.txtSMSTrackNO.Name = "txtSMSTrackNO";
+            this.txtSMSTrackNO.Size = new System.Drawing.Size(161, 21);
+            this.txtSMSTrackNO.TabIndex = 68;
+            // 
+            // lblSMSTrackInterval
+            // 
+            this.lblSMSTrackInterval.AutoSize = true;
+            this.lblSMSTrackInterval.Location = new System.Drawing.Point(326, 11);
+            this.lblSMSTrackInterval.Name = "lblSMSTrackInterval";
+            this.lblSMSTrackInterval.Size = new System.Drawing.Size(116, 15);
+            this.lblSMSTrackInterval.TabIndex = 5;
+            this.lblSMSTrackInterval.Text = "SMS Report Interval";
+            // 
+            // lblSMSReportTimes
+            // 
+            this.lblSMSReportTimes.AutoSize = true;
+            this.lblSMSReportTimes.Location = new System.Drawing.Point(611, 11);
+            this.lblSMSReportTimes.Name = "lblSMSReportTimes";
+            this.lblSMSReportTimes.Size = new System.Drawing.Size(108, 15);
+            this.lblSMSReportTimes.TabIndex = 4;
+            this.lblSMSReportTimes.Text = "Auto Report Times";
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.flowLayoutPanel1);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel2.Location = new System.Drawing.Point(3, 44);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(947, 531);
+            this.panel2.TabIndex = 1;
+            // 
+            // flowLayoutPanel1
+            // 
+            this.flowLayoutPanel1.Controls.Add(this.tableLayoutPanel1);
+            this.flowLayoutPanel1.Controls.Add(this.panSMSAuthMain);
+            this.flowLayoutPanel1.Controls.Add(this.tableLayoutPanel3);
+            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(947, 531);
+            this.flowLayoutPanel1.TabIndex = 8;
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 5;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 440F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 72F));
+            this.tableLayoutPanel1.Controls.Add(this.lblAuthPhone, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtAuthPhone1, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtAuthPhone2, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtAuthPhone3, 3, 0);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(3, 3);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 1;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(872, 28);
+            this.tableLayoutPanel1.TabIndex = 0;
+            // 
+            // lblAuthPhone
+            // 
+            this.lblAuthPhone.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblAuthPhone.AutoSize = true;
+            this.lblAuthPhone.Location = new System.Drawing.Point(100, 6);
+            this.lblAuthPhone.Margin = new System.Windows.Forms.Padding(100, 0, 3, 0);
+            this.lblAuthPhone.Name = "lblAuthPhone";
+            this.lblAuthPhone.Size = new System.Drawing.Size(78, 15);
+            this.lblAuthPhone.TabIndex = 0;
+            this.lblAuthPhone.Text = "Authorization";
+            // 
+            // txtAuthPhone1
+            // 
+            this.txtAuthPhone1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtAuthPhone1.Location = new System.Drawing.Point(443, 3);
+            this.txtAuthPhone1.MaxLength = 16;
+            this.txtAuthPhone1.Name = "txtAuthPhone1";
+            this.txtAuthPhone1.Size = new System.Drawing.Size(114, 21);
+            this.txtAuthPhone1.TabIndex = 28;
+            // 
+            // txtAuthPhone2
+            // 
+            this.txtAuthPhone2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtAuthPhone2.Location = new System.Drawing.Point(563, 3);
+            this.txtAuthPhone2.MaxLength = 16;
+            this.txtAuthPhone2.Name = "txtAuthPhone2";
+            this.txtAuthPhone2.Size = new System.Drawing.Size(114, 21);
+            this.txtAuthPhone2.TabIndex = 29;
+            // 
+            // txtAuthPhone3
+            // 
+            this.txtAuthPhone3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtAuthPhone3.Location = new System.Drawing.Point(683, 3);
+            this.txtAuthPhone3.MaxLength = 16;
+            this.txtAuthPhone3.Name = "txtAuthPhone3";
+            this.txtAuthPhone3.Size = new System.Drawing.Size(114, 21);
+            this.txtAuthPhone3.TabIndex = 30;
+            // 
+            // panSMSAuthMain
+            // 
+            this.panSMSAuthMain.Controls.Add(this.tabpanelSMSMain);
+            this.panSMSAuthMain.Location = new System.Drawing.Point(3, 37);
+            this.panSMSAuthMain.Name = "panSMSAuthMain";
+            this.panSMSAuthMain.Size = new System.Drawing.Size(869, 356);
+            this.panSMSAuthMain.TabIndex = 3;
+            // 
+            // tabpanelSMSMain
+            // 
+            this.tabpanelSMSMain.AutoScroll = true;
+            this.tabpanelSMSMain.ColumnCount = 5;
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 440F));
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 70F));
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel7, 3, 11);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel6, 2, 11);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel5, 1, 11);
+            this.tabpanelSMSMain.Controls.Add(this.panel5, 0, 11);
+            this.tabpanelSMSMain.Controls.Add(this.panel6, 0, 9);
+            this.tabpanelSMSMain.Controls.Add(this.panel7, 0, 5);
+            this.tabpanelSMSMain.Controls.Add(this.lblSOS, 0, 0);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallWhenSOS1, 1, 0);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallWhenSOS2, 2, 0);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallWhenSOS3, 3, 0);
+            this.tabpanelSMSMain.Controls.Add(this.lblRejectPhoneCall, 0, 1);
+            this.tabpanelSMSMain.Controls.Add(this.chkRejectCall1, 1, 1);
+            this.tabpanelSMSMain.Controls.Add(this.chkRejectCall2, 2, 1);
+            this.tabpanelSMSMain.Controls.Add(this.chkRejectCall3, 3, 1);
+            this.tabpanelSMSMain.Controls.Add(this.lblAutoPhoneCall, 0, 2);
+            this.tabpanelSMSMain.Controls.Add(this.chkAutoAnswer1, 1, 2);
+            this.tabpanelSMSMain.Controls.Add(this.chkAutoAnswer2, 2, 2);
+            this.tabpanelSMSMain.Controls.Add(this.chkAutoAnswer3, 3, 2);
+            this.tabpanelSMSMain.Controls.Add(this.lblCallForLocation, 0, 3);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallForLocation1, 1, 3);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallForLocation2, 2, 3);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallForLocation3, 3, 3);
+            this.tabpanelSMSMain.Controls.Add(this.chkSOSAlarm1, 1, 4);
+            this.tabpanelSMSMain.Controls.Add(this.chkSOSAlarm2, 2, 4);
+            this.tabpanelSMSMain.Controls.Add(this.chkSOSAlarm3, 3, 4);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowPower2, 2, 5);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowPower1, 1, 5);
+            this.tabpanelSMSMain.Controls.Add(this.chkSpeedAlarm2, 2, 9);
+            this.tabpanelSMSMain.Controls.Add(this.chkSpeedAlarm3, 3, 9);
+            this.tabpanelSMSMain.Controls.Add(this.panel8, 0, 10);
+            this.tabpanelSMSMain.Controls.Add(this.chkSpeedAlarm1, 1, 9);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel4, 1, 10);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel8, 2, 10);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel9, 3, 10);
+            this.tabpanelSMSMain.Controls.Add(this.panel9, 0, 12);
+            this.tabpanelSMSMain.Controls.Add(this.chkDistanceInterval1, 1, 12);
+            this.tabpanelSMSMain.Controls.Add(this.chkDistanceInterval2, 2, 12);
+            this.tabpanelSMSMain.Controls.Add(this.chkDistanceInterval3, 3, 12);
+            this.tabpanelSMSMain.Controls.Add(this.chkReboot1, 1, 13);
+            this.tabpanelSMSMain.Controls.Add(this.chkReboot2, 2, 13);
+            this.tabpanelSMSMain.Controls.Add(this.chkReboot3, 3, 13);
+            this.tabpanelSMSMain.Controls.Add(this.panSOSAlarm, 0, 4);
+            this.tabpanelSMSMain.Controls.Add(this.panel23, 0, 13);
+            this.tabpanelSMSMain.Controls.Add(this.panGeo, 0, 15);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowPower3, 3, 5);
+            this.tabpanelSMSMain.Controls.Add(this.panGeo1, 1, 15);
+            this.tabpanelSMSMain.Controls.Add(this.panGeo2, 2, 15);
+            this.tabpanelSMSMain.Controls.Add(this.panGeo3, 3, 15);
+            this.tabpanelSMSMain.Controls.Add(this.panel38, 0, 14);
+            this.tabpanelSMSMain.Controls.Add(this.chkTowAlarm1, 1, 14);
+            this.tabpanelSMSMain.Controls.Add(this.chkTowAlarm2, 2, 14);
+            this.tabpanelSMSMain.Controls.Add(this.chkTowAlarm3, 3, 14);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowExtPower1, 1, 6);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOn1, 1, 7);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOff1, 1, 8);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowExtPower2, 2, 6);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowExtPower3, 3, 6);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOn3, 3, 7);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOn2, 2, 7);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOff2, 2, 8);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOff3, 3, 8);
+            this.tabpanelSMSMain.Controls.Add(this.panel32, 0, 6);
+            this.tabpanelSMSMain.Controls.Add(this.panel33, 0, 7);
+            this.tabpanelSMSMain.Controls.Add(this.panel34, 0, 8);
+            this.tabpanelSMSMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabpanelSMSMain.Location = new System.Drawing.Point(0, 0);
+            this.tabpanelSMSMain.Name = "tabpanelSMSMain";
+            this.tabpanelSMSMain.RowCount = 16;
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tabpanelSMSMain.Size = new System.Drawing.Size(869, 356);
+            this.tabpanelSMSMain.TabIndex = 7;
+            // 
+            // tableLayoutPanel7
+            // 
+            this.tableLayoutPanel7.ColumnCount = 1;
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel7.Controls.Add(this.chkEnterSleepAlarm3, 0, 0);
+            this.tableLayoutPanel7.Controls.Add(this.chkExitSleepAlarm3, 0, 1);
+            this.tableLayoutPanel7.Location = new System.Drawing.Point(683, 450);
+            this.tableLayoutPanel7.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel7.Name = "tableLayoutPanel7";
+            this.tableLayoutPanel7.RowCount = 2;
+            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 48.07692F));
+            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 51.92308F));
+            this.tableLayoutPanel7.Size = new System.Drawing.Size(114, 57);
+            this.tableLayoutPanel7.TabIndex = 9;
+            // 
+            // chkEnterSleepAlarm3
+            // 
+            this.chkEnterSleepAlarm3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterSleepAlarm3.AutoSize = true;
+            this.chkEnterSleepAlarm3.Location = new System.Drawing.Point(49, 6);
+            this.chkEnterSleepAlarm3.Name = "chkEnterSleepAlarm3";
+            this.chkEnterSleepAlarm3.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterSleepAlarm3.TabIndex = 42;
+            this.chkEnterSleepAlarm3.UseVisualStyleBackColor = true;
+            this.chkEnterSleepAlarm3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitSleepAlarm3
+            // 
+            this.chkExitSleepAlarm3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitSleepAlarm3.AutoSize = true;
+            this.chkExitSleepAlarm3.Location = new System.Drawing.Point(49, 35);
+            this.chkExitSleepAlarm3.Name = "chkExitSleepAlarm3";
+            this.chkExitSleepAlarm3.Size = new System.Drawing.Size(15, 14);
+            this.chkExitSleepAlarm3.TabIndex = 46;
+            this.chkExitSleepAlarm3.UseVisualStyleBackColor = true;
+            this.chkExitSleepAlarm3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // tableLayoutPanel6
+            // 
+            this.tableLayoutPanel6.ColumnCount = 1;
+            this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel6.Controls.Add(this.chkEnterSleepAlarm2, 0, 0);
+            this.tableLayoutPanel6.Controls.Add(this.chkExitSleepAlarm2, 0, 1);
+            this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel6.Location = new System.Drawing.Point(563, 450);
+            this.tableLayoutPanel6.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel6.Name = "tableLayoutPanel6";
+            this.tableLayoutPanel6.RowCount = 2;
+            this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 48.07692F));
+            this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 51.92308F));
+            this.tableLayoutPanel6.Size = new System.Drawing.Size(114, 57);
+            this.tableLayoutPanel6.TabIndex = 8;
+            // 
+            // chkEnterSleepAlarm2
+            // 
+            this.chkEnterSleepAlarm2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterSleepAlarm2.AutoSize = true;
+            this.chkEnterSleepAlarm2.Location = new System.Drawing.Point(49, 6);
+            this.chkEnterSleepAlarm2.Name = "chkEnterSleepAlarm2";
+            this.chkEnterSleepAlarm2.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterSleepAlarm2.TabIndex = 41;
+            this.chkEnterSleepAlarm2.UseVisualStyleBackColor = true;
+            this.chkEnterSleepAlarm2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitSleepAlarm2
+            // 
+            this.chkExitSleepAlarm2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitSleepAlarm2.AutoSize = true;
+            this.chkExitSleepAlarm2.Location = new System.Drawing.Point(49, 35);
+            this.chkExitSleepAlarm2.Name = "chkExitSleepAlarm2";
+            this.chkExitSleepAlarm2.Size = new System.Drawing.Size(15, 14);
+            this.chkExitSleepAlarm2.TabIndex = 45;
+            this.chkExitSleepAlarm2.UseVisualStyleBackColor = true;
+            this.chkExitSleepAlarm2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // tableLayoutPanel5
+            // 
+            this.tableLayoutPanel5.ColumnCount = 1;
+            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel5.Controls.Add(this.chkEnterSleepAlarm1, 0, 0);
+            this.tableLayoutPanel5.Controls.Add(this.chkExitSleepAlarm1, 0, 1);
+            this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel5.Location = new System.Drawing.Point(443, 450);
+            this.tableLayoutPanel5.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel5.Name = "tableLayoutPanel5";
+            this.tableLayoutPanel5.RowCount = 2;
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 48.07692F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 51.92308F));
+            this.tableLayoutPanel5.Size = new System.Drawing.Size(114, 57);
+            this.tableLayoutPanel5.TabIndex = 7;
+            // 
+            // chkEnterSleepAlarm1
+            // 
+            this.chkEnterSleepAlarm1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterSleepAlarm1.AutoSize = true;
+            this.chkEnterSleepAlarm1.Location = new System.Drawing.Point(49, 6);
+            this.chkEnterSleepAlarm1.Name = "chkEnterSleepAlarm1";
+            this.chkEnterSleepAlarm1.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterSleepAlarm1.TabIndex = 40;
+            this.chkEnterSleepAlarm1.UseVisualStyleBackColor = true;
+            this.chkEnterSleepAlarm1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitSleepAlarm1
+            // 
+            this.chkExitSleepAlarm1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitSleepAlarm1.AutoSize = true;
+            this.chkExitSleepAlarm1.Location = new System.Drawing.Point(49, 35);
+            this.chkExitSleepAlarm1.Name = "chkExitSleepAlarm1";
+            this.chkExitSleepAlarm1.Size = new System.Drawing.Size(15, 14);
+            this.chkExitSleepAlarm1.TabIndex = 44;
+            this.chkExitSleepAlarm1.UseVisualStyleBackColor = true;
+            this.chkExitSleepAlarm1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // panel5
+            // 
+            this.panel5.Controls.Add(this.lblExitSleepAlarm);
+            this.panel5.Controls.Add(this.lblEnterSleepAlarm);
+            this.panel5.Controls.Add(this.txtExitSleep);
+            this.panel5.Controls.Add(this.txtEnterSleep);
+            this.panel5.Controls.Add(this.lblSleepAlarm);
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel5.Location = new System.Drawing.Point(3, 423);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(434, 84);
+            this.panel5.TabIndex = 6;
+            // 
+            // lblExitSleepAlarm
+            // 
+            this.lblExitSleepAlarm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblExitSleepAlarm.AutoSize = true;
+            this.lblExitSleepAlarm.Location = new System.Drawing.Point(58, 53);
+            this.lblExitSleepAlarm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblExitSleepAlarm.Name = "lblExitSleepAlarm";
+            this.lblExitSleepAlarm.Size = new System.Drawing.Size(62, 15);
+            this.lblExitSleepAlarm.TabIndex = 0;
+            this.lblExitSleepAlarm.Text = "Exit Alarm";
+            // 
+            // lblEnterSleepAlarm
+            // 
+            this.lblEnterSleepAlarm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblEnterSleepAlarm.AutoSize = true;
+            this.lblEnterSleepAlarm.Location = new System.Drawing.Point(57, 32);
+            this.lblEnterSleepAlarm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblEnterSleepAlarm.Name = "lblEnterSleepAlarm";
+            this.lblEnterSleepAlarm.Size = new System.Drawing.Size(71, 15);
+            this.lblEnterSleepAlarm.TabIndex = 0;
+            this.lblEnterSleepAlarm.Text = "Enter Alarm";
+            // 
+            // txtExitSleep
+            // 
+            this.txtExitSleep.Location = new System.Drawing.Point(197, 51);
+            this.txtExitSleep.MaxLength = 16;
+            this.txtExitSleep.Name = "txtExitSleep";
+            this.txtExitSleep.Size = new System.Drawing.Size(142, 21);
+            this.txtExitSleep.TabIndex = 43;
+            this.txtExitSleep.TextChanged += new System.EventHandler(this.txtExitSleep_TextChanged);
+            // 
+            // txtEnterSleep
+            // 
+            this.txtEnterSleep.Location = new System.Drawing.Point(197, 27);
+            this.txtEnterSleep.MaxLength = 16;
+            this.txtEnterSleep.Name = "txtEnterSleep";
+            this.txtEnterSleep.Size = new System.Drawing.Size(142, 21);
+            this.txtEnterSleep.TabIndex = 39;
+            this.txtEnterSleep.TextChanged += new System.EventHandler(this.txtEnterSleep_TextChanged);
+            // 
+            // lblSleepAlarm
+            // 
+            this.lblSleepAlarm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblSleepAlarm.AutoSize = true;
+            this.lblSleepAlarm.Location = new System.Drawing.Point(17, 11);
+            this.lblSleepAlarm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblSleepAlarm.Name = "lblSleepAlarm";
+            this.lblSleepAlarm.Size = new System.Drawing.Size(74, 15);
+            this.lblSleepAlarm.TabIndex = 0;
+            this.lblSleepAlarm.Text = "Sleep Alarm";
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.numSMSMaxSpeed);
+            this.panel6.Controls.Add(this.lblKm);
+            this.panel6.Controls.Add(this.lblMaxSpeed);
+            this.panel6.Controls.Add(this.txtSpeedAlarm);
+            this.panel6.Controls.Add(this.lblSpeedAlarm);
+            this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel6.Location = new System.Drawing.Point(3, 273);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(434, 54);
+            this.panel6.TabIndex = 3;
+            // 
+            // numSMSMaxSpeed
+            // 
+            this.numSMSMaxSpeed.Location = new System.Drawing.Point(198, 33);
+            this.numSMSMaxSpeed.Maximum = new decimal(new int[] {
+            255,
+            0,
+            0,
+            0});
+            this.numSMSMaxSpeed.Name = "numSMSMaxSpeed";
+            this.numSMSMaxSpeed.Size = new System.Drawing.Size(69, 21);
+            this.numSMSMaxSpeed.TabIndex = 2;
+            this.numSMSMaxSpeed.Leave += new System.EventHandler(this.RecoverNum);
+            // 
+            // lblKm
+            // 
+            this.lblKm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblKm.AutoSize = true;
+            this.lblKm.Location = new System.Drawing.Point(267, 33);
+            this.lblKm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblKm.Name = "lblKm";
+            this.lblKm.Size = new System.Drawing.Size(36, 15);
+            this.lblKm.TabIndex = 0;
+            this.lblKm.Text = "Km/h";
+            // 
+            // lblMaxSpeed
+            // 
+            this.lblMaxSpeed.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblMaxSpeed.AutoSize = true;
+            this.lblMaxSpeed.Location = new System.Drawing.Point(57, 33);
+            this.lblMaxSpeed.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblMaxSpeed.Name = "lblMaxSpeed";
+            this.lblMaxSpeed.Size = new System.Drawing.Size(70, 15);
+            this.lblMaxSpeed.TabIndex = 0;
+            this.lblMaxSpeed.Text = "Max Speed";
+            // 
+            // txtSpeedAlarm
+            // 
+            this.txtSpeedAlarm.Location = new System.Drawing.Point(198, 9);
+            this.txtSpeedAlarm.MaxLength = 16;
+            this.txtSpeedAlarm.Name = "txtSpeedAlarm";
+            this.txtSpeedAlarm.Size = new System.Drawing.Size(141, 21);
+            this.txtSpeedAlarm.TabIndex = 1;
+            // 
+            // lblSpeedAlarm
+            // 
+            this.lblSpeedAlarm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblSpeedAlarm.AutoSize = true;
+            this.lblSpeedAlarm.Location = new System.Drawing.Point(17, 7);
+            this.lblSpeedAlarm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblSpeedAlarm.Name = "lblSpeedAlarm";
+            this.lblSpeedAlarm.Size = new System.Drawing.Size(95, 15);
+            this.lblSpeedAlarm.TabIndex = 0;
+            this.lblSpeedAlarm.Text = "Speeding Alarm";
+            // 
+            // panel7
+            // 
+            this.panel7.Controls.Add(this.txtPowerLow);
+            this.panel7.Controls.Add(this.lblLowPower);
+            this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel7.Location = new System.Drawing.Point(3, 153);
+            this.panel7.Name = "panel7";
+            this.panel7.Size = new System.Drawing.Size(434, 24);
+            this.panel7.TabIndex = 2;
+            // 
+            // txtPowerLow
+            // 
+            this.txtPowerLow.Location = new System.Drawing.Point(198, 1);
+            this.txtPowerLow.MaxLength = 16;
+            this.txtPowerLow.Name = "txtPowerLow";
+            this.txtPowerLow.Size = new System.Drawing.Size(142, 21);
+            this.txtPowerLow.TabIndex = 1;
+            // 
+            // lblLowPower
+            // 
+            this.lblLowPower.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblLowPower.AutoSize = true;
+            this.lblLowPower.Location = new System.Drawing.Point(17, 4);
+            this.lblLowPower.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblLowPower.Name = "lblLowPower";
+            this.lblLowPower.Size = new System.Drawing.Size(103, 15);
+            this.lblLowPower.TabIndex = 0;
+            this.lblLowPower.Text = "Power Low Alarm";
+            // 
+            // lblSOS
+            // 
+            this.lblSOS.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblSOS.AutoSize = true;
+            this.lblSOS.Location = new System.Drawing.Point(20, 7);
+            this.lblSOS.Margin = new System.Windows.Forms.Padding(20, 0, 3, 0);
+            this.lblSOS.Name = "lblSOS";
+            this.lblSOS.Size = new System.Drawing.Size(89, 15);
+            this.lblSOS.TabIndex = 0;
+            this.lblSOS.Text = "Call when SOS";
+            // 
+            // chkCallWhenSOS1
+            // 
+            this.chkCallWhenSOS1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallWhenSOS1.AutoSize = true;
+            this.chkCallWhenSOS1.Location = new System.Drawing.Point(492, 8);
+            this.chkCallWhenSOS1.Name = "chkCallWhenSOS1";
+            this.chkCallWhenSOS1.Size = new System.Drawing.Size(15, 14);
+            this.chkCallWhenSOS1.TabIndex = 0;
+            this.chkCallWhenSOS1.UseVisualStyleBackColor = true;
+            this.chkCallWhenSOS1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkCallWhenSOS2
+            // 
+            this.chkCallWhenSOS2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallWhenSOS2.AutoSize = true;
+            this.chkCallWhenSOS2.Location = new System.Drawing.Point(612, 8);
+            this.chkCallWhenSOS2.Name = "chkCallWhenSOS2";
+            this.chkCallWhenSOS2.Size = new System.Drawing.Size(15, 14);
+            this.chkCallWhenSOS2.TabIndex = 0;
+            this.chkCallWhenSOS2.UseVisualStyleBackColor = true;
+            this.chkCallWhenSOS2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkCallWhenSOS3
+            // 
+            this.chkCallWhenSOS3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallWhenSOS3.AutoSize = true;
+            this.chkCallWhenSOS3.Location = new System.Drawing.Point(732, 8);
+            this.chkCallWhenSOS3.Name = "chkCallWhenSOS3";
+            this.chkCallWhenSOS3.Size = new System.Drawing.Size(15, 14);
+            this.chkCallWhenSOS3.TabIndex = 0;
+            this.chkCallWhenSOS3.UseVisualStyleBackColor = true;
+            this.chkCallWhenSOS3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // lblRejectPhoneCall
+            // 
+            this.lblRejectPhoneCall.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblRejectPhoneCall.AutoSize = true;
+            this.lblRejectPhoneCall.Location = new System.Drawing.Point(20, 37);
+            this.lblRejectPhoneCall.Margin = new System.Windows.Forms.Padding(20, 0, 3, 0);
+            this.lblRejectPhoneCall.Name = "lblRejectPhoneCall";
+            this.lblRejectPhoneCall.Size = new System.Drawing.Size(120, 15);
+            this.lblRejectPhoneCall.TabIndex = 0;
+            this.lblRejectPhoneCall.Text = "Reject Incoming Call";
+            // 
+            // chkRejectCall1
+            // 
+            this.chkRejectCall1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkRejectCall1.AutoSize = true;
+            this.chkRejectCall1.Location = new System.Drawing.Point(492, 38);
+            this.chkRejectCall1.Name = "chkRejectCall1";
+            this.chkRejectCall1.Size = new System.Drawing.Size(15, 14);
+            this.chkRejectCall1.TabIndex = 0;
+            this.chkRejectCall1.UseVisualStyleBackColor = true;
+            this.chkRejectCall1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkRejectCall2
+            // 
+            this.chkRejectCall2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkRejectCall2.AutoSize = true;
+            this.chkRejectCall2.Location = new System.Drawing.Point(612, 38);
+            this.chkRejectCall2.Name = "chkRejectCall2";
+            this.chkRejectCall2.Size = new System.Drawing.Size(15, 14);
+            this.chkRejectCall2.TabIndex = 0;
+            this.chkRejectCall2.UseVisualStyleBackColor = true;
+            this.chkRejectCall2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkRejectCall3
+            // 
+            this.chkRejectCall3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkRejectCall3.AutoSize = true;
+            this.chkRejectCall3.Location = new System.Drawing.Point(732, 38);
+            this.chkRejectCall3.Name = "chkRejectCall3";
+            this.chkRejectCall3.Size = new System.Drawing.Size(15, 14);
+            this.chkRejectCall3.TabIndex = 0;
+            this.chkRejectCall3.UseVisualStyleBackColor = true;
+            this.chkRejectCall3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // lblAutoPhoneCall
+            // 
+            this.lblAutoPhoneCall.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblAutoPhoneCall.AutoSize = true;
+            this.lblAutoPhoneCall.Location = new System.Drawing.Point(20, 67);
+            this.lblAutoPhoneCall.Margin = new System.Windows.Forms.Padding(20, 0, 3, 0);
+            this.lblAutoPhoneCall.Name = "lblAutoPhoneCall";
+            this.lblAutoPhoneCall.Size = new System.Drawing.Size(152, 15);
+            this.lblAutoPhoneCall.TabIndex = 0;
+            this.lblAutoPhoneCall.Text = "Auto Answer Incoming Call";
+            // 
+            // chkAutoAnswer1
+            // 
+            this.chkAutoAnswer1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkAutoAnswer1.AutoSize = true;
+            this.chkAutoAnswer1.Location = new System.Drawing.Point(492, 68);
+            this.chkAutoAnswer1.Name = "chkAutoAnswer1";
+            this.chkAutoAnswer1.Size = new System.Drawing.Size(15, 14);
+            this.chkAutoAnswer1.TabIndex = 0;
+            this.chkAutoAnswer1.UseVisualStyleBackColor = true;
+            this.chkAutoAnswer1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkAutoAnswer2
+            // 
+            this.chkAutoAnswer2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkAutoAnswer2.AutoSize = true;
+            this.chkAutoAnswer2.Location = new System.Drawing.Point(612, 68);
+            this.chkAutoAnswer2.Name = "chkAutoAnswer2";
+            this.chkAutoAnswer2.Size = new System.Drawing.Size(15, 14);
+            this.chkAutoAnswer2.TabIndex = 0;
+            this.chkAutoAnswer2.UseVisualStyleBackColor = true;
+            this.chkAutoAnswer2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkAutoAnswer3
+            // 
+            this.chkAutoAnswer3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkAutoAnswer3.AutoSize = true;
+            this.chkAutoAnswer3.Location = new System.Drawing.Point(732, 68);
+            this.chkAutoAnswer3.Name = "chkAutoAnswer3";
+            this.chkAutoAnswer3.Size = new System.Drawing.Size(15, 14);
+            this.chkAutoAnswer3.TabIndex = 0;
+            this.chkAutoAnswer3.UseVisualStyleBackColor = true;
+            this.chkAutoAnswer3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // lblCallForLocation
+            // 
+            this.lblCallForLocation.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblCallForLocation.AutoSize = true;
+            this.lblCallForLocation.Location = new System.Drawing.Point(20, 97);
+            this.lblCallForLocation.Margin = new System.Windows.Forms.Padding(20, 0, 3, 0);
+            this.lblCallForLocation.Name = "lblCallForLocation";
+            this.lblCallForLocation.Size = new System.Drawing.Size(165, 15);
+            this.lblCallForLocation.TabIndex = 0;
+            this.lblCallForLocation.Text = "Call for SMS Location Report";
+            // 
+            // chkCallForLocation1
+            // 
+            this.chkCallForLocation1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallForLocation1.AutoSize = true;
+            this.chkCallForLocation1.Location = new System.Drawing.Point(492, 98);
+            this.chkCallForLocation1.Name = "chkCallForLocation1";
+            this.chkCallForLocation1.Size = new System.Drawing.Size(15, 14);
+            this.chkCallForLocation1.TabIndex = 0;
+            this.chkCallForLocation1.UseVisualStyleBackColor = true;
+            this.chkCallForLocation1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkCallForLocation2
+            // 
+            this.chkCallForLocation2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallForLocation2.AutoSize = true;
+            this.chkCallForLocation2.Location = new System.Drawing.Point(612, 98);
+            this.chkCallForLocation2.Name = "chkCallForLocation2";
+            this.chkCallForLocation2.Size = new System.Drawing.Size(15, 14);
+            this.chkCallForLocation2.TabIndex = 0;
+            this.chkCallForLocation2.UseVisualStyleBackColor = true;
+            this.chkCallForLocation2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkCallForLocation3
+            // 
+            this.chkCallForLocation3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallForLocation3.AutoSize = true;
+            this.chkCallForLocation3.Location = new System.Drawing.Point(732, 98);
+            this.chkCallForLocation3.Name = "chkCallForLocation3";
+            this.chkCallForLocation3.Size = new System.Drawing.Size(15, 14);
+            this.chkCallForLocation3.TabIndex = 0;
+            this.chkCallForLocation3.UseVisualStyleBackColor = true;
+            this.chkCallForLocation3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkSOSAlarm1
+            // 
+            this.chkSOSAlarm1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSOSAlarm1.AutoSize = true;
+            this.chkSOSAlarm1.Location = new System.Drawing.Point(492, 128);
+            this.chkSOSAlarm1.Name = "chkSOSAlarm1";
+            this.chkSOSAlarm1.Size = new System.Drawing.Size(15, 14);
+            this.chkSOSAlarm1.TabIndex = 0;
+            this.chkSOSAlarm1.UseVisualStyleBackColor = true;
+            this.chkSOSAlarm1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkSOSAlarm2
+            // 
+            this.chkSOSAlarm2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSOSAlarm2.AutoSize = true;
+            this.chkSOSAlarm2.Location = new System.Drawing.Point(612, 128);
+            this.chkSOSAlarm2.Name = "chkSOSAlarm2";
+            this.chkSOSAlarm2.Size = new System.Drawing.Size(15, 14);
+            this.chkSOSAlarm2.TabIndex = 0;
+            this.chkSOSAlarm2.UseVisualStyleBackColor = true;
+            this.chkSOSAlarm2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkSOSAlarm3
+            // 
+            this.chkSOSAlarm3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSOSAlarm3.AutoSize = true;
+            this.chkSOSAlarm3.Location = new System.Drawing.Point(732, 128);
+            this.chkSOSAlarm3.Name = "chkSOSAlarm3";
+            this.chkSOSAlarm3.Size = new System.Drawing.Size(15, 14);
+            this.chkSOSAlarm3.TabIndex = 0;
+            this.chkSOSAlarm3.UseVisualStyleBackColor = true;
+            this.chkSOSAlarm3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+        }
+    }
+}

@@ -1,0 +1,1090 @@
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Diagnostics;
+
+namespace DorriLia
+{
+    public partial class FrmMainT1 : System.Windows.Forms.Form
+    {
+        private void InitializeComponent(){
+            components = new System.ComponentModel.Container();
+            panMain = new System.Windows.Forms.Panel();
+            tabMain = new System.Windows.Forms.TabControl();
+            pagMain = new System.Windows.Forms.TabPage();
+            panel36 = new System.Windows.Forms.Panel();
+            btnSyncParam = new System.Windows.Forms.Button();
+            btnLoadSettings = new System.Windows.Forms.Button();
+            btnSaveSettings = new System.Windows.Forms.Button();
+            btnFactory = new System.Windows.Forms.Button();
+            panel31 = new System.Windows.Forms.Panel();
+            lblUpdateInfo = new System.Windows.Forms.Label();
+            radNoNeedAutoUpdate = new System.Windows.Forms.RadioButton();
+            radAutoUpdate = new System.Windows.Forms.RadioButton();
+            btnUpgrade = new System.Windows.Forms.Button();
+            panel30 = new System.Windows.Forms.Panel();
+            cmbManaulCOM = new System.Windows.Forms.ComboBox();
+            radManualSetDevice = new System.Windows.Forms.RadioButton();
+            btnSwitchProtocol = new System.Windows.Forms.Button();
+            btnSave = new System.Windows.Forms.Button();
+            radAutoCheckDevice = new System.Windows.Forms.RadioButton();
+            panel29 = new System.Windows.Forms.Panel();
+            numVehicleTransferCoefficient = new System.Windows.Forms.NumericUpDown();
+            cmbSpeedometer = new System.Windows.Forms.ComboBox();
+            lblVehicleTransferCoefficient = new System.Windows.Forms.Label();
+            lblSpeedometer = new System.Windows.Forms.Label();
+            btnWriteLog = new System.Windows.Forms.Button();
+            numTowSeconds = new System.Windows.Forms.NumericUpDown();
+            numLogInterval = new System.Windows.Forms.NumericUpDown();
+            lblTowSeconds = new System.Windows.Forms.Label();
+            lblLogInterval = new System.Windows.Forms.Label();
+            lbls2 = new System.Windows.Forms.Label();
+            lblSeconds = new System.Windows.Forms.Label();
+            panel28 = new System.Windows.Forms.Panel();
+            btnClearSMS = new System.Windows.Forms.Button();
+            btnClearBuffer = new System.Windows.Forms.Button();
+            btnClearFlash = new System.Windows.Forms.Button();
+            lblSMS = new System.Windows.Forms.Label();
+            lblBuffer = new System.Windows.Forms.Label();
+            lblBufferCap = new System.Windows.Forms.Label();
+            lblSMSLeft = new System.Windows.Forms.Label();
+            proSMS = new System.Windows.Forms.ProgressBar();
+            proBuffer = new System.Windows.Forms.ProgressBar();
+            lblFlash = new System.Windows.Forms.Label();
+            lblFlashCap = new System.Windows.Forms.Label();
+            proFlash = new System.Windows.Forms.ProgressBar();
+            panel27 = new System.Windows.Forms.Panel();
+            radDeepSleep = new System.Windows.Forms.RadioButton();
+            radNormalSleep = new System.Windows.Forms.RadioButton();
+            radNoSleep = new System.Windows.Forms.RadioButton();
+            proPower = new System.Windows.Forms.ProgressBar();
+            lblSleepMode = new System.Windows.Forms.Label();
+            lblPowerLeft = new System.Windows.Forms.Label();
+            lblPowerCap = new System.Windows.Forms.Label();
+            panel26 = new System.Windows.Forms.Panel();
+            chkRFIDControlOut1 = new System.Windows.Forms.CheckBox();
+            chkEngineCheck = new System.Windows.Forms.CheckBox();
+            chkBuzzerOff = new System.Windows.Forms.CheckBox();
+            chkLEDOff = new System.Windows.Forms.CheckBox();
+            panel25 = new System.Windows.Forms.Panel();
+            btnWriteName = new System.Windows.Forms.Button();
+            lblTrackerIMEI = new System.Windows.Forms.Label();
+            lblFirmwareVerCap = new System.Windows.Forms.Label();
+            lblTrackerName = new System.Windows.Forms.Label();
+            lblFirmwareVer = new System.Windows.Forms.Label();
+            txtIMEI = new System.Windows.Forms.TextBox();
+            txtTrackerName = new System.Windows.Forms.TextBox();
+            pagSMS = new System.Windows.Forms.TabPage();
+            panel4 = new System.Windows.Forms.Panel();
+            txtMonitorNO2 = new System.Windows.Forms.TextBox();
+            btnWriteMonitor = new System.Windows.Forms.Button();
+            lblMonitorNumber = new System.Windows.Forms.Label();
+            txtMonitorNO1 = new System.Windows.Forms.TextBox();
+            panel3 = new System.Windows.Forms.Panel();
+            cmbSMSReportTimes = new MyComboBox(components);
+            btnWriteSMSTrack = new System.Windows.Forms.Button();
+            lblSMSTrackNO = new System.Windows.Forms.Label();
+            lblminutes2 = new System.Windows.Forms.Label();
+            numSMSInterval = new System.Windows.Forms.NumericUpDown();
+            txtSMSTrackNO = new System.Windows.Forms.TextBox();
+            lblSMSTrackInterval = new System.Windows.Forms.Label();
+            lblSMSReportTimes = new System.Windows.Forms.Label();
+            panel2 = new System.Windows.Forms.Panel();
+            flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            lblAuthPhone = new System.Windows.Forms.Label();
+            txtAuthPhone1 = new System.Windows.Forms.TextBox();
+            txtAuthPhone2 = new System.Windows.Forms.TextBox();
+            txtAuthPhone3 = new System.Windows.Forms.TextBox();
+            panSMSAuthMain = new System.Windows.Forms.Panel();
+            tabpanelSMSMain = new System.Windows.Forms.TableLayoutPanel();
+            txtImpact = new System.Windows.Forms.TextBox();
+            tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
+            chkEnterSleepAlarm3 = new System.Windows.Forms.CheckBox();
+            chkExitSleepAlarm3 = new System.Windows.Forms.CheckBox();
+            lblImpact = new System.Windows.Forms.Label();
+            tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
+            chkEnterSleepAlarm2 = new System.Windows.Forms.CheckBox();
+            chkExitSleepAlarm2 = new System.Windows.Forms.CheckBox();
+            tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
+            chkEnterSleepAlarm1 = new System.Windows.Forms.CheckBox();
+            chkExitSleepAlarm1 = new System.Windows.Forms.CheckBox();
+            panel5 = new System.Windows.Forms.Panel();
+            lblExitSleepAlarm = new System.Windows.Forms.Label();
+            lblEnterSleepAlarm = new System.Windows.Forms.Label();
+            txtExitSleep = new System.Windows.Forms.TextBox();
+            txtEnterSleep = new System.Windows.Forms.TextBox();
+            lblSleepAlarm = new System.Windows.Forms.Label();
+            panel6 = new System.Windows.Forms.Panel();
+            numSMSMaxSpeed = new System.Windows.Forms.NumericUpDown();
+            lblKm = new System.Windows.Forms.Label();
+            lblMaxSpeed = new System.Windows.Forms.Label();
+            txtSpeedAlarm = new System.Windows.Forms.TextBox();
+            lblSpeedAlarm = new System.Windows.Forms.Label();
+            panel7 = new System.Windows.Forms.Panel();
+            txtPowerLow = new System.Windows.Forms.TextBox();
+            lblLowPower = new System.Windows.Forms.Label();
+            lblSOS = new System.Windows.Forms.Label();
+            chkCallWhenSOS1 = new System.Windows.Forms.CheckBox();
+            chkCallWhenSOS2 = new System.Windows.Forms.CheckBox();
+            chkCallWhenSOS3 = new System.Windows.Forms.CheckBox();
+            lblRejectPhoneCall = new System.Windows.Forms.Label();
+            chkRejectCall1 = new System.Windows.Forms.CheckBox();
+            chkRejectCall2 = new System.Windows.Forms.CheckBox();
+            chkRejectCall3 = new System.Windows.Forms.CheckBox();
+            lblAutoPhoneCall = new System.Windows.Forms.Label();
+            chkAutoAnswer1 = new System.Windows.Forms.CheckBox();
+            chkAutoAnswer2 = new System.Windows.Forms.CheckBox();
+            chkAutoAnswer3 = new System.Windows.Forms.CheckBox();
+            lblCallForLocation = new System.Windows.Forms.Label();
+            chkCallForLocation1 = new System.Windows.Forms.CheckBox();
+            chkCallForLocation2 = new System.Windows.Forms.CheckBox();
+            chkCallForLocation3 = new System.Windows.Forms.CheckBox();
+            chkSOSAlarm1 = new System.Windows.Forms.CheckBox();
+            chkSOSAlarm2 = new System.Windows.Forms.CheckBox();
+            chkSOSAlarm3 = new System.Windows.Forms.CheckBox();
+            chkLowPower2 = new System.Windows.Forms.CheckBox();
+            chkLowPower1 = new System.Windows.Forms.CheckBox();
+            chkSpeedAlarm2 = new System.Windows.Forms.CheckBox();
+            chkSpeedAlarm3 = new System.Windows.Forms.CheckBox();
+            panel8 = new System.Windows.Forms.Panel();
+            lblExitGPSBlind = new System.Windows.Forms.Label();
+            lblEnterGPSBlind = new System.Windows.Forms.Label();
+            txtExitGPSBlind = new System.Windows.Forms.TextBox();
+            txtEnterGPSBlind = new System.Windows.Forms.TextBox();
+            lblGPSBlind = new System.Windows.Forms.Label();
+            chkSpeedAlarm1 = new System.Windows.Forms.CheckBox();
+            tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            chkEnterGPSBlind1 = new System.Windows.Forms.CheckBox();
+            chkExitGPSBlind1 = new System.Windows.Forms.CheckBox();
+            tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
+            chkEnterGPSBlind2 = new System.Windows.Forms.CheckBox();
+            chkExitGPSBlind2 = new System.Windows.Forms.CheckBox();
+            tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
+            chkEnterGPSBlind3 = new System.Windows.Forms.CheckBox();
+            chkExitGPSBlind3 = new System.Windows.Forms.CheckBox();
+            panel9 = new System.Windows.Forms.Panel();
+            numSMSDistanceInterval = new System.Windows.Forms.NumericUpDown();
+            lblDistanceShow = new System.Windows.Forms.Label();
+            lblmeter = new System.Windows.Forms.Label();
+            lblDiatance = new System.Windows.Forms.Label();
+            txtDistance = new System.Windows.Forms.TextBox();
+            lblDistanceCap = new System.Windows.Forms.Label();
+            chkDistanceInterval1 = new System.Windows.Forms.CheckBox();
+            chkDistanceInterval2 = new System.Windows.Forms.CheckBox();
+            chkDistanceInterval3 = new System.Windows.Forms.CheckBox();
+            chkReboot1 = new System.Windows.Forms.CheckBox();
+            chkReboot2 = new System.Windows.Forms.CheckBox();
+            chkReboot3 = new System.Windows.Forms.CheckBox();
+            panSOSAlarm = new System.Windows.Forms.Panel();
+            txtSOSAlarm = new System.Windows.Forms.TextBox();
+            lblSOSAlarm = new System.Windows.Forms.Label();
+            panel23 = new System.Windows.Forms.Panel();
+            txtReboot = new System.Windows.Forms.TextBox();
+            lblReboot = new System.Windows.Forms.Label();
+            panel32 = new System.Windows.Forms.Panel();
+            lblExitGeoFenceAlarm = new System.Windows.Forms.Label();
+            lblEnterGeoFence = new System.Windows.Forms.Label();
+            lblGeoFenceAlarm = new System.Windows.Forms.Label();
+            txtExitGeoFence = new System.Windows.Forms.TextBox();
+            txtEnterGeoFence = new System.Windows.Forms.TextBox();
+            chkLowPower3 = new System.Windows.Forms.CheckBox();
+            panel33 = new System.Windows.Forms.Panel();
+            chkExitGEOFence1 = new System.Windows.Forms.CheckBox();
+            chkEnterGEOFence1 = new System.Windows.Forms.CheckBox();
+            panel34 = new System.Windows.Forms.Panel();
+            chkExitGEOFence2 = new System.Windows.Forms.CheckBox();
+            chkEnterGEOFence2 = new System.Windows.Forms.CheckBox();
+            panel35 = new System.Windows.Forms.Panel();
+            chkExitGEOFence3 = new System.Windows.Forms.CheckBox();
+            chkEnterGEOFence3 = new System.Windows.Forms.CheckBox();
+            panel50 = new System.Windows.Forms.Panel();
+            txtInput2Active = new System.Windows.Forms.TextBox();
+            lblInput2Active = new System.Windows.Forms.Label();
+            panel53 = new System.Windows.Forms.Panel();
+            txtInput3Active = new System.Windows.Forms.TextBox();
+            lblInput3Active = new System.Windows.Forms.Label();
+            panel54 = new System.Windows.Forms.Panel();
+            txtInput1Inactive = new System.Windows.Forms.TextBox();
+            lblInput1Inactive = new System.Windows.Forms.Label();
+            panel55 = new System.Windows.Forms.Panel();
+            txtInput2Inactive = new System.Windows.Forms.TextBox();
+            lblInput2Inactive = new System.Windows.Forms.Label();
+            panel56 = new System.Windows.Forms.Panel();
+            txtInput3Inactive = new System.Windows.Forms.TextBox();
+            lblInput3Inactive = new System.Windows.Forms.Label();
+            chkInput2Active1 = new System.Windows.Forms.CheckBox();
+            chkInput3Active1 = new System.Windows.Forms.CheckBox();
+            chkInput1Inactive1 = new System.Windows.Forms.CheckBox();
+            chkInput2Inactive1 = new System.Windows.Forms.CheckBox();
+            chkInput3Inactive1 = new System.Windows.Forms.CheckBox();
+            chkInput2Active2 = new System.Windows.Forms.CheckBox();
+            chkInput3Active2 = new System.Windows.Forms.CheckBox();
+            chkInput1Inactive2 = new System.Windows.Forms.CheckBox();
+            chkInput2Inactive2 = new System.Windows.Forms.CheckBox();
+            chkInput3Inactive2 = new System.Windows.Forms.CheckBox();
+            chkInput2Active3 = new System.Windows.Forms.CheckBox();
+            chkInput3Active3 = new System.Windows.Forms.CheckBox();
+            chkInput1Inactive3 = new System.Windows.Forms.CheckBox();
+            chkInput2Inactive3 = new System.Windows.Forms.CheckBox();
+            chkInput3Inactive3 = new System.Windows.Forms.CheckBox();
+            panel63 = new System.Windows.Forms.Panel();
+            txtTowAlarm = new System.Windows.Forms.TextBox();
+            lblTowAlarm = new System.Windows.Forms.Label();
+            chkTowAlarm1 = new System.Windows.Forms.CheckBox();
+            chkTowAlarm2 = new System.Windows.Forms.CheckBox();
+            chkTowAlarm3 = new System.Windows.Forms.CheckBox();
+            lblInput2Call = new System.Windows.Forms.Label();
+            lblInput3Call = new System.Windows.Forms.Label();
+            chkCallWhenInput2Pressed1 = new System.Windows.Forms.CheckBox();
+            chkCallWhenInput3Pressed1 = new System.Windows.Forms.CheckBox();
+            chkCallWhenInput2Pressed2 = new System.Windows.Forms.CheckBox();
+            chkCallWhenInput3Pressed2 = new System.Windows.Forms.CheckBox();
+            chkCallWhenInput2Pressed3 = new System.Windows.Forms.CheckBox();
+            chkCallWhenInput3Pressed3 = new System.Windows.Forms.CheckBox();
+            chkImpact2 = new System.Windows.Forms.CheckBox();
+            chkImpact3 = new System.Windows.Forms.CheckBox();
+            chkImpact1 = new System.Windows.Forms.CheckBox();
+            panel69 = new System.Windows.Forms.Panel();
+            txtLowExtPower = new System.Windows.Forms.TextBox();
+            lblLowExtPower = new System.Windows.Forms.Label();
+            panel70 = new System.Windows.Forms.Panel();
+            txtExtPowerOn = new System.Windows.Forms.TextBox();
+            lblExtPowerOn = new System.Windows.Forms.Label();
+            panel71 = new System.Windows.Forms.Panel();
+            txtExtPowerOff = new System.Windows.Forms.TextBox();
+            lblExtPowerOff = new System.Windows.Forms.Label();
+            panel72 = new System.Windows.Forms.Panel();
+            txtGPSAntennaCut = new System.Windows.Forms.TextBox();
+            lblGPSAntennaCut = new System.Windows.Forms.Label();
+            chkLowExtPower1 = new System.Windows.Forms.CheckBox();
+            chkLowExtPower2 = new System.Windows.Forms.CheckBox();
+            chkLowExtPower3 = new System.Windows.Forms.CheckBox();
+            chkExtPowerOn3 = new System.Windows.Forms.CheckBox();
+            chkExtPowerOn2 = new System.Windows.Forms.CheckBox();
+            chkExtPowerOn1 = new System.Windows.Forms.CheckBox();
+            chkExtPowerOff1 = new System.Windows.Forms.CheckBox();
+            chkExtPowerOff2 = new System.Windows.Forms.CheckBox();
+            chkExtPowerOff3 = new System.Windows.Forms.CheckBox();
+            chkGPSAntennaCut3 = new System.Windows.Forms.CheckBox();
+            chkGPSAntennaCut2 = new System.Windows.Forms.CheckBox();
+            chkGPSAntennaCut1 = new System.Windows.Forms.CheckBox();
+            panel73 = new System.Windows.Forms.Panel();
+            txtHighFuel = new System.Windows.Forms.TextBox();
+            lblHighFuel = new System.Windows.Forms.Label();
+            panel74 = new System.Windows.Forms.Panel();
+            txtLowFuel = new System.Windows.Forms.TextBox();
+            lblLowFuel = new System.Windows.Forms.Label();
+            chkHighFuel1 = new System.Windows.Forms.CheckBox();
+            chkLowFuel1 = new System.Windows.Forms.CheckBox();
+            chkLowFuel2 = new System.Windows.Forms.CheckBox();
+            chkLowFuel3 = new System.Windows.Forms.CheckBox();
+            chkHighFuel3 = new System.Windows.Forms.CheckBox();
+            chkHighFuel2 = new System.Windows.Forms.CheckBox();
+            chkHighTemperature1 = new System.Windows.Forms.CheckBox();
+            chkHighTemperature2 = new System.Windows.Forms.CheckBox();
+            chkHighTemperature3 = new System.Windows.Forms.CheckBox();
+            chkLowTemperature1 = new System.Windows.Forms.CheckBox();
+            chkLowTemperature2 = new System.Windows.Forms.CheckBox();
+            chkLowTemperature3 = new System.Windows.Forms.CheckBox();
+            panel75 = new System.Windows.Forms.Panel();
+            txtHighTemperature = new System.Windows.Forms.TextBox();
+            lblHighTemperature = new System.Windows.Forms.Label();
+            panel76 = new System.Windows.Forms.Panel();
+            txtLowTemperature = new System.Windows.Forms.TextBox();
+            lblLowTemperature = new System.Windows.Forms.Label();
+            tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            btnWriteAuth = new System.Windows.Forms.Button();
+            panel1 = new System.Windows.Forms.Panel();
+            btnWriteSMS = new System.Windows.Forms.Button();
+            numSMSTimeZone = new System.Windows.Forms.NumericUpDown();
+            txtSMSPassword = new System.Windows.Forms.TextBox();
+            lblMinutes = new System.Windows.Forms.Label();
+            lblSMSTimeZone = new System.Windows.Forms.Label();
+            lblSMSPassword = new System.Windows.Forms.Label();
+            pagGPRS = new System.Windows.Forms.TabPage();
+            groupBox1 = new System.Windows.Forms.GroupBox();
+            flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
+            tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
+            lblAuthGPRS = new System.Windows.Forms.Label();
+            label4 = new System.Windows.Forms.Label();
+            panel10 = new System.Windows.Forms.Panel();
+            tabpanGPRSAuth = new System.Windows.Forms.TableLayoutPanel();
+            panel11 = new System.Windows.Forms.Panel();
+            lblExitSleepGPRS = new System.Windows.Forms.Label();
+            lblEnterSleepGPRS = new System.Windows.Forms.Label();
+            lblSleepAlarmGPRS = new System.Windows.Forms.Label();
+            panel12 = new System.Windows.Forms.Panel();
+            numGPRSMaxSpeed = new System.Windows.Forms.NumericUpDown();
+            lblKmh3 = new System.Windows.Forms.Label();
+            lblMaxSpeedGPRS = new System.Windows.Forms.Label();
+            lblSpeedingGPRS = new System.Windows.Forms.Label();
+            panel13 = new System.Windows.Forms.Panel();
+            lblPowerLowGPRS = new System.Windows.Forms.Label();
+            panel14 = new System.Windows.Forms.Panel();
+            lblExitGPSGPRS = new System.Windows.Forms.Label();
+            lblEnterGPSGPRS = new System.Windows.Forms.Label();
+            lblGPSBlindGPRS = new System.Windows.Forms.Label();
+            panel15 = new System.Windows.Forms.Panel();
+            numGPRSDistance = new System.Windows.Forms.NumericUpDown();
+            label20 = new System.Windows.Forms.Label();
+            lblm = new System.Windows.Forms.Label();
+            lblDistanceCapGPRS = new System.Windows.Forms.Label();
+            lblDistanceGPRS = new System.Windows.Forms.Label();
+            panel16 = new System.Windows.Forms.Panel();
+            lblSOSGPRS = new System.Windows.Forms.Label();
+            panel17 = new System.Windows.Forms.Panel();
+            lblGPRSReboot = new System.Windows.Forms.Label();
+            panel18 = new System.Windows.Forms.Panel();
+            lblExitGeofenceGPRS = new System.Windows.Forms.Label();
+            lblEnterGeoFenceGPRS = new System.Windows.Forms.Label();
+            lblGeoFenceGPRS = new System.Windows.Forms.Label();
+            panel19 = new System.Windows.Forms.Panel();
+            numGPRSHeartbeatInterval = new System.Windows.Forms.NumericUpDown();
+            lblHeartbeatGPRS = new System.Windows.Forms.Label();
+            lblMinutes4 = new System.Windows.Forms.Label();
+            panel20 = new System.Windows.Forms.Panel();
+            numGPRSHeadingChange = new System.Windows.Forms.NumericUpDown();
+            lblHeadingChangeGPRS = new System.Windows.Forms.Label();
+            lblDegree = new System.Windows.Forms.Label();
+            chkGPRSSOSAlarm = new System.Windows.Forms.CheckBox();
+            chkGPRSPowerLowAlarm = new System.Windows.Forms.CheckBox();
+            chkGPRSSpeedingAlarm = new System.Windows.Forms.CheckBox();
+            chkGPRSRebootReport = new System.Windows.Forms.CheckBox();
+            chkGPRSHeartbeat = new System.Windows.Forms.CheckBox();
+            chkGPRSHeadingChange = new System.Windows.Forms.CheckBox();
+            panel21 = new System.Windows.Forms.Panel();
+            chkGPRSEnterBlindAlarm = new System.Windows.Forms.CheckBox();
+            chkGPRSExitBlindAlarm = new System.Windows.Forms.CheckBox();
+            panel22 = new System.Windows.Forms.Panel();
+            chkGPRSExitSleepAlarm = new System.Windows.Forms.CheckBox();
+            chkGPRSEnterSleepAlarm = new System.Windows.Forms.CheckBox();
+            panel24 = new System.Windows.Forms.Panel();
+            chkGPRSExitGeoFence = new System.Windows.Forms.CheckBox();
+            chkGPRSEnterGeoFence = new System.Windows.Forms.CheckBox();
+            chkGPRSDistanceReport = new System.Windows.Forms.CheckBox();
+            chkGPRSInput2Active = new System.Windows.Forms.CheckBox();
+            chkGPRSInput3Active = new System.Windows.Forms.CheckBox();
+            chkGPRSInput1Inctive = new System.Windows.Forms.CheckBox();
+            chkGPRSInput2Inctive = new System.Windows.Forms.CheckBox();
+            chkGPRSInput3Inctive = new System.Windows.Forms.CheckBox();
+            panel57 = new System.Windows.Forms.Panel();
+            lblGPRSInput2Active = new System.Windows.Forms.Label();
+            panel58 = new System.Windows.Forms.Panel();
+            lblGPRSInput3Active = new System.Windows.Forms.Label();
+            panel59 = new System.Windows.Forms.Panel();
+            lblGPRSInput1Inactive = new System.Windows.Forms.Label();
+            panel60 = new System.Windows.Forms.Panel();
+            lblGPRSInput2Inactive = new System.Windows.Forms.Label();
+            panel61 = new System.Windows.Forms.Panel();
+            lblGPRSInput3Inactive = new System.Windows.Forms.Label();
+            panel62 = new System.Windows.Forms.Panel();
+            lblGPRSRFID = new System.Windows.Forms.Label();
+            chkGPRSTowAlarm = new System.Windows.Forms.CheckBox();
+            chkGPRSRFID = new System.Windows.Forms.CheckBox();
+            panel64 = new System.Windows.Forms.Panel();
+            lblGPRSTowAlarm = new System.Windows.Forms.Label();
+            lblGPRSImpact = new System.Windows.Forms.Label();
+            chkGPRSImpact = new System.Windows.Forms.CheckBox();
+            chkGPRSExtPowerLow = new System.Windows.Forms.CheckBox();
+            chkGPRSExtPowerOn = new System.Windows.Forms.CheckBox();
+            chkGPRSExtPowerOff = new System.Windows.Forms.CheckBox();
+            chkGPRSGPSAntennaCut = new System.Windows.Forms.CheckBox();
+            panel65 = new System.Windows.Forms.Panel();
+            lblGPRSGPSAntennaCut = new System.Windows.Forms.Label();
+            panel66 = new System.Windows.Forms.Panel();
+            lblGPRSExtPowerOff = new System.Windows.Forms.Label();
+            panel67 = new System.Windows.Forms.Panel();
+            lblGPRSExtPowerOn = new System.Windows.Forms.Label();
+            panel68 = new System.Windows.Forms.Panel();
+            lblGPRSLowExtPower = new System.Windows.Forms.Label();
+            chkGPRSHighTemperature = new System.Windows.Forms.CheckBox();
+            chkGPRSLowTemperature = new System.Windows.Forms.CheckBox();
+            chkGPRSHighFuel = new System.Windows.Forms.CheckBox();
+            chkGPRSLowFuel = new System.Windows.Forms.CheckBox();
+            panel77 = new System.Windows.Forms.Panel();
+            lblGPRSHighTemperature = new System.Windows.Forms.Label();
+            panel78 = new System.Windows.Forms.Panel();
+            lblGPRSLowTemperature = new System.Windows.Forms.Label();
+            panel79 = new System.Windows.Forms.Panel();
+            lblGPRSHighFuel = new System.Windows.Forms.Label();
+            panel80 = new System.Windows.Forms.Panel();
+            lblGPRSLowFuel = new System.Windows.Forms.Label();
+            tableLayoutPanel21 = new System.Windows.Forms.TableLayoutPanel();
+            btnWriteGPRSAuth = new System.Windows.Forms.Button();
+            gboxGPRS = new System.Windows.Forms.GroupBox();
+            numPort2 = new System.Windows.Forms.TextBox();
+            numPort1 = new System.Windows.Forms.TextBox();
+            btnWriteGPRSBasic = new System.Windows.Forms.Button();
+            cmbGPRSReportTimes = new MyComboBox(components);
+            numGPRSTimezone = new System.Windows.Forms.NumericUpDown();
+            numEngineOffInterval = new System.Windows.Forms.NumericUpDown();
+            numGPRSInterval = new System.Windows.Forms.NumericUpDown();
+            txtAPNPassword = new System.Windows.Forms.TextBox();
+            txtAPNUsername = new System.Windows.Forms.TextBox();
+            txtAPN = new System.Windows.Forms.TextBox();
+            chkEngineOffIntervalDisable = new System.Windows.Forms.CheckBox();
+            txtIPDomain2 = new System.Windows.Forms.TextBox();
+            txtIPDomain1 = new System.Windows.Forms.TextBox();
+            lblAPN = new System.Windows.Forms.Label();
+            lblIPDomain2 = new System.Windows.Forms.Label();
+            lblAPNPassword = new System.Windows.Forms.Label();
+            lblAPNUsername = new System.Windows.Forms.Label();
+            lblPort2 = new System.Windows.Forms.Label();
+            lblPort1 = new System.Windows.Forms.Label();
+            lblIPDomain1 = new System.Windows.Forms.Label();
+            radUDP = new System.Windows.Forms.RadioButton();
+            radTCP = new System.Windows.Forms.RadioButton();
+            radClose = new System.Windows.Forms.RadioButton();
+            lblTimezone = new System.Windows.Forms.Label();
+            lblReportTimes = new System.Windows.Forms.Label();
+            lblEngineOffInterval = new System.Windows.Forms.Label();
+            lblGPRSTimeInterval = new System.Windows.Forms.Label();
+            lblMinutes3 = new System.Windows.Forms.Label();
+            lbl10Seconds2 = new System.Windows.Forms.Label();
+            lbl10Seconds = new System.Windows.Forms.Label();
+            lblGPRS = new System.Windows.Forms.Label();
+            pagPhoto = new System.Windows.Forms.TabPage();
+            flowLayoutPanel3 = new System.Windows.Forms.FlowLayoutPanel();
+            tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
+            lblPhotoAuth = new System.Windows.Forms.Label();
+            lblPhoto = new System.Windows.Forms.Label();
+            panel37 = new System.Windows.Forms.Panel();
+            tableLayoutPanel12 = new System.Windows.Forms.TableLayoutPanel();
+            panel39 = new System.Windows.Forms.Panel();
+            lblPhotoSpeedingAlarm = new System.Windows.Forms.Label();
+            panel43 = new System.Windows.Forms.Panel();
+            lblPhotoInput1Active = new System.Windows.Forms.Label();
+            panel44 = new System.Windows.Forms.Panel();
+            lblPhotoExternalPowerOn = new System.Windows.Forms.Label();
+            panel46 = new System.Windows.Forms.Panel();
+            lblPhotoGPSCut = new System.Windows.Forms.Label();
+            panel47 = new System.Windows.Forms.Panel();
+            lblPhotoTowAlarm = new System.Windows.Forms.Label();
+            chkPhotoInput1Active = new System.Windows.Forms.CheckBox();
+            chkPhotoSpeedingAlarm = new System.Windows.Forms.CheckBox();
+            chkPhotoExternalPowerOn = new System.Windows.Forms.CheckBox();
+            chkPhotoGPSCut = new System.Windows.Forms.CheckBox();
+            chkPhotoTowAlarm = new System.Windows.Forms.CheckBox();
+            panel51 = new System.Windows.Forms.Panel();
+            lblPhotoInput3Active = new System.Windows.Forms.Label();
+            chkPhotoInput3Active = new System.Windows.Forms.CheckBox();
+            panel52 = new System.Windows.Forms.Panel();
+            lblPhotoInput2Active = new System.Windows.Forms.Label();
+            chkPhotoInput2Active = new System.Windows.Forms.CheckBox();
+            panel38 = new System.Windows.Forms.Panel();
+            lblPhotoInput1Inactive = new System.Windows.Forms.Label();
+            panel40 = new System.Windows.Forms.Panel();
+            lblPhotoInput2Inactive = new System.Windows.Forms.Label();
+            panel41 = new System.Windows.Forms.Panel();
+            lblPhotoInput3Inactive = new System.Windows.Forms.Label();
+            chkPhotoInput1Inactive = new System.Windows.Forms.CheckBox();
+            chkPhotoInput2Inactive = new System.Windows.Forms.CheckBox();
+            chkPhotoInput3Inactive = new System.Windows.Forms.CheckBox();
+            panel42 = new System.Windows.Forms.Panel();
+            lblPhotoImpact = new System.Windows.Forms.Label();
+            chkPhotoImpact = new System.Windows.Forms.CheckBox();
+            panel48 = new System.Windows.Forms.Panel();
+            lblPhotoGeoExitAlarm = new System.Windows.Forms.Label();
+            lblPhotoGeoFenceAlarm = new System.Windows.Forms.Label();
+            lblPhotoGeoEnterAlarm = new System.Windows.Forms.Label();
+            panel49 = new System.Windows.Forms.Panel();
+            chkPhotoExitAlarm = new System.Windows.Forms.CheckBox();
+            chkPhotoEnterAlarm = new System.Windows.Forms.CheckBox();
+            panel45 = new System.Windows.Forms.Panel();
+            lblPhotoRFID = new System.Windows.Forms.Label();
+            chkPhotoRFID = new System.Windows.Forms.CheckBox();
+            tableLayoutPanel13 = new System.Windows.Forms.TableLayoutPanel();
+            btnWritePhotoAuth = new System.Windows.Forms.Button();
+            pagLog = new System.Windows.Forms.TabPage();
+            panGrid = new System.Windows.Forms.Panel();
+            grvTrip = new System.Windows.Forms.DataGridView();
+            colTripIMEI = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colBeginTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colEndTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colTimeSpan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colOdometers = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colAverageSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            grvDataInfo = new System.Windows.Forms.DataGridView();
+            colGPSTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            IMEI = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colLatitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colLongitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colAltitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colDirection = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colEventCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colOdometers1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colDataID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            panMaxSpeedAltitude = new System.Windows.Forms.Panel();
+            lblTotal = new System.Windows.Forms.Label();
+            lblTotalOdometers = new System.Windows.Forms.Label();
+            lblTotalTime = new System.Windows.Forms.Label();
+            txtAverageSpeed = new System.Windows.Forms.TextBox();
+            gBoxMaxSpeed = new System.Windows.Forms.GroupBox();
+            grvMaxSpeed = new System.Windows.Forms.DataGridView();
+            colMaxSpeedGPSTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxSpeedIMEI = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxSpeedLatitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxSpeedLongitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxSpeedSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxSpeedAltitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxSpeedDirection = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxSpeedEventCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxSpeedOdometers = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            gboxMaxHigh = new System.Windows.Forms.GroupBox();
+            grvMaxHigh = new System.Windows.Forms.DataGridView();
+            colMaxHighGPSTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxHighIMEI = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxHighLatitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxHighLongitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxHighSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxHighAltitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxHighDiretcion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxHighEvent = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            colMaxHighOdometers = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            lblAverageSpeed = new System.Windows.Forms.Label();
+            txtTotal = new System.Windows.Forms.TextBox();
+            txtTotalTime = new System.Windows.Forms.TextBox();
+            txtOdometers = new System.Windows.Forms.TextBox();
+            toolStrip1 = new System.Windows.Forms.ToolStrip();
+            butReadData = new System.Windows.Forms.ToolStripButton();
+            proReadingData = new System.Windows.Forms.ToolStripProgressBar();
+            lblSearch = new System.Windows.Forms.ToolStripLabel();
+            cmbSearchIMEI = new System.Windows.Forms.ToolStripComboBox();
+            cmbSearchType = new System.Windows.Forms.ToolStripComboBox();
+            lblFrom = new System.Windows.Forms.ToolStripLabel();
+            lblTo = new System.Windows.Forms.ToolStripLabel();
+            butSearch = new System.Windows.Forms.ToolStripButton();
+            butExportToKML = new System.Windows.Forms.ToolStripButton();
+            butExportToExcel = new System.Windows.Forms.ToolStripButton();
+            butExportToCSV = new System.Windows.Forms.ToolStripButton();
+            statusStrip1 = new System.Windows.Forms.StatusStrip();
+            proCommandProcess = new System.Windows.Forms.ToolStripProgressBar();
+            lblCommandLeft = new System.Windows.Forms.ToolStripStatusLabel();
+            lblInfo = new System.Windows.Forms.ToolStripStatusLabel();
+            toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            lblver = new System.Windows.Forms.ToolStripStatusLabel();
+            skinEngine1 = new Sunisoft.IrisSkin.SkinEngine(this);
+            panTop = new System.Windows.Forms.Panel();
+            panCenter = new System.Windows.Forms.Panel();
+            panTopLeft = new System.Windows.Forms.Panel();
+            pictureBox1 = new System.Windows.Forms.PictureBox();
+            picLogo = new System.Windows.Forms.PictureBox();
+            timClearStatusInfo = new System.Windows.Forms.Timer(components);
+            tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            checkBox1 = new System.Windows.Forms.CheckBox();
+            checkBox2 = new System.Windows.Forms.CheckBox();
+            dtpBefore = new System.Windows.Forms.DateTimePicker();
+            dtpAfter = new System.Windows.Forms.DateTimePicker();
+            notifyIcon1 = new System.Windows.Forms.NotifyIcon(components);
+            contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(components);
+            mnuExit = new System.Windows.Forms.ToolStripMenuItem();
+            panMain.SuspendLayout();
+            tabMain.SuspendLayout();
+            pagMain.SuspendLayout();
+            panel36.SuspendLayout();
+            panel31.SuspendLayout();
+            panel30.SuspendLayout();
+            panel29.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numVehicleTransferCoefficient).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)numTowSeconds).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)numLogInterval).BeginInit();
+            panel28.SuspendLayout();
+            panel27.SuspendLayout();
+            panel26.SuspendLayout();
+            panel25.SuspendLayout();
+            pagSMS.SuspendLayout();
+            panel4.SuspendLayout();
+            panel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numSMSInterval).BeginInit();
+            panel2.SuspendLayout();
+            flowLayoutPanel1.SuspendLayout();
+            tableLayoutPanel1.SuspendLayout();
+            panSMSAuthMain.SuspendLayout();
+            tabpanelSMSMain.SuspendLayout();
+            tableLayoutPanel7.SuspendLayout();
+            tableLayoutPanel6.SuspendLayout();
+            tableLayoutPanel5.SuspendLayout();
+            panel5.SuspendLayout();
+            panel6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numSMSMaxSpeed).BeginInit();
+            panel7.SuspendLayout();
+            panel8.SuspendLayout();
+            tableLayoutPanel4.SuspendLayout();
+            tableLayoutPanel8.SuspendLayout();
+            tableLayoutPanel9.SuspendLayout();
+            panel9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numSMSDistanceInterval).BeginInit();
+            panSOSAlarm.SuspendLayout();
+            panel23.SuspendLayout();
+            panel32.SuspendLayout();
+            panel33.SuspendLayout();
+            panel34.SuspendLayout();
+            panel35.SuspendLayout();
+            panel50.SuspendLayout();
+            panel53.SuspendLayout();
+            panel54.SuspendLayout();
+            panel55.SuspendLayout();
+            panel56.SuspendLayout();
+            panel63.SuspendLayout();
+            panel69.SuspendLayout();
+            panel70.SuspendLayout();
+            panel71.SuspendLayout();
+            panel72.SuspendLayout();
+            panel73.SuspendLayout();
+            panel74.SuspendLayout();
+            panel75.SuspendLayout();
+            panel76.SuspendLayout();
+            tableLayoutPanel3.SuspendLayout();
+            panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numSMSTimeZone).BeginInit();
+            pagGPRS.SuspendLayout();
+            groupBox1.SuspendLayout();
+            flowLayoutPanel2.SuspendLayout();
+            tableLayoutPanel11.SuspendLayout();
+            panel10.SuspendLayout();
+            tabpanGPRSAuth.SuspendLayout();
+            panel11.SuspendLayout();
+            panel12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numGPRSMaxSpeed).BeginInit();
+            panel13.SuspendLayout();
+            panel14.SuspendLayout();
+            panel15.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numGPRSDistance).BeginInit();
+            panel16.SuspendLayout();
+            panel17.SuspendLayout();
+            panel18.SuspendLayout();
+            panel19.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numGPRSHeartbeatInterval).BeginInit();
+            panel20.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numGPRSHeadingChange).BeginInit();
+            panel21.SuspendLayout();
+            panel22.SuspendLayout();
+            panel24.SuspendLayout();
+            panel57.SuspendLayout();
+            panel58.SuspendLayout();
+            panel59.SuspendLayout();
+            panel60.SuspendLayout();
+            panel61.SuspendLayout();
+            panel62.SuspendLayout();
+            panel64.SuspendLayout();
+            panel65.SuspendLayout();
+            panel66.SuspendLayout();
+            panel67.SuspendLayout();
+            panel68.SuspendLayout();
+            panel77.SuspendLayout();
+            panel78.SuspendLayout();
+            panel79.SuspendLayout();
+            panel80.SuspendLayout();
+            tableLayoutPanel21.SuspendLayout();
+            gboxGPRS.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)numGPRSTimezone).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)numEngineOffInterval).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)numGPRSInterval).BeginInit();
+            pagPhoto.SuspendLayout();
+            flowLayoutPanel3.SuspendLayout();
+            tableLayoutPanel10.SuspendLayout();
+            panel37.SuspendLayout();
+            tableLayoutPanel12.SuspendLayout();
+            panel39.SuspendLayout();
+            panel43.SuspendLayout();
+            panel44.SuspendLayout();
+            panel46.SuspendLayout();
+            panel47.SuspendLayout();
+            panel51.SuspendLayout();
+            panel52.SuspendLayout();
+            panel38.SuspendLayout();
+            panel40.SuspendLayout();
+            panel41.SuspendLayout();
+            panel42.SuspendLayout();
+            panel48.SuspendLayout();
+            panel49.SuspendLayout();
+            panel45.SuspendLayout();
+            tableLayoutPanel13.SuspendLayout();
+            pagLog.SuspendLayout();
+            panGrid.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)grvTrip).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)grvDataInfo).BeginInit();
+            panMaxSpeedAltitude.SuspendLayout();
+            gBoxMaxSpeed.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)grvMaxSpeed).BeginInit();
+            gboxMaxHigh.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)grvMaxHigh).BeginInit();
+            toolStrip1.SuspendLayout();
+            statusStrip1.SuspendLayout();
+            panTop.SuspendLayout();
+            panTopLeft.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)picLogo).BeginInit();
+            tableLayoutPanel2.SuspendLayout();
+            contextMenuStrip1.SuspendLayout();
+            SuspendLayout();
+            // 
+            // panMain
+            // 
+            panMain.Controls.Add(tabMain);
+            panMain.Controls.Add(statusStrip1);
+            panMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            panMain.Location = new System.Drawing.Point(0, 60);
+            panMain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            panMain.Name = "panMain";
+            panMain.Size = new System.Drawing.Size(954, 632);
+            panMain.TabIndex = 3;
+            // 
+            // tabMain
+            // 
+            tabMain.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
+            tabMain.Controls.Add(pagMain);
+            tabMain.Controls.Add(pagSMS);
+            tabMain.Controls.Add(pagGPRS);
+            tabMain.Controls.Add(pagPhoto);
+            tabMain.Controls.Add(pagLog);
+            tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            tabMain.Location = new System.Drawing.Point(0, 0);
+            tabMain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            tabMain.Name = "tabMain";
+            tabMain.SelectedIndex = 0;
+            tabMain.ShowToolTips = true;
+            tabMain.Size = new System.Drawing.Size(954, 610);
+            tabMain.TabIndex = 3;
+            // 
+            // pagMain
+            // 
+            pagMain.Controls.Add(panel36);
+            pagMain.Controls.Add(panel31);
+            pagMain.Controls.Add(panel30);
+            pagMain.Controls.Add(panel29);
+            pagMain.Controls.Add(panel28);
+            pagMain.Controls.Add(panel27);
+            pagMain.Controls.Add(panel26);
+            pagMain.Controls.Add(panel25);
+            pagMain.Location = new System.Drawing.Point(4, 27);
+            pagMain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            pagMain.Name = "pagMain";
+            pagMain.Padding = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            pagMain.Size = new System.Drawing.Size(946, 579);
+            pagMain.TabIndex = 0;
+            pagMain.Text = "Device";
+            pagMain.UseVisualStyleBackColor = true;
+            // 
+            // panel36
+            // 
+            panel36.Controls.Add(btnSyncParam);
+            panel36.Controls.Add(btnLoadSettings);
+            panel36.Controls.Add(btnSaveSettings);
+            panel36.Controls.Add(btnFactory);
+            panel36.Dock = System.Windows.Forms.DockStyle.Top;
+            panel36.Location = new System.Drawing.Point(3, 525);
+            panel36.Name = "panel36";
+            panel36.Size = new System.Drawing.Size(940, 55);
+            panel36.TabIndex = 15;
+            // 
+            // btnSyncParam
+            // 
+            btnSyncParam.Location = new System.Drawing.Point(33, 19);
+            btnSyncParam.Name = "btnSyncParam";
+            btnSyncParam.Size = new System.Drawing.Size(166, 23);
+            btnSyncParam.TabIndex = 21;
+            btnSyncParam.Text = "Syncornize Parameters";
+            btnSyncParam.UseVisualStyleBackColor = true;
+            btnSyncParam.Click += btnSyncParam_Click;
+            // 
+            // btnLoadSettings
+            // 
+            btnLoadSettings.Location = new System.Drawing.Point(678, 19);
+            btnLoadSettings.Name = "btnLoadSettings";
+            btnLoadSettings.Size = new System.Drawing.Size(166, 23);
+            btnLoadSettings.TabIndex = 24;
+            btnLoadSettings.Text = "Load Settings";
+            btnLoadSettings.UseVisualStyleBackColor = true;
+            btnLoadSettings.Click += btnLoadSettings_Click;
+            // 
+            // btnSaveSettings
+            // 
+            btnSaveSettings.Location = new System.Drawing.Point(470, 19);
+            btnSaveSettings.Name = "btnSaveSettings";
+            btnSaveSettings.Size = new System.Drawing.Size(166, 23);
+            btnSaveSettings.TabIndex = 23;
+            btnSaveSettings.Text = "Save Settings";
+            btnSaveSettings.UseVisualStyleBackColor = true;
+            btnSaveSettings.Click += btnSaveSettings_Click;
+            // 
+            // btnFactory
+            // 
+            btnFactory.Location = new System.Drawing.Point(253, 19);
+            btnFactory.Name = "btnFactory";
+            btnFactory.Size = new System.Drawing.Size(166, 23);
+            btnFactory.TabIndex = 22;
+            btnFactory.Text = "Factory";
+            btnFactory.UseVisualStyleBackColor = true;
+            btnFactory.Click += btnFactory_Click;
+            // 
+            // panel31
+            // 
+            panel31.Controls.Add(lblUpdateInfo);
+            panel31.Controls.Add(radNoNeedAutoUpdate);
+            panel31.Controls.Add(radAutoUpdate);
+            panel31.Controls.Add(btnUpgrade);
+            panel31.Dock = System.Windows.Forms.DockStyle.Top;
+            panel31.Location = new System.Drawing.Point(3, 449);
+            panel31.Name = "panel31";
+            panel31.Size = new System.Drawing.Size(940, 76);
+            panel31.TabIndex = 14;
+            // 
+            // lblUpdateInfo
+            // 
+            lblUpdateInfo.Location = new System.Drawing.Point(30, 6);
+            lblUpdateInfo.Name = "lblUpdateInfo";
+            lblUpdateInfo.Size = new System.Drawing.Size(331, 15);
+            lblUpdateInfo.TabIndex = 15;
+            lblUpdateInfo.Text = "Do you want to upgrade?";
+            // 
+            // radNoNeedAutoUpdate
+            // 
+            radNoNeedAutoUpdate.Location = new System.Drawing.Point(33, 47);
+            radNoNeedAutoUpdate.Name = "radNoNeedAutoUpdate";
+            radNoNeedAutoUpdate.Size = new System.Drawing.Size(372, 19);
+            radNoNeedAutoUpdate.TabIndex = 19;
+            radNoNeedAutoUpdate.TabStop = true;
+            radNoNeedAutoUpdate.Text = "No. i don\'t need it.";
+            radNoNeedAutoUpdate.UseVisualStyleBackColor = true;
+            radNoNeedAutoUpdate.CheckedChanged += radNoNeedAutoUpdate_CheckedChanged;
+            // 
+            // radAutoUpdate
+            // 
+            radAutoUpdate.Location = new System.Drawing.Point(33, 26);
+            radAutoUpdate.Name = "radAutoUpdate";
+            radAutoUpdate.Size = new System.Drawing.Size(388, 19);
+            radAutoUpdate.TabIndex = 18;
+            radAutoUpdate.TabStop = true;
+            radAutoUpdate.Text = "Yes, i would like to receive automatic updates about new features.";
+            radAutoUpdate.UseVisualStyleBackColor = true;
+            radAutoUpdate.Click += radAutoUpdate_CheckedChanged;
+            // 
+            // btnUpgrade
+            // 
+            btnUpgrade.Location = new System.Drawing.Point(494, 46);
+            btnUpgrade.Name = "btnUpgrade";
+            btnUpgrade.Size = new System.Drawing.Size(125, 23);
+            btnUpgrade.TabIndex = 20;
+            btnUpgrade.Text = "Upgrade";
+            btnUpgrade.UseVisualStyleBackColor = true;
+            btnUpgrade.Click += btnUpgrade_Click;
+            // 
+            // panel30
+            // 
+            panel30.Controls.Add(cmbManaulCOM);
+            panel30.Controls.Add(radManualSetDevice);
+            panel30.Controls.Add(btnSwitchProtocol);
+            panel30.Controls.Add(btnSave);
+            panel30.Controls.Add(radAutoCheckDevice);
+            panel30.Dock = System.Windows.Forms.DockStyle.Top;
+            panel30.Location = new System.Drawing.Point(3, 399);
+            panel30.Name = "panel30";
+            panel30.Size = new System.Drawing.Size(940, 50);
+            panel30.TabIndex = 13;
+            // 
+            // cmbManaulCOM
+            // 
+            cmbManaulCOM.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmbManaulCOM.FormattingEnabled = true;
+            cmbManaulCOM.Location = new System.Drawing.Point(367, 14);
+            cmbManaulCOM.Name = "cmbManaulCOM";
+            cmbManaulCOM.Size = new System.Drawing.Size(121, 23);
+            cmbManaulCOM.TabIndex = 16;
+            // 
+            // radManualSetDevice
+            // 
+            radManualSetDevice.Location = new System.Drawing.Point(212, 16);
+            radManualSetDevice.Name = "radManualSetDevice";
+            radManualSetDevice.Size = new System.Drawing.Size(149, 22);
+            radManualSetDevice.TabIndex = 15;
+            radManualSetDevice.Text = "Set Device Connection";
+            radManualSetDevice.UseVisualStyleBackColor = true;
+            radManualSetDevice.CheckedChanged += radManualSetDevice_CheckedChanged;
+            // 
+            // btnSwitchProtocol
+            // 
+            btnSwitchProtocol.Location = new System.Drawing.Point(750, 16);
+            btnSwitchProtocol.Name = "btnSwitchProtocol";
+            btnSwitchProtocol.Size = new System.Drawing.Size(125, 23);
+            btnSwitchProtocol.TabIndex = 17;
+            btnSwitchProtocol.Text = "Switch Protocol";
+            btnSwitchProtocol.UseVisualStyleBackColor = true;
+            btnSwitchProtocol.Visible = false;
+            btnSwitchProtocol.Click += btnSwitchProtocol_Click;
+            // 
+            // btnSave
+            // 
+            btnSave.Location = new System.Drawing.Point(494, 15);
+            btnSave.Name = "btnSave";
+            btnSave.Size = new System.Drawing.Size(125, 23);
+            btnSave.TabIndex = 17;
+            btnSave.Text = "Confirm";
+            btnSave.UseVisualStyleBackColor = true;
+            btnSave.Click += btnSave_Click;
+            // 
+            // radAutoCheckDevice
+            // 
+            radAutoCheckDevice.Checked = true;
+            radAutoCheckDevice.Location = new System.Drawing.Point(33, 15);
+            radAutoCheckDevice.Name = "radAutoCheckDevice";
+            radAutoCheckDevice.Size = new System.Drawing.Size(173, 23);
+            radAutoCheckDevice.TabIndex = 14;
+            radAutoCheckDevice.TabStop = true;
+            radAutoCheckDevice.Text = "Check Device Automaticlly";
+            radAutoCheckDevice.UseVisualStyleBackColor = true;
+            radAutoCheckDevice.CheckedChanged += radAutoCheckDevice_CheckedChanged;
+            // 
+            // panel29
+            // 
+            panel29.Controls.Add(numVehicleTransferCoefficient);
+            panel29.Controls.Add(cmbSpeedometer);
+            panel29.Controls.Add(lblVehicleTransferCoefficient);
+            panel29.Controls.Add(lblSpeedometer);
+            panel29.Controls.Add(btnWriteLog);
+            panel29.Controls.Add(numTowSeconds);
+            panel29.Controls.Add(numLogInterval);
+            panel29.Controls.Add(lblTowSeconds);
+            panel29.Controls.Add(lblLogInterval);
+            panel29.Controls.Add(lbls2);
+            panel29.Controls.Add(lblSeconds);
+            panel29.Dock = System.Windows.Forms.DockStyle.Top;
+            panel29.Location = new System.Drawing.Point(3, 307);
+            panel29.Name = "panel29";
+            panel29.Size = new System.Drawing.Size(940, 92);
+            panel29.TabIndex = 12;
+            // 
+            // numVehicleTransferCoefficient
+            // 
+            numVehicleTransferCoefficient.Location = new System.Drawing.Point(536, 47);
+            numVehicleTransferCoefficient.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
+            numVehicleTransferCoefficient.Name = "numVehicleTransferCoefficient";
+            numVehicleTransferCoefficient.Size = new System.Drawing.Size(100, 21);
+            numVehicleTransferCoefficient.TabIndex = 18;
+            numVehicleTransferCoefficient.Visible = false;
+            numVehicleTransferCoefficient.Leave += RecoverNum;
+            // 
+            // cmbSpeedometer
+            // 
+            cmbSpeedometer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmbSpeedometer.FormattingEnabled = true;
+            cmbSpeedometer.Location = new System.Drawing.Point(159, 45);
+            cmbSpeedometer.Name = "cmbSpeedometer";
+            cmbSpeedometer.Size = new System.Drawing.Size(160, 23);
+            cmbSpeedometer.TabIndex = 17;
+            cmbSpeedometer.Visible = false;
+            // 
+            // lblVehicleTransferCoefficient
+            // 
+            lblVehicleTransferCoefficient.Location = new System.Drawing.Point(383, 52);
+            lblVehicleTransferCoefficient.Name = "lblVehicleTransferCoefficient";
+            lblVehicleTransferCoefficient.Size = new System.Drawing.Size(165, 41);
+            lblVehicleTransferCoefficient.TabIndex = 15;
+            lblVehicleTransferCoefficient.Text = "Vehicle transfer coefficient";
+            lblVehicleTransferCoefficient.Visible = false;
+            // 
+            // lblSpeedometer
+            // 
+            lblSpeedometer.Location = new System.Drawing.Point(30, 52);
+            lblSpeedometer.Name = "lblSpeedometer";
+            lblSpeedometer.Size = new System.Drawing.Size(112, 18);
+            lblSpeedometer.TabIndex = 16;
+            lblSpeedometer.Text = "Speedometer";
+            lblSpeedometer.Visible = false;
+            // 
+            // btnWriteLog
+            // 
+            btnWriteLog.Location = new System.Drawing.Point(750, 63);
+            btnWriteLog.Name = "btnWriteLog";
+            btnWriteLog.Size = new System.Drawing.Size(134, 23);
+            btnWriteLog.TabIndex = 13;
+            btnWriteLog.Text = "Write";
+            btnWriteLog.UseVisualStyleBackColor = true;
+            btnWriteLog.Click += btnWriteLog_Click;
+            // 
+            // numTowSeconds
+            // 
+            numTowSeconds.Location = new System.Drawing.Point(535, 20);
+            numTowSeconds.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            numTowSeconds.Name = "numTowSeconds";
+            numTowSeconds.Size = new System.Drawing.Size(84, 21);
+            numTowSeconds.TabIndex = 12;
+            numTowSeconds.Leave += RecoverNum;
+            // 
+            // numLogInterval
+            // 
+            numLogInterval.Location = new System.Drawing.Point(159, 20);
+            numLogInterval.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
+            numLogInterval.Name = "numLogInterval";
+            numLogInterval.Size = new System.Drawing.Size(84, 21);
+            numLogInterval.TabIndex = 12;
+            numLogInterval.Leave += RecoverNum;
+            // 
+            // lblTowSeconds
+            // 
+            lblTowSeconds.Location = new System.Drawing.Point(377, 24);
+            lblTowSeconds.Name = "lblTowSeconds";
+            lblTowSeconds.Size = new System.Drawing.Size(152, 15);
+            lblTowSeconds.TabIndex = 13;
+            lblTowSeconds.Text = "Tow Alarm";
+            // 
+            // lblLogInterval
+            // 
+            lblLogInterval.AutoSize = true;
+            lblLogInterval.Location = new System.Drawing.Point(30, 25);
+            lblLogInterval.Name = "lblLogInterval";
+            lblLogInterval.Size = new System.Drawing.Size(70, 15);
+            lblLogInterval.TabIndex = 13;
+            lblLogInterval.Text = "Log Interval";
+            // 
+            // lbls2
+            // 
+            lbls2.AutoSize = true;
+            lbls2.Location = new System.Drawing.Point(631, 24);
+            lbls2.Name = "lbls2";
+            lbls2.Size = new System.Drawing.Size(53, 15);
+            lbls2.TabIndex = 14;
+            lbls2.Text = "seconds";
+            // 
+            // lblSeconds
+            // 
+            lblSeconds.AutoSize = true;
+            lblSeconds.Location = new System.Drawing.Point(249, 24);
+            lblSeconds.Name = "lblSeconds";
+            lblSeconds.Size = new System.Drawing.Size(53, 15);
+            lblSeconds.TabIndex = 14;
+            lblSeconds.Text = "seconds";
+            // 
+            // panel28
+            // 
+            panel28.Controls.Add(btnClearSMS);
+            panel28.Controls.Add(btnClearBuffer);
+            panel28.Controls.Add(btnClearFlash);
+            panel28.Controls.Add(lblSMS);
+            panel28.Controls.Add(lblBuffer);
+            panel28.Controls.Add(lblBufferCap);
+            panel28.Controls.Add(lblSMSLeft);
+            panel28.Controls.Add(proSMS);
+            panel28.Controls.Add(proBuffer);
+            panel28.Controls.Add(lblFlash);
+            panel28.Controls.Add(lblFlashCap);
+            panel28.Controls.Add(proFlash);
+            panel28.Dock = System.Windows.Forms.DockStyle.Top;
+            panel28.Location = new System.Drawing.Point(3, 203);
+            panel28.Name = "panel28";
+            panel28.Size = new System.Drawing.Size(940, 104);
+            panel28.TabIndex = 11;
+            // 
+            // btnClearSMS
+            // 
+            btnClearSMS.Location = new System.Drawing.Point(470, 69);
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+        }
+    }
+}

@@ -1,0 +1,1194 @@
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using System;
+namespace DorriLia
+{
+   public partial class FrmMainTC68S
+    {
+        private void InitializeComponentPart2()
+        {
+            this.panel4.Location = new System.Drawing.Point(3, 473);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(940, 39);
+            this.panel4.TabIndex = 3;
+            this.txtMonitorNO2.Location = new System.Drawing.Point(329, 10);
+            this.txtMonitorNO2.MaxLength = 16;
+            this.txtMonitorNO2.Name = "txtMonitorNO2";
+            this.txtMonitorNO2.Size = new System.Drawing.Size(161, 21);
+            this.txtMonitorNO2.TabIndex = 66;
+            this.btnWriteMonitor.Location = new System.Drawing.Point(735, 10);
+            this.btnWriteMonitor.Name = "btnWriteMonitor";
+            this.btnWriteMonitor.Size = new System.Drawing.Size(134, 23);
+            this.btnWriteMonitor.TabIndex = 67;
+            this.btnWriteMonitor.Text = "Write";
+            this.btnWriteMonitor.UseVisualStyleBackColor = true;
+            this.btnWriteMonitor.Click += new System.EventHandler(this.btnWriteMonitor_Click);
+            // 
+            // lblMonitorNumber
+            // 
+            this.lblMonitorNumber.AutoSize = true;
+            this.lblMonitorNumber.Location = new System.Drawing.Point(18, 13);
+            this.lblMonitorNumber.Name = "lblMonitorNumber";
+            this.lblMonitorNumber.Size = new System.Drawing.Size(112, 15);
+            this.lblMonitorNumber.TabIndex = 2;
+            this.lblMonitorNumber.Text = "Monitor Phone NO.";
+            this.txtMonitorNO1.Location = new System.Drawing.Point(145, 10);
+            this.txtMonitorNO1.MaxLength = 16;
+            this.txtMonitorNO1.Name = "txtMonitorNO1";
+            this.txtMonitorNO1.Size = new System.Drawing.Size(161, 21);
+            this.txtMonitorNO1.TabIndex = 65;
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.cmbSMSReportTimes);
+            this.panel3.Controls.Add(this.btnWriteSMSTrack);
+            this.panel3.Controls.Add(this.lblSMSTrackNO);
+            this.panel3.Controls.Add(this.lblminutes2);
+            this.panel3.Controls.Add(this.numSMSInterval);
+            this.panel3.Controls.Add(this.txtSMSTrackNO);
+            this.panel3.Controls.Add(this.lblSMSTrackInterval);
+            this.panel3.Controls.Add(this.lblSMSReportTimes);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel3.Location = new System.Drawing.Point(3, 512);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(940, 63);
+            this.panel3.TabIndex = 2;
+            // 
+            // cmbSMSReportTimes
+            // 
+            this.cmbSMSReportTimes.FormattingEnabled = true;
+            this.cmbSMSReportTimes.Location = new System.Drawing.Point(725, 7);
+            this.cmbSMSReportTimes.MaxLength = 5;
+            this.cmbSMSReportTimes.Name = "cmbSMSReportTimes";
+            this.cmbSMSReportTimes.Size = new System.Drawing.Size(121, 23);
+            this.cmbSMSReportTimes.TabIndex = 70;
+            this.cmbSMSReportTimes.SelectedIndexChanged += new System.EventHandler(this.cmbSMSReportTimes_SelectedIndexChanged);
+            // 
+            // btnWriteSMSTrack
+            // 
+            this.btnWriteSMSTrack.Location = new System.Drawing.Point(735, 36);
+            this.btnWriteSMSTrack.Name = "btnWriteSMSTrack";
+            this.btnWriteSMSTrack.Size = new System.Drawing.Size(134, 23);
+            this.btnWriteSMSTrack.TabIndex = 71;
+            this.btnWriteSMSTrack.Text = "Write";
+            this.btnWriteSMSTrack.UseVisualStyleBackColor = true;
+            this.btnWriteSMSTrack.Click += new System.EventHandler(this.btnWriteSMSTrack_Click);
+            // 
+            // lblSMSTrackNO
+            // 
+            this.lblSMSTrackNO.AutoSize = true;
+            this.lblSMSTrackNO.Location = new System.Drawing.Point(19, 12);
+            this.lblSMSTrackNO.Name = "lblSMSTrackNO";
+            this.lblSMSTrackNO.Size = new System.Drawing.Size(91, 15);
+            this.lblSMSTrackNO.TabIndex = 6;
+            this.lblSMSTrackNO.Text = "SMS Track NO.";
+            // 
+            // lblminutes2
+            // 
+            this.lblminutes2.AutoSize = true;
+            this.lblminutes2.Location = new System.Drawing.Point(537, 11);
+            this.lblminutes2.Name = "lblminutes2";
+            this.lblminutes2.Size = new System.Drawing.Size(51, 15);
+            this.lblminutes2.TabIndex = 7;
+            this.lblminutes2.Text = "minutes";
+            // 
+            // numSMSInterval
+            // 
+            this.numSMSInterval.Location = new System.Drawing.Point(448, 8);
+            this.numSMSInterval.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
+            this.numSMSInterval.Name = "numSMSInterval";
+            this.numSMSInterval.Size = new System.Drawing.Size(81, 21);
+            this.numSMSInterval.TabIndex = 69;
+            // 
+            // txtSMSTrackNO
+            // 
+            this.txtSMSTrackNO.Location = new System.Drawing.Point(143, 9);
+            this.txtSMSTrackNO.MaxLength = 16;
+            this.txtSMSTrackNO.Name = "txtSMSTrackNO";
+            this.txtSMSTrackNO.Size = new System.Drawing.Size(161, 21);
+            this.txtSMSTrackNO.TabIndex = 68;
+            // 
+            // lblSMSTrackInterval
+            // 
+            this.lblSMSTrackInterval.AutoSize = true;
+            this.lblSMSTrackInterval.Location = new System.Drawing.Point(326, 11);
+            this.lblSMSTrackInterval.Name = "lblSMSTrackInterval";
+            this.lblSMSTrackInterval.Size = new System.Drawing.Size(116, 15);
+            this.lblSMSTrackInterval.TabIndex = 5;
+            this.lblSMSTrackInterval.Text = "SMS Report Interval";
+            // 
+            // lblSMSReportTimes
+            // 
+            this.lblSMSReportTimes.AutoSize = true;
+            this.lblSMSReportTimes.Location = new System.Drawing.Point(611, 11);
+            this.lblSMSReportTimes.Name = "lblSMSReportTimes";
+            this.lblSMSReportTimes.Size = new System.Drawing.Size(108, 15);
+            this.lblSMSReportTimes.TabIndex = 4;
+            this.lblSMSReportTimes.Text = "Auto Report Times";
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.flowLayoutPanel1);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel2.Location = new System.Drawing.Point(3, 44);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(940, 531);
+            this.panel2.TabIndex = 1;
+            // 
+            // flowLayoutPanel1
+            // 
+            this.flowLayoutPanel1.Controls.Add(this.tableLayoutPanel1);
+            this.flowLayoutPanel1.Controls.Add(this.panSMSAuthMain);
+            this.flowLayoutPanel1.Controls.Add(this.tableLayoutPanel3);
+            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(940, 531);
+            this.flowLayoutPanel1.TabIndex = 8;
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 5;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 350F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 72F));
+            this.tableLayoutPanel1.Controls.Add(this.lblAuthPhone, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtAuthPhone1, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtAuthPhone2, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtAuthPhone3, 3, 0);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(3, 3);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 1;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(872, 28);
+            this.tableLayoutPanel1.TabIndex = 0;
+            // 
+            // lblAuthPhone
+            // 
+            this.lblAuthPhone.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblAuthPhone.AutoSize = true;
+            this.lblAuthPhone.Location = new System.Drawing.Point(100, 6);
+            this.lblAuthPhone.Margin = new System.Windows.Forms.Padding(100, 0, 3, 0);
+            this.lblAuthPhone.Name = "lblAuthPhone";
+            this.lblAuthPhone.Size = new System.Drawing.Size(78, 15);
+            this.lblAuthPhone.TabIndex = 0;
+            this.lblAuthPhone.Text = "Authorization";
+            // 
+            // txtAuthPhone1
+            // 
+            this.txtAuthPhone1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtAuthPhone1.Location = new System.Drawing.Point(361, 3);
+            this.txtAuthPhone1.MaxLength = 16;
+            this.txtAuthPhone1.Name = "txtAuthPhone1";
+            this.txtAuthPhone1.Size = new System.Drawing.Size(127, 21);
+            this.txtAuthPhone1.TabIndex = 28;
+            // 
+            // txtAuthPhone2
+            // 
+            this.txtAuthPhone2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtAuthPhone2.Location = new System.Drawing.Point(511, 3);
+            this.txtAuthPhone2.MaxLength = 16;
+            this.txtAuthPhone2.Name = "txtAuthPhone2";
+            this.txtAuthPhone2.Size = new System.Drawing.Size(127, 21);
+            this.txtAuthPhone2.TabIndex = 29;
+            // 
+            // txtAuthPhone3
+            // 
+            this.txtAuthPhone3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtAuthPhone3.Location = new System.Drawing.Point(661, 3);
+            this.txtAuthPhone3.MaxLength = 16;
+            this.txtAuthPhone3.Name = "txtAuthPhone3";
+            this.txtAuthPhone3.Size = new System.Drawing.Size(127, 21);
+            this.txtAuthPhone3.TabIndex = 30;
+            // 
+            // panSMSAuthMain
+            // 
+            this.panSMSAuthMain.Controls.Add(this.tabpanelSMSMain);
+            this.panSMSAuthMain.Location = new System.Drawing.Point(3, 37);
+            this.panSMSAuthMain.Name = "panSMSAuthMain";
+            this.panSMSAuthMain.Size = new System.Drawing.Size(869, 356);
+            this.panSMSAuthMain.TabIndex = 3;
+            // 
+            // tabpanelSMSMain
+            // 
+            this.tabpanelSMSMain.AutoScroll = true;
+            this.tabpanelSMSMain.ColumnCount = 5;
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 350F));
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tabpanelSMSMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 70F));
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel7, 3, 11);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel6, 2, 11);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel5, 1, 11);
+            this.tabpanelSMSMain.Controls.Add(this.panel5, 0, 11);
+            this.tabpanelSMSMain.Controls.Add(this.panel6, 0, 9);
+            this.tabpanelSMSMain.Controls.Add(this.panel7, 0, 5);
+            this.tabpanelSMSMain.Controls.Add(this.lblSOS, 0, 0);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallWhenSOS1, 1, 0);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallWhenSOS2, 2, 0);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallWhenSOS3, 3, 0);
+            this.tabpanelSMSMain.Controls.Add(this.lblRejectPhoneCall, 0, 1);
+            this.tabpanelSMSMain.Controls.Add(this.chkRejectCall1, 1, 1);
+            this.tabpanelSMSMain.Controls.Add(this.chkRejectCall2, 2, 1);
+            this.tabpanelSMSMain.Controls.Add(this.chkRejectCall3, 3, 1);
+            this.tabpanelSMSMain.Controls.Add(this.lblAutoPhoneCall, 0, 2);
+            this.tabpanelSMSMain.Controls.Add(this.chkAutoAnswer1, 1, 2);
+            this.tabpanelSMSMain.Controls.Add(this.chkAutoAnswer2, 2, 2);
+            this.tabpanelSMSMain.Controls.Add(this.chkAutoAnswer3, 3, 2);
+            this.tabpanelSMSMain.Controls.Add(this.lblCallForLocation, 0, 3);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallForLocation1, 1, 3);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallForLocation2, 2, 3);
+            this.tabpanelSMSMain.Controls.Add(this.chkCallForLocation3, 3, 3);
+            this.tabpanelSMSMain.Controls.Add(this.chkSOSAlarm1, 1, 4);
+            this.tabpanelSMSMain.Controls.Add(this.chkSOSAlarm2, 2, 4);
+            this.tabpanelSMSMain.Controls.Add(this.chkSOSAlarm3, 3, 4);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowPower2, 2, 5);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowPower1, 1, 5);
+            this.tabpanelSMSMain.Controls.Add(this.chkSpeedAlarm2, 2, 9);
+            this.tabpanelSMSMain.Controls.Add(this.chkSpeedAlarm3, 3, 9);
+            this.tabpanelSMSMain.Controls.Add(this.panel8, 0, 10);
+            this.tabpanelSMSMain.Controls.Add(this.chkSpeedAlarm1, 1, 9);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel4, 1, 10);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel8, 2, 10);
+            this.tabpanelSMSMain.Controls.Add(this.tableLayoutPanel9, 3, 10);
+            this.tabpanelSMSMain.Controls.Add(this.panel9, 0, 12);
+            this.tabpanelSMSMain.Controls.Add(this.chkDistanceInterval1, 1, 12);
+            this.tabpanelSMSMain.Controls.Add(this.chkDistanceInterval2, 2, 12);
+            this.tabpanelSMSMain.Controls.Add(this.chkDistanceInterval3, 3, 12);
+            this.tabpanelSMSMain.Controls.Add(this.chkReboot1, 1, 14);
+            this.tabpanelSMSMain.Controls.Add(this.chkReboot2, 2, 14);
+            this.tabpanelSMSMain.Controls.Add(this.chkReboot3, 3, 14);
+            this.tabpanelSMSMain.Controls.Add(this.panSOSAlarm, 0, 4);
+            this.tabpanelSMSMain.Controls.Add(this.panel23, 0, 14);
+            this.tabpanelSMSMain.Controls.Add(this.panel32, 0, 17);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowPower3, 3, 5);
+            this.tabpanelSMSMain.Controls.Add(this.panel33, 1, 17);
+            this.tabpanelSMSMain.Controls.Add(this.panel34, 2, 17);
+            this.tabpanelSMSMain.Controls.Add(this.panel35, 3, 17);
+            this.tabpanelSMSMain.Controls.Add(this.panel37, 0, 13);
+            this.tabpanelSMSMain.Controls.Add(this.chkTowAlarm1, 1, 13);
+            this.tabpanelSMSMain.Controls.Add(this.chkTowAlarm2, 2, 13);
+            this.tabpanelSMSMain.Controls.Add(this.chkTowAlarm3, 3, 13);
+            this.tabpanelSMSMain.Controls.Add(this.panel39, 0, 15);
+            this.tabpanelSMSMain.Controls.Add(this.panel40, 0, 16);
+            this.tabpanelSMSMain.Controls.Add(this.chkIgnitionOn1, 1, 15);
+            this.tabpanelSMSMain.Controls.Add(this.chkIgnitionOn2, 2, 15);
+            this.tabpanelSMSMain.Controls.Add(this.chkIgnitionOn3, 3, 15);
+            this.tabpanelSMSMain.Controls.Add(this.chkIgnitionOff1, 1, 16);
+            this.tabpanelSMSMain.Controls.Add(this.chkIgnitionOff2, 2, 16);
+            this.tabpanelSMSMain.Controls.Add(this.chkIgnitionOff3, 3, 16);
+            this.tabpanelSMSMain.Controls.Add(this.panel43, 0, 7);
+            this.tabpanelSMSMain.Controls.Add(this.panel44, 0, 8);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOn1, 1, 7);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOn2, 2, 7);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOn3, 3, 7);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOff3, 3, 8);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOff2, 2, 8);
+            this.tabpanelSMSMain.Controls.Add(this.chkExtPowerOff1, 1, 8);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowExtPower3, 3, 6);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowExtPower2, 2, 6);
+            this.tabpanelSMSMain.Controls.Add(this.chkLowExtPower1, 1, 6);
+            this.tabpanelSMSMain.Controls.Add(this.panel50, 0, 6);
+            this.tabpanelSMSMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabpanelSMSMain.Location = new System.Drawing.Point(0, 0);
+            this.tabpanelSMSMain.Name = "tabpanelSMSMain";
+            this.tabpanelSMSMain.RowCount = 18;
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tabpanelSMSMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tabpanelSMSMain.Size = new System.Drawing.Size(869, 356);
+            this.tabpanelSMSMain.TabIndex = 7;
+            // 
+            // tableLayoutPanel7
+            // 
+            this.tableLayoutPanel7.ColumnCount = 1;
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel7.Controls.Add(this.chkEnterSleepAlarm3, 0, 0);
+            this.tableLayoutPanel7.Controls.Add(this.chkExitSleepAlarm3, 0, 1);
+            this.tableLayoutPanel7.Location = new System.Drawing.Point(653, 450);
+            this.tableLayoutPanel7.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel7.Name = "tableLayoutPanel7";
+            this.tableLayoutPanel7.RowCount = 2;
+            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 48.07692F));
+            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 51.92308F));
+            this.tableLayoutPanel7.Size = new System.Drawing.Size(144, 57);
+            this.tableLayoutPanel7.TabIndex = 9;
+            // 
+            // chkEnterSleepAlarm3
+            // 
+            this.chkEnterSleepAlarm3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterSleepAlarm3.AutoSize = true;
+            this.chkEnterSleepAlarm3.Location = new System.Drawing.Point(64, 6);
+            this.chkEnterSleepAlarm3.Name = "chkEnterSleepAlarm3";
+            this.chkEnterSleepAlarm3.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterSleepAlarm3.TabIndex = 42;
+            this.chkEnterSleepAlarm3.UseVisualStyleBackColor = true;
+            this.chkEnterSleepAlarm3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitSleepAlarm3
+            // 
+            this.chkExitSleepAlarm3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitSleepAlarm3.AutoSize = true;
+            this.chkExitSleepAlarm3.Location = new System.Drawing.Point(64, 35);
+            this.chkExitSleepAlarm3.Name = "chkExitSleepAlarm3";
+            this.chkExitSleepAlarm3.Size = new System.Drawing.Size(15, 14);
+            this.chkExitSleepAlarm3.TabIndex = 46;
+            this.chkExitSleepAlarm3.UseVisualStyleBackColor = true;
+            this.chkExitSleepAlarm3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // tableLayoutPanel6
+            // 
+            this.tableLayoutPanel6.ColumnCount = 1;
+            this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel6.Controls.Add(this.chkEnterSleepAlarm2, 0, 0);
+            this.tableLayoutPanel6.Controls.Add(this.chkExitSleepAlarm2, 0, 1);
+            this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel6.Location = new System.Drawing.Point(503, 450);
+            this.tableLayoutPanel6.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel6.Name = "tableLayoutPanel6";
+            this.tableLayoutPanel6.RowCount = 2;
+            this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 48.07692F));
+            this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 51.92308F));
+            this.tableLayoutPanel6.Size = new System.Drawing.Size(144, 57);
+            this.tableLayoutPanel6.TabIndex = 8;
+            // 
+            // chkEnterSleepAlarm2
+            // 
+            this.chkEnterSleepAlarm2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterSleepAlarm2.AutoSize = true;
+            this.chkEnterSleepAlarm2.Location = new System.Drawing.Point(64, 6);
+            this.chkEnterSleepAlarm2.Name = "chkEnterSleepAlarm2";
+            this.chkEnterSleepAlarm2.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterSleepAlarm2.TabIndex = 41;
+            this.chkEnterSleepAlarm2.UseVisualStyleBackColor = true;
+            this.chkEnterSleepAlarm2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitSleepAlarm2
+            // 
+            this.chkExitSleepAlarm2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitSleepAlarm2.AutoSize = true;
+            this.chkExitSleepAlarm2.Location = new System.Drawing.Point(64, 35);
+            this.chkExitSleepAlarm2.Name = "chkExitSleepAlarm2";
+            this.chkExitSleepAlarm2.Size = new System.Drawing.Size(15, 14);
+            this.chkExitSleepAlarm2.TabIndex = 45;
+            this.chkExitSleepAlarm2.UseVisualStyleBackColor = true;
+            this.chkExitSleepAlarm2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // tableLayoutPanel5
+            // 
+            this.tableLayoutPanel5.ColumnCount = 1;
+            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel5.Controls.Add(this.chkEnterSleepAlarm1, 0, 0);
+            this.tableLayoutPanel5.Controls.Add(this.chkExitSleepAlarm1, 0, 1);
+            this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel5.Location = new System.Drawing.Point(353, 450);
+            this.tableLayoutPanel5.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel5.Name = "tableLayoutPanel5";
+            this.tableLayoutPanel5.RowCount = 2;
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 48.07692F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 51.92308F));
+            this.tableLayoutPanel5.Size = new System.Drawing.Size(144, 57);
+            this.tableLayoutPanel5.TabIndex = 7;
+            // 
+            // chkEnterSleepAlarm1
+            // 
+            this.chkEnterSleepAlarm1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterSleepAlarm1.AutoSize = true;
+            this.chkEnterSleepAlarm1.Location = new System.Drawing.Point(64, 6);
+            this.chkEnterSleepAlarm1.Name = "chkEnterSleepAlarm1";
+            this.chkEnterSleepAlarm1.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterSleepAlarm1.TabIndex = 40;
+            this.chkEnterSleepAlarm1.UseVisualStyleBackColor = true;
+            this.chkEnterSleepAlarm1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitSleepAlarm1
+            // 
+            this.chkExitSleepAlarm1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitSleepAlarm1.AutoSize = true;
+            this.chkExitSleepAlarm1.Location = new System.Drawing.Point(64, 35);
+            this.chkExitSleepAlarm1.Name = "chkExitSleepAlarm1";
+            this.chkExitSleepAlarm1.Size = new System.Drawing.Size(15, 14);
+            this.chkExitSleepAlarm1.TabIndex = 44;
+            this.chkExitSleepAlarm1.UseVisualStyleBackColor = true;
+            this.chkExitSleepAlarm1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // panel5
+            // 
+            this.panel5.Controls.Add(this.lblExitSleepAlarm);
+            this.panel5.Controls.Add(this.lblEnterSleepAlarm);
+            this.panel5.Controls.Add(this.txtExitSleep);
+            this.panel5.Controls.Add(this.txtEnterSleep);
+            this.panel5.Controls.Add(this.lblSleepAlarm);
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel5.Location = new System.Drawing.Point(3, 423);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(344, 84);
+            this.panel5.TabIndex = 6;
+            // 
+            // lblExitSleepAlarm
+            // 
+            this.lblExitSleepAlarm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblExitSleepAlarm.AutoSize = true;
+            this.lblExitSleepAlarm.Location = new System.Drawing.Point(58, 53);
+            this.lblExitSleepAlarm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblExitSleepAlarm.Name = "lblExitSleepAlarm";
+            this.lblExitSleepAlarm.Size = new System.Drawing.Size(62, 15);
+            this.lblExitSleepAlarm.TabIndex = 0;
+            this.lblExitSleepAlarm.Text = "Exit Alarm";
+            // 
+            // lblEnterSleepAlarm
+            // 
+            this.lblEnterSleepAlarm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblEnterSleepAlarm.AutoSize = true;
+            this.lblEnterSleepAlarm.Location = new System.Drawing.Point(57, 32);
+            this.lblEnterSleepAlarm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblEnterSleepAlarm.Name = "lblEnterSleepAlarm";
+            this.lblEnterSleepAlarm.Size = new System.Drawing.Size(71, 15);
+            this.lblEnterSleepAlarm.TabIndex = 0;
+            this.lblEnterSleepAlarm.Text = "Enter Alarm";
+            // 
+            // txtExitSleep
+            // 
+            this.txtExitSleep.Location = new System.Drawing.Point(146, 53);
+            this.txtExitSleep.MaxLength = 16;
+            this.txtExitSleep.Name = "txtExitSleep";
+            this.txtExitSleep.Size = new System.Drawing.Size(142, 21);
+            this.txtExitSleep.TabIndex = 43;
+            // 
+            // txtEnterSleep
+            // 
+            this.txtEnterSleep.Location = new System.Drawing.Point(146, 29);
+            this.txtEnterSleep.MaxLength = 16;
+            this.txtEnterSleep.Name = "txtEnterSleep";
+            this.txtEnterSleep.Size = new System.Drawing.Size(142, 21);
+            this.txtEnterSleep.TabIndex = 39;
+            // 
+            // lblSleepAlarm
+            // 
+            this.lblSleepAlarm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblSleepAlarm.AutoSize = true;
+            this.lblSleepAlarm.Location = new System.Drawing.Point(17, 11);
+            this.lblSleepAlarm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblSleepAlarm.Name = "lblSleepAlarm";
+            this.lblSleepAlarm.Size = new System.Drawing.Size(74, 15);
+            this.lblSleepAlarm.TabIndex = 0;
+            this.lblSleepAlarm.Text = "Sleep Alarm";
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.numSMSMaxSpeed);
+            this.panel6.Controls.Add(this.lblKm);
+            this.panel6.Controls.Add(this.lblMaxSpeed);
+            this.panel6.Controls.Add(this.txtSpeedAlarm);
+            this.panel6.Controls.Add(this.lblSpeedAlarm);
+            this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel6.Location = new System.Drawing.Point(3, 273);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(344, 54);
+            this.panel6.TabIndex = 3;
+            // 
+            // numSMSMaxSpeed
+            // 
+            this.numSMSMaxSpeed.Location = new System.Drawing.Point(146, 31);
+            this.numSMSMaxSpeed.Maximum = new decimal(new int[] {
+            255,
+            0,
+            0,
+            0});
+            this.numSMSMaxSpeed.Name = "numSMSMaxSpeed";
+            this.numSMSMaxSpeed.Size = new System.Drawing.Size(69, 21);
+            this.numSMSMaxSpeed.TabIndex = 2;
+            // 
+            // lblKm
+            // 
+            this.lblKm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblKm.AutoSize = true;
+            this.lblKm.Location = new System.Drawing.Point(216, 33);
+            this.lblKm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblKm.Name = "lblKm";
+            this.lblKm.Size = new System.Drawing.Size(36, 15);
+            this.lblKm.TabIndex = 0;
+            this.lblKm.Text = "Km/h";
+            // 
+            // lblMaxSpeed
+            // 
+            this.lblMaxSpeed.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblMaxSpeed.AutoSize = true;
+            this.lblMaxSpeed.Location = new System.Drawing.Point(57, 33);
+            this.lblMaxSpeed.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblMaxSpeed.Name = "lblMaxSpeed";
+            this.lblMaxSpeed.Size = new System.Drawing.Size(70, 15);
+            this.lblMaxSpeed.TabIndex = 0;
+            this.lblMaxSpeed.Text = "Max Speed";
+            // 
+            // txtSpeedAlarm
+            // 
+            this.txtSpeedAlarm.Location = new System.Drawing.Point(146, 7);
+            this.txtSpeedAlarm.MaxLength = 16;
+            this.txtSpeedAlarm.Name = "txtSpeedAlarm";
+            this.txtSpeedAlarm.Size = new System.Drawing.Size(141, 21);
+            this.txtSpeedAlarm.TabIndex = 1;
+            // 
+            // lblSpeedAlarm
+            // 
+            this.lblSpeedAlarm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblSpeedAlarm.AutoSize = true;
+            this.lblSpeedAlarm.Location = new System.Drawing.Point(17, 7);
+            this.lblSpeedAlarm.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblSpeedAlarm.Name = "lblSpeedAlarm";
+            this.lblSpeedAlarm.Size = new System.Drawing.Size(95, 15);
+            this.lblSpeedAlarm.TabIndex = 0;
+            this.lblSpeedAlarm.Text = "Speeding Alarm";
+            // 
+            // panel7
+            // 
+            this.panel7.Controls.Add(this.txtPowerLow);
+            this.panel7.Controls.Add(this.lblLowPower);
+            this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel7.Location = new System.Drawing.Point(3, 153);
+            this.panel7.Name = "panel7";
+            this.panel7.Size = new System.Drawing.Size(344, 24);
+            this.panel7.TabIndex = 2;
+            // 
+            // txtPowerLow
+            // 
+            this.txtPowerLow.Location = new System.Drawing.Point(145, 1);
+            this.txtPowerLow.MaxLength = 16;
+            this.txtPowerLow.Name = "txtPowerLow";
+            this.txtPowerLow.Size = new System.Drawing.Size(142, 21);
+            this.txtPowerLow.TabIndex = 1;
+            // 
+            // lblLowPower
+            // 
+            this.lblLowPower.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblLowPower.AutoSize = true;
+            this.lblLowPower.Location = new System.Drawing.Point(17, 4);
+            this.lblLowPower.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblLowPower.Name = "lblLowPower";
+            this.lblLowPower.Size = new System.Drawing.Size(103, 15);
+            this.lblLowPower.TabIndex = 0;
+            this.lblLowPower.Text = "Power Low Alarm";
+            // 
+            // lblSOS
+            // 
+            this.lblSOS.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblSOS.AutoSize = true;
+            this.lblSOS.Location = new System.Drawing.Point(20, 7);
+            this.lblSOS.Margin = new System.Windows.Forms.Padding(20, 0, 3, 0);
+            this.lblSOS.Name = "lblSOS";
+            this.lblSOS.Size = new System.Drawing.Size(89, 15);
+            this.lblSOS.TabIndex = 0;
+            this.lblSOS.Text = "Call when SOS";
+            // 
+            // chkCallWhenSOS1
+            // 
+            this.chkCallWhenSOS1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallWhenSOS1.AutoSize = true;
+            this.chkCallWhenSOS1.Location = new System.Drawing.Point(417, 8);
+            this.chkCallWhenSOS1.Name = "chkCallWhenSOS1";
+            this.chkCallWhenSOS1.Size = new System.Drawing.Size(15, 14);
+            this.chkCallWhenSOS1.TabIndex = 0;
+            this.chkCallWhenSOS1.UseVisualStyleBackColor = true;
+            this.chkCallWhenSOS1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkCallWhenSOS2
+            // 
+            this.chkCallWhenSOS2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallWhenSOS2.AutoSize = true;
+            this.chkCallWhenSOS2.Location = new System.Drawing.Point(567, 8);
+            this.chkCallWhenSOS2.Name = "chkCallWhenSOS2";
+            this.chkCallWhenSOS2.Size = new System.Drawing.Size(15, 14);
+            this.chkCallWhenSOS2.TabIndex = 0;
+            this.chkCallWhenSOS2.UseVisualStyleBackColor = true;
+            this.chkCallWhenSOS2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkCallWhenSOS3
+            // 
+            this.chkCallWhenSOS3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallWhenSOS3.AutoSize = true;
+            this.chkCallWhenSOS3.Location = new System.Drawing.Point(717, 8);
+            this.chkCallWhenSOS3.Name = "chkCallWhenSOS3";
+            this.chkCallWhenSOS3.Size = new System.Drawing.Size(15, 14);
+            this.chkCallWhenSOS3.TabIndex = 0;
+            this.chkCallWhenSOS3.UseVisualStyleBackColor = true;
+            this.chkCallWhenSOS3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // lblRejectPhoneCall
+            // 
+            this.lblRejectPhoneCall.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblRejectPhoneCall.AutoSize = true;
+            this.lblRejectPhoneCall.Location = new System.Drawing.Point(20, 37);
+            this.lblRejectPhoneCall.Margin = new System.Windows.Forms.Padding(20, 0, 3, 0);
+            this.lblRejectPhoneCall.Name = "lblRejectPhoneCall";
+            this.lblRejectPhoneCall.Size = new System.Drawing.Size(120, 15);
+            this.lblRejectPhoneCall.TabIndex = 0;
+            this.lblRejectPhoneCall.Text = "Reject Incoming Call";
+            // 
+            // chkRejectCall1
+            // 
+            this.chkRejectCall1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkRejectCall1.AutoSize = true;
+            this.chkRejectCall1.Location = new System.Drawing.Point(417, 38);
+            this.chkRejectCall1.Name = "chkRejectCall1";
+            this.chkRejectCall1.Size = new System.Drawing.Size(15, 14);
+            this.chkRejectCall1.TabIndex = 0;
+            this.chkRejectCall1.UseVisualStyleBackColor = true;
+            this.chkRejectCall1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkRejectCall2
+            // 
+            this.chkRejectCall2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkRejectCall2.AutoSize = true;
+            this.chkRejectCall2.Location = new System.Drawing.Point(567, 38);
+            this.chkRejectCall2.Name = "chkRejectCall2";
+            this.chkRejectCall2.Size = new System.Drawing.Size(15, 14);
+            this.chkRejectCall2.TabIndex = 0;
+            this.chkRejectCall2.UseVisualStyleBackColor = true;
+            this.chkRejectCall2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkRejectCall3
+            // 
+            this.chkRejectCall3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkRejectCall3.AutoSize = true;
+            this.chkRejectCall3.Location = new System.Drawing.Point(717, 38);
+            this.chkRejectCall3.Name = "chkRejectCall3";
+            this.chkRejectCall3.Size = new System.Drawing.Size(15, 14);
+            this.chkRejectCall3.TabIndex = 0;
+            this.chkRejectCall3.UseVisualStyleBackColor = true;
+            this.chkRejectCall3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // lblAutoPhoneCall
+            // 
+            this.lblAutoPhoneCall.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblAutoPhoneCall.AutoSize = true;
+            this.lblAutoPhoneCall.Location = new System.Drawing.Point(20, 67);
+            this.lblAutoPhoneCall.Margin = new System.Windows.Forms.Padding(20, 0, 3, 0);
+            this.lblAutoPhoneCall.Name = "lblAutoPhoneCall";
+            this.lblAutoPhoneCall.Size = new System.Drawing.Size(152, 15);
+            this.lblAutoPhoneCall.TabIndex = 0;
+            this.lblAutoPhoneCall.Text = "Auto Answer Incoming Call";
+            // 
+            // chkAutoAnswer1
+            // 
+            this.chkAutoAnswer1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkAutoAnswer1.AutoSize = true;
+            this.chkAutoAnswer1.Location = new System.Drawing.Point(417, 68);
+            this.chkAutoAnswer1.Name = "chkAutoAnswer1";
+            this.chkAutoAnswer1.Size = new System.Drawing.Size(15, 14);
+            this.chkAutoAnswer1.TabIndex = 0;
+            this.chkAutoAnswer1.UseVisualStyleBackColor = true;
+            this.chkAutoAnswer1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkAutoAnswer2
+            // 
+            this.chkAutoAnswer2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkAutoAnswer2.AutoSize = true;
+            this.chkAutoAnswer2.Location = new System.Drawing.Point(567, 68);
+            this.chkAutoAnswer2.Name = "chkAutoAnswer2";
+            this.chkAutoAnswer2.Size = new System.Drawing.Size(15, 14);
+            this.chkAutoAnswer2.TabIndex = 0;
+            this.chkAutoAnswer2.UseVisualStyleBackColor = true;
+            this.chkAutoAnswer2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkAutoAnswer3
+            // 
+            this.chkAutoAnswer3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkAutoAnswer3.AutoSize = true;
+            this.chkAutoAnswer3.Location = new System.Drawing.Point(717, 68);
+            this.chkAutoAnswer3.Name = "chkAutoAnswer3";
+            this.chkAutoAnswer3.Size = new System.Drawing.Size(15, 14);
+            this.chkAutoAnswer3.TabIndex = 0;
+            this.chkAutoAnswer3.UseVisualStyleBackColor = true;
+            this.chkAutoAnswer3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // lblCallForLocation
+            // 
+            this.lblCallForLocation.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblCallForLocation.AutoSize = true;
+            this.lblCallForLocation.Location = new System.Drawing.Point(20, 97);
+            this.lblCallForLocation.Margin = new System.Windows.Forms.Padding(20, 0, 3, 0);
+            this.lblCallForLocation.Name = "lblCallForLocation";
+            this.lblCallForLocation.Size = new System.Drawing.Size(165, 15);
+            this.lblCallForLocation.TabIndex = 0;
+            this.lblCallForLocation.Text = "Call for SMS Location Report";
+            // 
+            // chkCallForLocation1
+            // 
+            this.chkCallForLocation1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallForLocation1.AutoSize = true;
+            this.chkCallForLocation1.Location = new System.Drawing.Point(417, 98);
+            this.chkCallForLocation1.Name = "chkCallForLocation1";
+            this.chkCallForLocation1.Size = new System.Drawing.Size(15, 14);
+            this.chkCallForLocation1.TabIndex = 0;
+            this.chkCallForLocation1.UseVisualStyleBackColor = true;
+            this.chkCallForLocation1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkCallForLocation2
+            // 
+            this.chkCallForLocation2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallForLocation2.AutoSize = true;
+            this.chkCallForLocation2.Location = new System.Drawing.Point(567, 98);
+            this.chkCallForLocation2.Name = "chkCallForLocation2";
+            this.chkCallForLocation2.Size = new System.Drawing.Size(15, 14);
+            this.chkCallForLocation2.TabIndex = 0;
+            this.chkCallForLocation2.UseVisualStyleBackColor = true;
+            this.chkCallForLocation2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkCallForLocation3
+            // 
+            this.chkCallForLocation3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkCallForLocation3.AutoSize = true;
+            this.chkCallForLocation3.Location = new System.Drawing.Point(717, 98);
+            this.chkCallForLocation3.Name = "chkCallForLocation3";
+            this.chkCallForLocation3.Size = new System.Drawing.Size(15, 14);
+            this.chkCallForLocation3.TabIndex = 0;
+            this.chkCallForLocation3.UseVisualStyleBackColor = true;
+            this.chkCallForLocation3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkSOSAlarm1
+            // 
+            this.chkSOSAlarm1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSOSAlarm1.AutoSize = true;
+            this.chkSOSAlarm1.Location = new System.Drawing.Point(417, 128);
+            this.chkSOSAlarm1.Name = "chkSOSAlarm1";
+            this.chkSOSAlarm1.Size = new System.Drawing.Size(15, 14);
+            this.chkSOSAlarm1.TabIndex = 0;
+            this.chkSOSAlarm1.UseVisualStyleBackColor = true;
+            this.chkSOSAlarm1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkSOSAlarm2
+            // 
+            this.chkSOSAlarm2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSOSAlarm2.AutoSize = true;
+            this.chkSOSAlarm2.Location = new System.Drawing.Point(567, 128);
+            this.chkSOSAlarm2.Name = "chkSOSAlarm2";
+            this.chkSOSAlarm2.Size = new System.Drawing.Size(15, 14);
+            this.chkSOSAlarm2.TabIndex = 0;
+            this.chkSOSAlarm2.UseVisualStyleBackColor = true;
+            this.chkSOSAlarm2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkSOSAlarm3
+            // 
+            this.chkSOSAlarm3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSOSAlarm3.AutoSize = true;
+            this.chkSOSAlarm3.Location = new System.Drawing.Point(717, 128);
+            this.chkSOSAlarm3.Name = "chkSOSAlarm3";
+            this.chkSOSAlarm3.Size = new System.Drawing.Size(15, 14);
+            this.chkSOSAlarm3.TabIndex = 0;
+            this.chkSOSAlarm3.UseVisualStyleBackColor = true;
+            this.chkSOSAlarm3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkLowPower2
+            // 
+            this.chkLowPower2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkLowPower2.AutoSize = true;
+            this.chkLowPower2.Location = new System.Drawing.Point(567, 158);
+            this.chkLowPower2.Name = "chkLowPower2";
+            this.chkLowPower2.Size = new System.Drawing.Size(15, 14);
+            this.chkLowPower2.TabIndex = 0;
+            this.chkLowPower2.UseVisualStyleBackColor = true;
+            this.chkLowPower2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkLowPower1
+            // 
+            this.chkLowPower1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkLowPower1.AutoSize = true;
+            this.chkLowPower1.Location = new System.Drawing.Point(417, 158);
+            this.chkLowPower1.Name = "chkLowPower1";
+            this.chkLowPower1.Size = new System.Drawing.Size(15, 14);
+            this.chkLowPower1.TabIndex = 0;
+            this.chkLowPower1.UseVisualStyleBackColor = true;
+            this.chkLowPower1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkSpeedAlarm2
+            // 
+            this.chkSpeedAlarm2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSpeedAlarm2.AutoSize = true;
+            this.chkSpeedAlarm2.Location = new System.Drawing.Point(567, 293);
+            this.chkSpeedAlarm2.Name = "chkSpeedAlarm2";
+            this.chkSpeedAlarm2.Size = new System.Drawing.Size(15, 14);
+            this.chkSpeedAlarm2.TabIndex = 0;
+            this.chkSpeedAlarm2.UseVisualStyleBackColor = true;
+            this.chkSpeedAlarm2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkSpeedAlarm3
+            // 
+            this.chkSpeedAlarm3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSpeedAlarm3.AutoSize = true;
+            this.chkSpeedAlarm3.Location = new System.Drawing.Point(717, 293);
+            this.chkSpeedAlarm3.Name = "chkSpeedAlarm3";
+            this.chkSpeedAlarm3.Size = new System.Drawing.Size(15, 14);
+            this.chkSpeedAlarm3.TabIndex = 0;
+            this.chkSpeedAlarm3.UseVisualStyleBackColor = true;
+            this.chkSpeedAlarm3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // panel8
+            // 
+            this.panel8.Controls.Add(this.lblExitGPSBlind);
+            this.panel8.Controls.Add(this.lblEnterGPSBlind);
+            this.panel8.Controls.Add(this.txtExitGPSBlind);
+            this.panel8.Controls.Add(this.txtEnterGPSBlind);
+            this.panel8.Controls.Add(this.lblGPSBlind);
+            this.panel8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel8.Location = new System.Drawing.Point(3, 333);
+            this.panel8.Name = "panel8";
+            this.panel8.Size = new System.Drawing.Size(344, 84);
+            this.panel8.TabIndex = 4;
+            // 
+            // lblExitGPSBlind
+            // 
+            this.lblExitGPSBlind.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblExitGPSBlind.AutoSize = true;
+            this.lblExitGPSBlind.Location = new System.Drawing.Point(56, 58);
+            this.lblExitGPSBlind.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblExitGPSBlind.Name = "lblExitGPSBlind";
+            this.lblExitGPSBlind.Size = new System.Drawing.Size(62, 15);
+            this.lblExitGPSBlind.TabIndex = 0;
+            this.lblExitGPSBlind.Text = "Exit Alarm";
+            // 
+            // lblEnterGPSBlind
+            // 
+            this.lblEnterGPSBlind.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblEnterGPSBlind.AutoSize = true;
+            this.lblEnterGPSBlind.Location = new System.Drawing.Point(56, 35);
+            this.lblEnterGPSBlind.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblEnterGPSBlind.Name = "lblEnterGPSBlind";
+            this.lblEnterGPSBlind.Size = new System.Drawing.Size(71, 15);
+            this.lblEnterGPSBlind.TabIndex = 0;
+            this.lblEnterGPSBlind.Text = "Enter Alarm";
+            // 
+            // txtExitGPSBlind
+            // 
+            this.txtExitGPSBlind.Location = new System.Drawing.Point(144, 58);
+            this.txtExitGPSBlind.MaxLength = 16;
+            this.txtExitGPSBlind.Name = "txtExitGPSBlind";
+            this.txtExitGPSBlind.Size = new System.Drawing.Size(141, 21);
+            this.txtExitGPSBlind.TabIndex = 35;
+            // 
+            // txtEnterGPSBlind
+            // 
+            this.txtEnterGPSBlind.Location = new System.Drawing.Point(145, 33);
+            this.txtEnterGPSBlind.MaxLength = 16;
+            this.txtEnterGPSBlind.Name = "txtEnterGPSBlind";
+            this.txtEnterGPSBlind.Size = new System.Drawing.Size(141, 21);
+            this.txtEnterGPSBlind.TabIndex = 31;
+            // 
+            // lblGPSBlind
+            // 
+            this.lblGPSBlind.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblGPSBlind.AutoSize = true;
+            this.lblGPSBlind.Location = new System.Drawing.Point(17, 9);
+            this.lblGPSBlind.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblGPSBlind.Name = "lblGPSBlind";
+            this.lblGPSBlind.Size = new System.Drawing.Size(98, 15);
+            this.lblGPSBlind.TabIndex = 0;
+            this.lblGPSBlind.Text = "GPS Blind Alarm";
+            // 
+            // chkSpeedAlarm1
+            // 
+            this.chkSpeedAlarm1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkSpeedAlarm1.AutoSize = true;
+            this.chkSpeedAlarm1.Location = new System.Drawing.Point(417, 293);
+            this.chkSpeedAlarm1.Name = "chkSpeedAlarm1";
+            this.chkSpeedAlarm1.Size = new System.Drawing.Size(15, 14);
+            this.chkSpeedAlarm1.TabIndex = 0;
+            this.chkSpeedAlarm1.UseVisualStyleBackColor = true;
+            this.chkSpeedAlarm1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // tableLayoutPanel4
+            // 
+            this.tableLayoutPanel4.ColumnCount = 1;
+            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel4.Controls.Add(this.chkEnterGPSBlind1, 0, 0);
+            this.tableLayoutPanel4.Controls.Add(this.chkExitGPSBlind1, 0, 1);
+            this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel4.Location = new System.Drawing.Point(353, 360);
+            this.tableLayoutPanel4.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel4.Name = "tableLayoutPanel4";
+            this.tableLayoutPanel4.RowCount = 2;
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 48.07692F));
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 51.92308F));
+            this.tableLayoutPanel4.Size = new System.Drawing.Size(144, 57);
+            this.tableLayoutPanel4.TabIndex = 5;
+            // 
+            // chkEnterGPSBlind1
+            // 
+            this.chkEnterGPSBlind1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterGPSBlind1.AutoSize = true;
+            this.chkEnterGPSBlind1.Location = new System.Drawing.Point(64, 6);
+            this.chkEnterGPSBlind1.Name = "chkEnterGPSBlind1";
+            this.chkEnterGPSBlind1.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterGPSBlind1.TabIndex = 32;
+            this.chkEnterGPSBlind1.UseVisualStyleBackColor = true;
+            this.chkEnterGPSBlind1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitGPSBlind1
+            // 
+            this.chkExitGPSBlind1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitGPSBlind1.AutoSize = true;
+            this.chkExitGPSBlind1.Location = new System.Drawing.Point(64, 35);
+            this.chkExitGPSBlind1.Name = "chkExitGPSBlind1";
+            this.chkExitGPSBlind1.Size = new System.Drawing.Size(15, 14);
+            this.chkExitGPSBlind1.TabIndex = 36;
+            this.chkExitGPSBlind1.UseVisualStyleBackColor = true;
+            this.chkExitGPSBlind1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // tableLayoutPanel8
+            // 
+            this.tableLayoutPanel8.ColumnCount = 1;
+            this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel8.Controls.Add(this.chkEnterGPSBlind2, 0, 0);
+            this.tableLayoutPanel8.Controls.Add(this.chkExitGPSBlind2, 0, 1);
+            this.tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel8.Location = new System.Drawing.Point(503, 360);
+            this.tableLayoutPanel8.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel8.Name = "tableLayoutPanel8";
+            this.tableLayoutPanel8.RowCount = 2;
+            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 46.15385F));
+            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 53.84615F));
+            this.tableLayoutPanel8.Size = new System.Drawing.Size(144, 57);
+            this.tableLayoutPanel8.TabIndex = 5;
+            // 
+            // chkEnterGPSBlind2
+            // 
+            this.chkEnterGPSBlind2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterGPSBlind2.AutoSize = true;
+            this.chkEnterGPSBlind2.Location = new System.Drawing.Point(64, 6);
+            this.chkEnterGPSBlind2.Name = "chkEnterGPSBlind2";
+            this.chkEnterGPSBlind2.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterGPSBlind2.TabIndex = 33;
+            this.chkEnterGPSBlind2.UseVisualStyleBackColor = true;
+            this.chkEnterGPSBlind2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitGPSBlind2
+            // 
+            this.chkExitGPSBlind2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitGPSBlind2.AutoSize = true;
+            this.chkExitGPSBlind2.Location = new System.Drawing.Point(64, 34);
+            this.chkExitGPSBlind2.Name = "chkExitGPSBlind2";
+            this.chkExitGPSBlind2.Size = new System.Drawing.Size(15, 14);
+            this.chkExitGPSBlind2.TabIndex = 37;
+            this.chkExitGPSBlind2.UseVisualStyleBackColor = true;
+            this.chkExitGPSBlind2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // tableLayoutPanel9
+            // 
+            this.tableLayoutPanel9.ColumnCount = 1;
+            this.tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel9.Controls.Add(this.chkEnterGPSBlind3, 0, 0);
+            this.tableLayoutPanel9.Controls.Add(this.chkExitGPSBlind3, 0, 1);
+            this.tableLayoutPanel9.Location = new System.Drawing.Point(653, 360);
+            this.tableLayoutPanel9.Margin = new System.Windows.Forms.Padding(3, 30, 3, 3);
+            this.tableLayoutPanel9.Name = "tableLayoutPanel9";
+            this.tableLayoutPanel9.RowCount = 2;
+            this.tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 46.15385F));
+            this.tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 53.84615F));
+            this.tableLayoutPanel9.Size = new System.Drawing.Size(144, 57);
+            this.tableLayoutPanel9.TabIndex = 5;
+            // 
+            // chkEnterGPSBlind3
+            // 
+            this.chkEnterGPSBlind3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkEnterGPSBlind3.AutoSize = true;
+            this.chkEnterGPSBlind3.Location = new System.Drawing.Point(64, 6);
+            this.chkEnterGPSBlind3.Name = "chkEnterGPSBlind3";
+            this.chkEnterGPSBlind3.Size = new System.Drawing.Size(15, 14);
+            this.chkEnterGPSBlind3.TabIndex = 34;
+            this.chkEnterGPSBlind3.UseVisualStyleBackColor = true;
+            this.chkEnterGPSBlind3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkExitGPSBlind3
+            // 
+            this.chkExitGPSBlind3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkExitGPSBlind3.AutoSize = true;
+            this.chkExitGPSBlind3.Location = new System.Drawing.Point(64, 34);
+            this.chkExitGPSBlind3.Name = "chkExitGPSBlind3";
+            this.chkExitGPSBlind3.Size = new System.Drawing.Size(15, 14);
+            this.chkExitGPSBlind3.TabIndex = 38;
+            this.chkExitGPSBlind3.UseVisualStyleBackColor = true;
+            this.chkExitGPSBlind3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // panel9
+            // 
+            this.panel9.Controls.Add(this.numSMSDistanceInterval);
+            this.panel9.Controls.Add(this.lblDistanceShow);
+            this.panel9.Controls.Add(this.lblmeter);
+            this.panel9.Controls.Add(this.lblDiatance);
+            this.panel9.Controls.Add(this.txtDistance);
+            this.panel9.Controls.Add(this.lblDistanceCap);
+            this.panel9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel9.Location = new System.Drawing.Point(3, 513);
+            this.panel9.Name = "panel9";
+            this.panel9.Size = new System.Drawing.Size(344, 54);
+            this.panel9.TabIndex = 10;
+            // 
+            // numSMSDistanceInterval
+            // 
+            this.numSMSDistanceInterval.Location = new System.Drawing.Point(146, 30);
+            this.numSMSDistanceInterval.Maximum = new decimal(new int[] {
+            -1,
+            0,
+            0,
+            0});
+            this.numSMSDistanceInterval.Name = "numSMSDistanceInterval";
+            this.numSMSDistanceInterval.Size = new System.Drawing.Size(70, 21);
+            this.numSMSDistanceInterval.TabIndex = 47;
+            // 
+            // lblDistanceShow
+            // 
+            this.lblDistanceShow.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblDistanceShow.AutoSize = true;
+            this.lblDistanceShow.Location = new System.Drawing.Point(71, 42);
+            this.lblDistanceShow.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblDistanceShow.Name = "lblDistanceShow";
+            this.lblDistanceShow.Size = new System.Drawing.Size(0, 15);
+            this.lblDistanceShow.TabIndex = 0;
+            // 
+            // lblmeter
+            // 
+            this.lblmeter.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblmeter.AutoSize = true;
+            this.lblmeter.Location = new System.Drawing.Point(216, 32);
+            this.lblmeter.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblmeter.Name = "lblmeter";
+            this.lblmeter.Size = new System.Drawing.Size(18, 15);
+            this.lblmeter.TabIndex = 0;
+            this.lblmeter.Text = "m";
+            // 
+            // lblDiatance
+            // 
+            this.lblDiatance.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblDiatance.AutoSize = true;
+            this.lblDiatance.Location = new System.Drawing.Point(56, 30);
+            this.lblDiatance.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblDiatance.Name = "lblDiatance";
+            this.lblDiatance.Size = new System.Drawing.Size(55, 15);
+            this.lblDiatance.TabIndex = 0;
+            this.lblDiatance.Text = "Distance";
+            // 
+            // txtDistance
+            // 
+            this.txtDistance.Location = new System.Drawing.Point(146, 6);
+            this.txtDistance.MaxLength = 16;
+            this.txtDistance.Name = "txtDistance";
+            this.txtDistance.Size = new System.Drawing.Size(142, 21);
+            this.txtDistance.TabIndex = 51;
+            // 
+            // lblDistanceCap
+            // 
+            this.lblDistanceCap.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblDistanceCap.AutoSize = true;
+            this.lblDistanceCap.Location = new System.Drawing.Point(17, 8);
+            this.lblDistanceCap.Margin = new System.Windows.Forms.Padding(50, 0, 3, 0);
+            this.lblDistanceCap.Name = "lblDistanceCap";
+            this.lblDistanceCap.Size = new System.Drawing.Size(132, 15);
+            this.lblDistanceCap.TabIndex = 0;
+            this.lblDistanceCap.Text = "Distance Interval Alarm";
+            // 
+            // chkDistanceInterval1
+            // 
+            this.chkDistanceInterval1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkDistanceInterval1.AutoSize = true;
+            this.chkDistanceInterval1.Location = new System.Drawing.Point(417, 533);
+            this.chkDistanceInterval1.Name = "chkDistanceInterval1";
+            this.chkDistanceInterval1.Size = new System.Drawing.Size(15, 14);
+            this.chkDistanceInterval1.TabIndex = 48;
+            this.chkDistanceInterval1.UseVisualStyleBackColor = true;
+            this.chkDistanceInterval1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkDistanceInterval2
+            // 
+            this.chkDistanceInterval2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkDistanceInterval2.AutoSize = true;
+            this.chkDistanceInterval2.Location = new System.Drawing.Point(567, 533);
+            this.chkDistanceInterval2.Name = "chkDistanceInterval2";
+            this.chkDistanceInterval2.Size = new System.Drawing.Size(15, 14);
+            this.chkDistanceInterval2.TabIndex = 49;
+            this.chkDistanceInterval2.UseVisualStyleBackColor = true;
+            this.chkDistanceInterval2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkDistanceInterval3
+            // 
+            this.chkDistanceInterval3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkDistanceInterval3.AutoSize = true;
+            this.chkDistanceInterval3.Location = new System.Drawing.Point(717, 533);
+            this.chkDistanceInterval3.Name = "chkDistanceInterval3";
+            this.chkDistanceInterval3.Size = new System.Drawing.Size(15, 14);
+            this.chkDistanceInterval3.TabIndex = 50;
+            this.chkDistanceInterval3.UseVisualStyleBackColor = true;
+            this.chkDistanceInterval3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkReboot1
+            // 
+            this.chkReboot1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkReboot1.AutoSize = true;
+            this.chkReboot1.Location = new System.Drawing.Point(417, 608);
+            this.chkReboot1.Name = "chkReboot1";
+            this.chkReboot1.Size = new System.Drawing.Size(15, 14);
+            this.chkReboot1.TabIndex = 53;
+            this.chkReboot1.UseVisualStyleBackColor = true;
+            this.chkReboot1.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkReboot2
+            // 
+            this.chkReboot2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkReboot2.AutoSize = true;
+            this.chkReboot2.Location = new System.Drawing.Point(567, 608);
+            this.chkReboot2.Name = "chkReboot2";
+            this.chkReboot2.Size = new System.Drawing.Size(15, 14);
+            this.chkReboot2.TabIndex = 54;
+            this.chkReboot2.UseVisualStyleBackColor = true;
+            this.chkReboot2.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // chkReboot3
+            // 
+            this.chkReboot3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.chkReboot3.AutoSize = true;
+            this.chkReboot3.Location = new System.Drawing.Point(717, 608);
+            this.chkReboot3.Name = "chkReboot3";
+            this.chkReboot3.Size = new System.Drawing.Size(15, 14);
+            this.chkReboot3.TabIndex = 55;
+            this.chkReboot3.UseVisualStyleBackColor = true;
+            this.chkReboot3.CheckedChanged += new System.EventHandler(this.SMSAuthChanged);
+            // 
+            // panSOSAlarm
+            // 
+            this.panSOSAlarm.Controls.Add(this.txtSOSAlarm);
+            this.panSOSAlarm.Controls.Add(this.lblSOSAlarm);
+            this.panSOSAlarm.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panSOSAlarm.Location = new System.Drawing.Point(3, 123);
+            this.panSOSAlarm.Name = "panSOSAlarm";
+            this.panSOSAlarm.Size = new System.Drawing.Size(344, 24);
+            this.panSOSAlarm.TabIndex = 1;
+            // 
+            // txtSOSAlarm
+            // 
+            this.txtSOSAlarm.Location = new System.Drawing.Point(145, 1);
+            this.txtSOSAlarm.MaxLength = 16;
+        }
+    }
+}
