@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Net;
-using dotM2M.Shared;
-using dotM2M.Model;
-using Utility;
 
 namespace DorriLia
 {

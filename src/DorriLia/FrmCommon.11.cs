@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Text;
 using System.Windows.Forms;
 
-using DorriLia.MAP;
 using DorriLia.Resources;
 
 using DorriLia.SerialPort;

@@ -4,9 +4,6 @@ using System.Xml.Serialization;
 using System.Drawing.Drawing2D;
 using System.Configuration.MyConfig;
 using DorriLia.Resources;
-using DorriLia.SpecialWinForm;
-using QWeiboSDK;
-using QWeiboSDK.Model;
 using Microsoft.Win32;
 
 namespace DorriLia

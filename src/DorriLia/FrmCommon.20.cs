@@ -6,9 +6,7 @@ using System.Resources;
 using System.Windows.Forms;
 using DorriLia.Resources;
 using DorriLia.SerialPort;
-using DorriLia.fixControl;
 using System.Linq;
-using IMap.Services;
 using Message = DorriLia.Resources.Message;
 
 

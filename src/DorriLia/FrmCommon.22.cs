@@ -11,31 +11,9 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Windows.Forms;
 using System.Windows.Forms.PropertyGridInternal;
-using CommonClass;
-using DorriLia.module;
 using DorriLia.Properties;
-using IMap;
-using Nii.JT.RTObject.Field.CarState;
-using Nii.JT.RTObject.Field.AlarmState;
-using Nii.JT.RTObject.Field.DeviceState;
 using Msg0x0200 = Nii.JT.RTObject.JTRequestMsg.Msg0x0200.Msg0x0200_SER;
 using Msg0x8103 = Nii.JT.RTObject.JTAnswerMsg.Msg0x8103.Msg0x8103_SET;
-using Nii.JT.RTObject.DataSource;
-using Nii.JT.RTObject.Event.EventInfo.StockCorpNoify;
-using Nii.JT.RTObject.Event.EventInfo.StockNotify;
-using Nii.JT.RTObject.FieldList;
-using Nii.JT.RTObject.InfoList;
-using Nii.JT.ClientSDK;
-using Nii.JT.Converter.Model;
-using Nii.JT.RTObject.Field.FenceParam;
-using Nii.JT.RTObject.Field.FieldEnums;
-using Nii.JT.RTObject.Field.MainParamItem;
-using Nii.JT.RTObject.Field.Msg0x8103Item;
-using Nii.JT.RTObject.Field.Position;
-using Nii.JT.RTObject.Field.RouteFieldEvent;
-using Nii.JT.RTObject.Event.EventArgument.Fence;
-using Nii.JT.RTObject.Event.EventArgument.Route;
-using Nii.JT.RTObject.Event.EventInfo;
 
 namespace DorriLia
 {

@@ -3,18 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using IrisSkin2;
-using DorriLia.Options;
-using DorriLia.Common;
 using System.Web;
-using GMAP.NET;
-using GMAP.NET.WindowsForms;
-using GMAP.NET.WindowsForms.Markers;
-using GMAP.NET.WindowsForms.ToolTips;
-using QWeiboSDK;
 using System.Xml.Serialization;
-using DorriLia.Bing;
-using DorriLia.MultiLanguages;
 
 namespace DorriLia
 {

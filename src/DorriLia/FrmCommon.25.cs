@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DorriLia.Resources;
-using MapActiveX;
 using DorriLia.SerialPort;
 
 namespace DorriLia

@@ -6,14 +6,10 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 
-using DorriLia.DataStructure;
+using DataStructure;
 using DorriLia.SerialPort;
 using DorriLia.Resources;
-using DorriLia.CHPLC;
-using DorriLia.Global;
 using System.Text.RegularExpressions;
-using DorriLia.Singleun;
-using DeviceManager;
 
 namespace DorriLia
 {

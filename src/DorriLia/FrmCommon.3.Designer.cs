@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using System;
-using Melnerio.Gps.Device.Manager;
 using Microsoft.Win32;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Drawing;
-using QWeiboSDK;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Threading;

@@ -11,8 +11,6 @@ using DorriLia;
 using Microsoft.Win32;
 using WinClass;
 using System.Globalization;
-using Common.WebServices;
-using DeviceManager.OnlineUpgrade;
 using System.Net.Sockets;
 
 

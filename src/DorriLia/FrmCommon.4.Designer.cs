@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DorriLia.Classes;
 using System.Drawing;
 using System.Threading;
 using System.Drawing.Drawing2D;
-using DorriLia.DataAccess;
-using DorriLia.Menu;
 using System.Drawing.Imaging;
 
 namespace DorriLia

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using DorriLia.Core;
-using Common;
 
 namespace DorriLia
 {

@@ -10,7 +10,6 @@ namespace DorriLia
     using System.Drawing;
     using System.Threading;
 
-    using DorriLia.MobileMapper;
 
     #endregion using
     public partial class FrmCommon : Form

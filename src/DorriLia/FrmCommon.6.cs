@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 using DorriLia.SerialPort;
-using DorriLia.DataStructure;
+using DataStructure;
 using System.IO.Ports;
-using DorriLia.Sql;
 using DorriLia.Map;
-using DorriLia.GPRS;
-using DorriLia.Sql.VehView;
 
 
-using IMap;
 
 
 

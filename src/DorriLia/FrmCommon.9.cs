@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DorriLia.Resources;
 using DorriLia.SerialPort;
 using System.Collections;
-using QWeibo;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Collections;
-using OBDControl;
 using System.Diagnostics;
 using System.Threading;
 using DorriLia.SerialPort;

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-using DorriLia.COM;
-using DorriLia.EditBox;
 using DorriLia.Resources;
 using DorriLia.SerialPort;
 

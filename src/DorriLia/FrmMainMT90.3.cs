@@ -13,7 +13,6 @@ using Microsoft.Win32;
 using System.Reflection;
 
 using WinClass;
-using DorriLia.CheckSumHelper;
 using DorriLia.Resources;
  
 

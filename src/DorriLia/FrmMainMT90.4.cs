@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using DorriLia.Core;
 using System.Reflection;
 using DorriLia.SerialPort;
 using System.Net.Sockets;
@@ -14,20 +12,11 @@ using DorriLia;
 using DorriLia.Resources;
 using System.Web;
 using Galvovo;
-using BraraVio_Office;
-using MapPointRO;
-using Library_Utility;
 using System.Resources;
 using DataStructure;
-using Linq2Google;
 using System.Xml.Linq;
-using Galvovo.DebugMessage;
 using Excel = Microsoft.Office.Interop.Excel;
-using Shockwave.Apis;
-using DorriLia.UiUserControl;
 using Facebook;
-using Facebook.Schema;
-using Facebook.Utility;
 
 namespace DorriLia
 {

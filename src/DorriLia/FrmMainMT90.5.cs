@@ -1,5 +1,4 @@
 using DorriLia.SerialPort;
-using IrisSkin2;
 using System;
 using System.Data;
 using System.Diagnostics;

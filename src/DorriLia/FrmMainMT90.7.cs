@@ -6,16 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using DataStructure;
-using DorriLia.Model.CInfo;
 using DorriLia.Resources;
-using Galvovo.MapCore;
-using Galvovo.MapCore.Map;
-using Galvovo.MapCore.Tool;
 using System.Configuration.MyConfig;
 using System.Drawing.Drawing2D;
 using Galvovo;
 using System.Collections.Generic;
-using IMapGalvovoCore.demotest;
 
 namespace DorriLia
 {

@@ -12,7 +12,6 @@ using DorriLia.Resources;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Windows.Forms.VisualStyles;
-using IMapObj;
 
 using System.Diagnostics;
 

@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
 using DorriLia;
-using DorriLia.FormLib;
 using DorriLia.SerialPort;
-using DorriLia.Taxi;
-using DorriLia.GPRSFrequency;
-using DorriLia.BaiduMap;
-using DorriLia.GoogleMap;
 using Facebook;
-using QWeiboSDK;
 
 namespace DorriLia
 {

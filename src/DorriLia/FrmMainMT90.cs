@@ -3,13 +3,10 @@ using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
-using VFiend;
 using Microsoft.Win32;
 using System.ComponentModel;
 using Facebook;
 using System.Runtime.InteropServices;
-using iMapForm;
-using iMapLib;
 
 namespace DorriLia
 {

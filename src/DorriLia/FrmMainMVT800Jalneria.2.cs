@@ -9,10 +9,8 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DorriLia.Linkage;
 using DorriLia.Resources;
 using DorriLia.SerialPort;
-using DorriLia.Trace;
 
 namespace DorriLia
 {

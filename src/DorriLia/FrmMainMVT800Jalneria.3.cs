@@ -5,7 +5,6 @@ using System.Drawing;
 using DorriLia.SerialPort;
 using System.Windows.Forms;
 using DataStructure;
-using DataAccess;
 using Galvovo;
 using System.Collections.Generic;
 using System.Diagnostics;

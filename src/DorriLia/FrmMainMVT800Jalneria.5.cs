@@ -10,8 +10,6 @@ using System.Xml.XPath;
 using DorriLia.SerialPort;
 using System.Data.SqlClient;
 using Microsoft.Win32;
-using Ini;
-using Demo;
 
 #endregion
 

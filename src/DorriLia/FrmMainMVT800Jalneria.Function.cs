@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Configuration.MyConfig;
 using DorriLia.SerialPort;
 using System.Threading;
-using DorriLia.Entities;
 using DorriLia.DB;
 using System.Text.RegularExpressions;
 using DorriLia.Map;

@@ -4,8 +4,6 @@ using System;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using GPSLib;
-using GPSTranslator;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using DorriLia.Utility;
 using System;
 using System.Drawing;
 using System.Resources;

@@ -8,11 +8,9 @@ using DorriLia.SerialPort;
 using System.IO;
 using DataStructure;
 using System.Diagnostics;
-using DorriLia.UserControlPanel;
 using System.Reflection;
 using System.Data.OleDb;
 using System.Diagnostics.CodeAnalysis;
-using Eraser.Demo;
 using System.Data.Common;
 
 namespace DorriLia

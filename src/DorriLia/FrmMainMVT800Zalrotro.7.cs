@@ -8,16 +8,11 @@ using System.Text;
 using System.Windows.Forms;
 using DorriLia.Resources;
 using DorriLia.SerialPort;
-using DorriLia.Web;
-using Dundas.Maps.WinControl;
 
 using DataStructure;
 
-using dorrilia;
-using Arges;
 
 
-using DorriLia.Functions;
 
 using Message = DorriLia.Resources.Message;
 

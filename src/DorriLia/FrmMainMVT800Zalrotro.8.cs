@@ -17,9 +17,6 @@ using MessageBox = System.Windows.Forms.MessageBox;
 using Message = DorriLia.Resources.Message;
 using DorriLia.Map;
 using Galvovo.WebServer;
-using IMap.MapEventRoute;
-using IMap.icon;
-using IMap.MapEventGeoFence;
 
 namespace DorriLia
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO.Ports;
-using DorriLia.DBUtility;
 using System.Security.Cryptography;
 using System.Net.Sockets;
 

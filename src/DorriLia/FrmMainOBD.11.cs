@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
 using DorriLia.SerialPort;
-using DorriLia.GPS;
 using DorriLia.Resources;
 using DataStructure;
 using System.Configuration.MyConfig;

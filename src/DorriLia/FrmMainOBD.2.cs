@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using DorriLia.Net;
 using System.Threading;
 using System.Resources;
 using System.Reflection;
@@ -14,7 +13,6 @@ using System.Data.OleDb;
 using System.Globalization;
 using DorriLia.SerialPort;
 using DorriLia.Properties;
-using IrisSkin2;
 
 namespace DorriLia
 {

@@ -7,10 +7,9 @@ using System.Diagnostics;
 using System.Reflection;
 
 using DorriLia.Resources;
-using DorriLia.Utils;
 using DorriLia.SerialPort;
 using DorriLia.TalbeNiaService;
-using DorriLia.DataStructure;
+using DataStructure;
 
 namespace DorriLia 
 {

@@ -5,13 +5,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
 using DorriLia.SerialPort;
-using DorriLia.com.mapabc.api;
 using System.Net.Sockets;
 using DorriLia;
-using DorriLia.IService;
-using DorriLia.faceBook;
 using Facebook;
-using DorriLia.com.mapgoo.productService;
 
 namespace DorriLia
 {

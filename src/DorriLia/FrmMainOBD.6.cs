@@ -6,9 +6,7 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using DorriLia.SerialPort;
 using DorriLia.Properties;
-using IrisSkin2;
-using DorriLia.DataStructure;
-using IMap;
+using DataStructure;
 
 namespace DorriLia
 {

@@ -7,14 +7,11 @@ using System.Text;
 using System.Windows.Forms;
 using DorriLia.Properties;
 using DataStructure;
-using DorriLia.DB.sqlite;
 using DorriLia.Resources;
 using System.IO;
-using DorriLia.XmlClass;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using DorriLia.SerialPort;
-using DorriLia.GPRS;
 using System.Xml;
 
 namespace DorriLia

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Diagnostics;
 
-using ReadExcelData;
 using System.Configuration.MyConfig;
 using DorriLia.SerialPort;
 

@@ -2,11 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using HydentityModule;
-using UIControl;
-using DatabaseLibrary;
 
-using IMap;
 
 namespace DorriLia
 {

@@ -9,7 +9,6 @@ namespace DorriLia
     using System.Drawing.Imaging;
     using System.Windows.Forms;
     using System.Drawing.Printing;
-    using IMap;
  
     public  partial class FrmMainT1 : Form
     {

@@ -3,21 +3,13 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Xml.Serialization;
 
-using DorriLia.SerialPortSetting;
-using DorriLia.DataFilter;
-using DorriLia.ExtLibrary;
-using DorriLia.ProductLibrary;
-using DorriLia.MapLibrary;
 
-using IrisSkin2;
 using Microsoft.Win32;
 
 using System.Web.Services;
 using System.Net;
 using System.Web;
 
-using CnWeb.Common;
-using QWeibo;
 using System.Collections.Concurrent;
 namespace DorriLia
 {

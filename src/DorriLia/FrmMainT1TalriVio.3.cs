@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using DorriLia.SerialPort;
-using DorriLia.BLL;
 using System.Media;
 using DorriLia.Resources;
 using WinClass;

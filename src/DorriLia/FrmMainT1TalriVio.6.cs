@@ -5,7 +5,6 @@ using System.Data;
 using System.IO.Ports;
 using System.IO;
 using System.Text;
-using IrisSkin2;
 using System.Collections.Generic;
 using Galvovo.WebServer;
 using DataStructure;

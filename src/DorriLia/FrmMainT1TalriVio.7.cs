@@ -9,18 +9,13 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Xml;
 using System.Diagnostics;
-using TALDATEC.Common.GIS; 
-using TALDATEC.Common.Model;
-using TALDATEC.Common.Utility;
 using System.Collections.Generic;
 using System.Text;
 using System.Configuration;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms;
-using TALDATEC.Common.GIS;
 using System.Xml;
-using ZTImageCrop;
 using System.IO;
 using System.Collections.Generic;
 using Facebook;
@@ -28,7 +23,6 @@ using System.IO;
 using System.IO;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using NetTraffic;
 
 
 namespace DorriLia

@@ -12,7 +12,6 @@ using System.Data.OleDb;
 using Galvovo;
 using System.Security.Cryptography;
 using Facebook;
-using QWeiboSDK;
 
 namespace DorriLia
 {

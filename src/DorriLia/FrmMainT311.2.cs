@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using IrisSkin2;
 using System.Globalization;
 using System.Resources;
 using System.Reflection;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DataStructure;
-using DorriLia.Language;
 
 namespace DorriLia
 {

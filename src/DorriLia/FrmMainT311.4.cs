@@ -4,20 +4,16 @@ using System.Windows.Forms;
 
 using DorriLia.SerialPort;
 using DataStructure;
-using Bytes;
 using System.Drawing;
 
 using DorriLia.Properties;
 using DorriLia.Resources;
 
 
-using LanguageFactory.Resource;
 
 
-using IMapProject;
 
 using System.Net.Mail;
-using Galvenix.ETrackerSystem;
 
 namespace DorriLia
 {

@@ -13,12 +13,9 @@ using System.Diagnostics;
 using System.Resources;
 using System.Xml;
 using DataStructure;
-using Galvovo.Remote;
 using Galvovo;
 using DorriLia;
 using DorriLia.Map;
-using DorriLia.MapObject;
-using IrisSkin2;
 #endregion
 
 namespace DorriLia

@@ -4,13 +4,9 @@ using System.Media;
 using System.Threading;
 using DorriLia;
 using DorriLia.SerialPort;
-using IrisSkin2;
 using System.Net.NetworkInformation;
-using IMap;
 using System.Resources;
 using Facebook;
-using Facebook.Utility;
-using QWeiboSDK;
 namespace DorriLia
 {
     public partial class FrmMainT311 : Form

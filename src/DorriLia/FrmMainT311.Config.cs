@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using DorriLia.Resources;
 using System.Diagnostics;
 using System.Configuration.MyConfig;
-using IMap;
-using IMap.Map;
 namespace DorriLia
 {
     public partial class FrmMainT311 : System.Windows.Forms.Form

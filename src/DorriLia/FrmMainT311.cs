@@ -4,8 +4,6 @@ using System.Threading;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Data.SqlClient;
-using MapGui;
-using Alrefen.CommunicationControl;
 
 namespace DorriLia
 {

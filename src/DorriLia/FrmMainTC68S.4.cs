@@ -6,16 +6,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Resources ;
-using ExcelReportBuilder;
-using Mirodor.Extension;
-using DorriLia.TwitterHelper;
-using DorriLia.FB;
-using DorriLia.Update;
 using DataStructure;
 using DorriLia.SerialPort;
-using MapProvider;
 using DorriLia.Resources;
-using QWeiboSDK;
 
 namespace DorriLia
 {

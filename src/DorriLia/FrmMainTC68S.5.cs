@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using DataStructure;
 using DorriLia.Map;
-using IrisSkin2;
-using Tools;
 using Galvovo;
 using Galvovo.WebServer;
 using System.Diagnostics;

@@ -9,7 +9,7 @@ namespace DorriLia
 {
     using System.Configuration.MyConfig;
     using DorriLia.Resources;
-    using DorriLia.DataStructure;
+    using DataStructure;
 
     /// <summary>
     /// 主程序窗体，TC68系列设备的主显示界面

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 using DorriLia;
 using System.Web.Services;
-using IMap.MapObject;
 using System.Resources;
 using System.Runtime.InteropServices;
 

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using IrisSkin2;
-using DorriLia.MapInterface;
-using EasyGPS;
 using System.Reflection;
 using DorriLia.SerialPort;
 using System.IO.Ports;

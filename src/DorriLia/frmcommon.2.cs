@@ -7,10 +7,7 @@ using DorriLia.SerialPort;
 using System.Collections.Generic;
 using System.Threading;
 using System.Net.Sockets;
-using DorriLia.DAO;
-using DorriLia.DAO.Model;
 using DorriLia.Resources;
-using DorriLia.Utility;
 namespace DorriLia
 {
     public partial class FrmCommon : System.Windows.Forms.Form

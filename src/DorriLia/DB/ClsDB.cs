@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data;
-using DorriLia.DataStructure;
+using DataStructure;
 using System.Threading;
 using System.Globalization;
 using System.Diagnostics;

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DorriLia.DataStructure;
-using DorriLia.Network;
+using DataStructure;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Diagnostics;
