@@ -247,7 +247,7 @@ namespace DorriLia.DB
         /// <summary>获取用于更新数据库的SQL INSERT语句。</summary>
         /// <param name="trackerinfo">定位信息。</param>
         /// <returns>返回SQL INSERT语句。</returns>
-        private string getInsertOleDbCommand(DorriLia.DataStructure.ClsLocationInfo trackerinfo)
+        private string getInsertOleDbCommand(DataStructure.ClsLocationInfo trackerinfo)
         {
             string sql = "INSERT INTO gps_info_history (tracker_id,r_datetime,l_datetime," +
                "longitude,latitude,speed,altitude,azimuth,HDOP,gps_valid,sn,imei,tracker_state,odometers,battery,alarm_id,voltage1";
@@ -297,7 +297,7 @@ namespace DorriLia.DB
         /// <summary>获取用于保存速度记录的SQL INSERT语句。</summary>
         /// <param name="speedlog">速度记录。</param>
         /// <returns>返回SQL INSERT语句。</returns>
-        private string getInsertSpeedLog(DorriLia.DataStructure.ClsSpeedLog speedlog)
+        private string getInsertSpeedLog(DataStructure.ClsSpeedLog speedlog)
         {
             string sql = "INSERT INTO speedlog(IMEI,carnumber,vin,driverlicense,drivername,l_datetime,r_datetime,latitude,longitude,speed,ispulsespeed," +
                          "altitude,direction,odometers,satellitenumber,inputoutput,ad1,ad2,ad3,change,eventid) VALUES (";

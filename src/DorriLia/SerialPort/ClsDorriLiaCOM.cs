@@ -1890,7 +1890,7 @@ namespace DorriLia.SerialPort
                 newinfo.DeviceState = new ClsDeviceState();
                 // The state is bytes 23 and 24 as four hex characters, for example 01 A0 → "01A0".
                 newinfo.DeviceState.TrackerState = BitConverter.ToString(new byte[] { data[23], data[24] }).Replace("-", "");
-                newinfo.Battery = (int)data[25];
+                newinfo.Battery = data[25];
                 newinfo.GpsInfo.Direction = (short)BitConverter.ToUInt16(data,14);
                 newinfo.DeviceState.Alarm = data[22];
 

@@ -102,6 +102,7 @@ namespace DorriLia.SerialPort
 
   }
 
+#if UNUSED_EVENTPARA_COPY // a second EVENTPARA that nothing uses; the one in SerialPort.cs is built
   /// <summary>
   /// Each option has a paired _DIS byte; the field order is kept as one flat set of bytes, so do
   /// not reorder fields.
@@ -138,6 +139,7 @@ namespace DorriLia.SerialPort
     public byte B2;
     public byte B3;
   }
+#endif
 
   public class EVENTCFG
   {

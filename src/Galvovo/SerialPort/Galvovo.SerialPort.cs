@@ -28,7 +28,7 @@ namespace Galvovo.SerialPort
 
         public event DelePortStatusChanged EvnPortStatusChanged;
 
-        protected SerialPort m_MSComm;
+        protected System.IO.Ports.SerialPort m_MSComm;
         /// <summary>
         /// m_sett holds all settings: comport index,bound rate, input and output mode
         /// </summary>
@@ -55,7 +55,7 @@ namespace Galvovo.SerialPort
             }
         }
 
-        public SerialPort COMClass
+        public System.IO.Ports.SerialPort COMClass
         {
             get
             {
