@@ -512,7 +512,7 @@ namespace DorriLia
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(946, 31);
             this.toolStrip1.TabIndex = 19;
-            this.toolStrip1.Tag = Resources.Tip_zh_CN.ExitSleep;
+            this.toolStrip1.Tag = Resources.Tip.ExitSleep;
             this.toolStrip1.Text = "toolStrip1";
             // 
             // butReadData
@@ -531,7 +531,7 @@ namespace DorriLia
             this.proReadingData.Size = new System.Drawing.Size(150, 28);
             this.proReadingData.Step = 1;
             this.proReadingData.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
-            this.proReadingData.Tag = Resources.Tip_zh_CN.ExitSleep;
+            this.proReadingData.Tag = Resources.Tip.ExitSleep;
             this.proReadingData.Paint += new System.Windows.Forms.PaintEventHandler(this.proReadingData_Paint);
             // 
             // lblSearch
@@ -654,7 +654,7 @@ namespace DorriLia
 
             // Skin
 
-            this.skinEngine1.SerialNumber = DorriLia.Resources.Tip_zh_CN.ExitSleep;
+            this.skinEngine1.SerialNumber = DorriLia.Resources.Tip.ExitSleep;
             this.skinEngine1.SkinFile = null;
 
             this.panTop.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;

@@ -15,7 +15,6 @@ using Galvovo;
 using System.Resources;
 using DataStructure;
 using System.Xml.Linq;
-using Excel = Microsoft.Office.Interop.Excel;
 using Facebook;
 
 namespace DorriLia

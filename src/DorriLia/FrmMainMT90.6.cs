@@ -9,6 +9,7 @@ using System.IO;
 
 using DorriLia.SerialPort;
 using DorriLia.Resources;
+using Message = DorriLia.Resources.Message;
 
 namespace DorriLia
 {

@@ -19,52 +19,6 @@ namespace DorriLia
 {
 	public partial class FrmMainMT90 : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.RadioButton radTCP;
-        private System.Windows.Forms.NumericUpDown numGPRSTimezone;
-        private System.Windows.Forms.NumericUpDown numGPRSInterval;
-        private System.Windows.Forms.TextBox txtAPNPassword;
-        private System.Windows.Forms.TextBox txtAPNUsername;
-        private System.Windows.Forms.TextBox txtAPN;
-        private System.Windows.Forms.TextBox txtIPDomain2;
-        private System.Windows.Forms.TextBox txtIPDomain1;
-        private System.Windows.Forms.RadioButton radUDP;
-        private System.Windows.Forms.TextBox txtIMEI;
-        private System.Windows.Forms.TextBox txtTrackerName;
-        private System.Windows.Forms.CheckBox chkBuzzerOff;
-        private System.Windows.Forms.CheckBox chkLEDOff;
-        private System.Windows.Forms.RadioButton radDeepSleep;
-        private System.Windows.Forms.RadioButton radNormalSleep;
-        private System.Windows.Forms.NumericUpDown numLogInterval;
-        private System.Windows.Forms.NumericUpDown numSMSTimeZone;
-        private System.Windows.Forms.TextBox txtSMSPassword;
-        private System.Windows.Forms.TextBox txtMonitorNO2;
-        private System.Windows.Forms.TextBox txtMonitorNO1;
-        private System.Windows.Forms.NumericUpDown numSMSInterval;
-        private System.Windows.Forms.TextBox txtSMSTrackNO;
-        public System.Windows.Forms.TextBox txtExitSleep;
-        public System.Windows.Forms.TextBox txtEnterSleep;
-        public System.Windows.Forms.NumericUpDown numSMSMaxSpeed;
-        public System.Windows.Forms.TextBox txtSpeedAlarm;
-        public System.Windows.Forms.TextBox txtPowerLow;
-        public System.Windows.Forms.TextBox txtExitGPSBlind;
-        public System.Windows.Forms.TextBox txtEnterGPSBlind;
-        public System.Windows.Forms.NumericUpDown numSMSDistanceInterval;
-        public System.Windows.Forms.TextBox txtDistance;
-        public System.Windows.Forms.TextBox txtSOSAlarm;
-        public System.Windows.Forms.TextBox txtReboot;
-        public System.Windows.Forms.TextBox txtExitGeoFence;
-        public System.Windows.Forms.TextBox txtEnterGeoFence;
-        public System.Windows.Forms.NumericUpDown numGPRSHeartbeatInterval;
-        public System.Windows.Forms.NumericUpDown numGPRSHeadingChange;
-        private System.Windows.Forms.CheckBox chkDorriLiaButton;
-        private System.Windows.Forms.CheckBox chkGPRSButton;
-        private System.Windows.Forms.TextBox numPort2;
-        private System.Windows.Forms.TextBox numPort1;
-        private System.Windows.Forms.CheckBox chk3DWakeUp;
-        public System.Windows.Forms.TextBox txtTowAlarm;
-
-        private MyComboBox cmbSMSReportTimes;
-        private MyComboBox cmbGPRSReportTimes;
         /// <summary>
         /// Loads the photo permission profile from the "PhotoAuth" section into
         /// Program.g_PhotoAuth. A missing key falls back to the default shown. A present value that

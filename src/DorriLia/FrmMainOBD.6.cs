@@ -282,7 +282,7 @@ namespace DorriLia
                         Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
                         butReadData.ToolTipText = Resources.Common.StopReadData;
                         butReadData.Text = Resources.Common.StopReadData;
-                        butReadData.Image = Resources.Pause;
+                        butReadData.Image = Properties.Resources.Pause;
 
                         showInfoInStatus(Resources.Message.StartReadingData);
                     }
@@ -307,7 +307,7 @@ namespace DorriLia
                         Program.g_ClsDorriLiaCOM.sendPause();
                         butReadData.ToolTipText = Resources.Common.BeginReadData;
                         butReadData.Text = Resources.Common.BeginReadData;
-                        butReadData.Image = Resources.start;
+                        butReadData.Image = Properties.Resources.start;
                         showInfoInStatus(Resources.Message.StopReadingData);
                     }
                 }
@@ -322,7 +322,7 @@ namespace DorriLia
             {
                 butReadData.ToolTipText = Resources.Common.BeginReadData;
                 butReadData.Text = Resources.Common.BeginReadData;
-                butReadData.Image = Resources.start;
+                butReadData.Image = Properties.Resources.start;
                 proReadingData.Value = 0;
                 showInfoInStatus(Resources.Message.ReadingDataComplete);
                 Program.MessageBoxShow(Resources.Message.ReadingDataComplete, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -340,7 +340,7 @@ namespace DorriLia
             {
                 btnReadOBDProblem.ToolTipText = Resources.Common.BeginReadData;
                 btnReadOBDProblem.Text = Resources.Common.BeginReadData;
-                btnReadOBDProblem.Image = Resources.start;
+                btnReadOBDProblem.Image = Properties.Resources.start;
                 proReadingFault.Value = 0;
                 showInfoInStatus(Resources.Message.ReadingDataComplete);
                 Program.MessageBoxShow(Resources.Message.ReadingDataComplete, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Information);

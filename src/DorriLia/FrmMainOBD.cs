@@ -346,8 +346,6 @@ namespace DorriLia
             this.Hide();
         }
 
-        public delegate void DeleTestDeviceConnectCallback(bool success, bool isIntervalTest);
-
         /// <summary>
         /// This always does its work on the UI thread and re-invokes itself when called from
         /// elsewhere. On success it reads the settings and shows the port at g_intTestingIndex, so

@@ -223,7 +223,7 @@ namespace DorriLia
             {
                 // The map callback can arrive on another thread. Marshal it onto the UI thread
                 // before any controls are touched.
-                this.Invoke(new WebServer.DeleCirclGeoFence(setGeoFenceCallbackValue), latitude, longitude, radius);
+                this.Invoke(new Galvovo.WebServer.DeleCirclGeoFence(setGeoFenceCallbackValue), latitude, longitude, radius);
             }        
         }
 
