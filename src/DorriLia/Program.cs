@@ -519,6 +519,7 @@ namespace DorriLia
                 g_bolshowMT90SPackageFunction = Convert.ToBoolean(g_Config.Read("MT90SPackage", "False"));
                 g_bolMVT800ShowJalneria = Convert.ToBoolean(g_Config.Read("ShowJalneria", "False"));
                 g_UserCfg = Convert.ToBoolean(g_Config.Read("UserConfiguration", "False"));
+                g_bolusecutomer1 = Convert.ToBoolean(g_Config.Read("UseCustomer1", "False"));
             }
         }
 
@@ -797,6 +798,10 @@ namespace DorriLia
         public static string[] getPortsNameByOrder()
         {
             string[] portlist = System.IO.Ports.SerialPort.GetPortNames();
+            // Mono lists only /dev/tty* paths and opens a name such as COM7 as the file COM7 in
+            // the working directory, so those files are ports too.
+            if (Type.GetType("Mono.Runtime") != null)
+                portlist = portlist.Concat(Directory.GetFiles(".", "COM*").Select(Path.GetFileName)).ToArray();
             SortedList sl = new SortedList();
             try
             {
