@@ -7,3 +7,4 @@ using System.Runtime.InteropServices;
 // The online upgrade compares this version with the one the upgrade service offers.
 [assembly: AssemblyVersion("2.0.2.11")]
 [assembly: AssemblyFileVersion("2.0.2.11")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DorriLia.Tests")]

@@ -1,0 +1,76 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DorriLia.Tests
+{
+    public class UpgradeTests
+    {
+        /// <summary>
+        /// Starts stubs/upgrade's service on the port of the program's config, offering the
+        /// version and the files given.
+        /// </summary>
+        internal static Process StartService(string version, string folder)
+        {
+            string script = Path.Combine(Repo.Root, "stubs", "upgrade", "upgrade_service.py");
+            Process p = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" --port 8731 --version " + version + " --files \"" + folder + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    new TcpClient("127.0.0.1", 8731).Close();
+                    return p;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            throw new TimeoutException("upgrade service did not start");
+        }
+
+        [Fact]
+        public void StartUpgradeFetchesTheOfferedFilesBesideTheProgram()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "upgrade-a.txt"), "first file");
+            File.WriteAllText(Path.Combine(folder, "upgrade-b.txt"), "second file");
+            Process service = StartService("9.9.9.9", folder);
+            try
+            {
+                new UpgradeOnlineUpgrade().StartUpgrade();
+                Assert.Equal("first file", File.ReadAllText(Path.Combine(Application.StartupPath, "upgrade-a.txt")));
+                Assert.Equal("second file", File.ReadAllText(Path.Combine(Application.StartupPath, "upgrade-b.txt")));
+                Assert.False(Directory.Exists(Path.Combine(Application.StartupPath, "temp")));
+                Assert.Equal("9.9.9.9", new TalbeNiaService.Service1().GetLastSoftwareVersion());
+            }
+            finally
+            {
+                service.Kill();
+                File.Delete(Path.Combine(Application.StartupPath, "upgrade-a.txt"));
+                File.Delete(Path.Combine(Application.StartupPath, "upgrade-b.txt"));
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+
+    internal static class Repo
+    {
+        /// <summary>The repository's root: the folder above tests/.</summary>
+        public static string Root
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "stubs")))
+                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+                return dir;
+            }
+        }
+    }
+}
