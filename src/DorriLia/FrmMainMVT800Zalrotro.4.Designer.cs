@@ -523,5 +523,285 @@ namespace DorriLia
             
         }
 
+        #region Load
+
+        private void FrmMainMVT800Zalrotro_Load(object sender, EventArgs e)
+        {
+            // Number and date formatting stays en-US; only resource lookup follows the chosen
+            // language. Both are set before any resource text below is read.
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Program.g_strLanguage);
+            skinEngine1.Active = true;
+            loadSkin();
+            skinEngine1.ResSysMenuClose = WinFormResource.WindowClose;
+            skinEngine1.ResSysMenuMax = WinFormResource.WindowMax;
+            skinEngine1.ResSysMenuMin = WinFormResource.WindowMin;
+            skinEngine1.DisableTag = 123;
+            notifyIcon1.Text = WinFormResource.Disconnected;
+            cmbSMSReportTimes.Items.Add(WinFormResource.NoLimit);
+            cmbGPRSReportTimes.Items.Add(WinFormResource.NoLimit);
+
+            WinClass.ChangLanguage.SetLang(Program.g_strLanguage, this, typeof(FrmMainMVT800Zalrotro));
+            WinClass.ChangLanguage.SetLang(Program.g_strLanguage, contextMenuStrip1, typeof(FrmMainMVT800Zalrotro));
+            translate();
+            lblver.Text = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            iniCOMlist();
+
+            // Index i of every array is authorised phone slot i (0..2), the index loadSMSAuth and
+            // doSMSAuth use into Program.g_SMSAuth.
+            _txtAuthPhone = new TextBox[] { txtAuthPhone1, txtAuthPhone2, txtAuthPhone3 };
+            _chkCallWhenSOS = new CheckBox[] { chkCallWhenSOS1, chkCallWhenSOS2, chkCallWhenSOS3 };
+            _chkRejectIncomingCall = new CheckBox[] { chkRejectCall1, chkRejectCall2, chkRejectCall3 };
+            _chkAutoAnswerCall = new CheckBox[] { chkAutoAnswer1, chkAutoAnswer2, chkAutoAnswer3 };
+            _chkCallForLocation = new CheckBox[] { chkCallForLocation1, chkCallForLocation2, chkCallForLocation3 };
+            _chkSOSAlarm = new CheckBox[] { chkSOSAlarm1, chkSOSAlarm2, chkSOSAlarm3 };
+            _chkLowPower = new CheckBox[] { chkLowPower1, chkLowPower2, chkLowPower3 };
+            _chkSpeeding = new CheckBox[] { chkSpeedAlarm1, chkSpeedAlarm2, chkSpeedAlarm3 };
+            _chkEnterGPSBlind = new CheckBox[] { chkEnterGPSBlind1, chkEnterGPSBlind2, chkEnterGPSBlind3 };
+            _chkExitGPSBlind = new CheckBox[] { chkExitGPSBlind1, chkExitGPSBlind2, chkExitGPSBlind3 };
+            _chkEnterSleep = new CheckBox[] { chkEnterSleepAlarm1, chkEnterSleepAlarm2, chkEnterSleepAlarm3 };
+            _chkExitSleep = new CheckBox[] { chkExitSleepAlarm1, chkExitSleepAlarm2, chkExitSleepAlarm3 };
+            _chkDistance = new CheckBox[] { chkDistanceInterval1, chkDistanceInterval2, chkDistanceInterval3 };
+            _chkReboot = new CheckBox[] { chkReboot1, chkReboot2, chkReboot3 };
+            _chkEnterGeoFence = new CheckBox[] { chkEnterGEOFence1, chkEnterGEOFence2, chkEnterGEOFence3 };
+            _chkExitGeoFence = new CheckBox[] { chkExitGEOFence1, chkExitGEOFence2, chkExitGEOFence3 };
+            _chkInput2Active = new CheckBox[] { chkInput2Active1, chkInput2Active2, chkInput2Active3 };
+            _chkInput3Active = new CheckBox[] { chkInput3Active1, chkInput3Active2, chkInput3Active3 };
+            _chkInput4Active = new CheckBox[] { chkInput4Active1, chkInput4Active2, chkInput4Active3 };
+            _chkInput1Inactive = new CheckBox[] { chkInput1Inactive1, chkInput1Inactive2, chkInput1Inactive3 };
+            _chkInput2Inactive = new CheckBox[] { chkInput2Inactive1, chkInput2Inactive2, chkInput2Inactive3 };
+            _chkInput3Inactive = new CheckBox[] { chkInput3Inactive1, chkInput3Inactive2, chkInput3Inactive3 };
+            _chkInput4Inactive = new CheckBox[] { chkInput4Inactive1, chkInput4Inactive2, chkInput4Inactive3 };
+            _chkLowExtPower = new CheckBox[] { chkLowExtPower1, chkLowExtPower2, chkLowExtPower3 };
+            _chkExtPowerOn = new CheckBox[] { chkExtPowerOn1, chkExtPowerOn2, chkExtPowerOn3 };
+            _chkExtPowerOff = new CheckBox[] { chkExtPowerOff1, chkExtPowerOff2, chkExtPowerOff3 };
+            _chkGPSAntennaCut = new CheckBox[] { chkGPSAntennaCut1, chkGPSAntennaCut2, chkGPSAntennaCut3 };
+            _chkImpact = new CheckBox[] { chkImpact1, chkImpact2, chkImpact3 };
+            _chkTowAlarm = new CheckBox[] { chkTowAlarm1, chkTowAlarm2, chkTowAlarm3 };
+            _chkPressInput2ToCall = new CheckBox[] { chkCallWhenInput2Pressed1, chkCallWhenInput2Pressed2, chkCallWhenInput2Pressed3 };
+            _chkPressInput3ToCall = new CheckBox[] { chkCallWhenInput3Pressed1, chkCallWhenInput3Pressed2, chkCallWhenInput3Pressed3 };
+            _chkPressInput4ToCall = new CheckBox[] { chkCallWhenInput4Pressed1, chkCallWhenInput4Pressed2, chkCallWhenInput4Pressed3 };
+            _chkPressInput5ToCall = new CheckBox[] { chkCallWhenInput5Pressed1, chkCallWhenInput5Pressed2, chkCallWhenInput5Pressed3 };
+            _chkHighTemperature = new CheckBox[] { chkHighTemperature1, chkHighTemperature2, chkHighTemperature3 };
+            _chkLowTemperature = new CheckBox[] { chkLowTemperature1, chkLowTemperature2, chkLowTemperature3 };
+            _chkLowFuel = new CheckBox[] { chkLowFuel1, chkLowFuel2, chkLowFuel3 };
+            _chkHighFuel = new CheckBox[] { chkHighFuel1, chkHighFuel2, chkHighFuel3 };
+            _chkOilSteal = new CheckBox[] { chkOilSteal1, chkOilSteal2, chkOilSteal3 };
+            _chkArm = new CheckBox[] { chkArm1, chkArm2, chkArm3 };
+            _chkDisarm = new CheckBox[] { chkDisarm1, chkDisarm2, chkDisarm3 };
+            _chkSteal = new CheckBox[] { chkStealing1, chkStealing2, chkStealing3 };
+
+            // The search range runs from one month ago up to midnight tomorrow. The pickers are
+            // hosted in the toolbar after lblFrom and lblTo; the second insert counts the first.
+            dtpAfter.Value = DateTime.Now.Date.AddMonths(-1);
+            dtpBefore.Value = DateTime.Now.Date.AddDays(1);
+            this._afterDateTimePickerHost = new ToolStripControlHost(dtpAfter);
+            this._beforeDateTimePickerHost = new ToolStripControlHost(dtpBefore);
+            this.toolStrip1.Items.Insert(5, this._afterDateTimePickerHost);
+            this.toolStrip1.Items.Insert(7, this._beforeDateTimePickerHost);
+            inicmbIMEI();
+            // The designer row counts are kept before any geofence row is added; reloadGeoFence
+            // and the geofence read cut the tables back to them.
+            _fixSMSTableRowCount = tabpanelSMSMain.RowCount;
+            _fixGPRSTableRowCount = tabpanGPRSAuth.RowCount;
+
+            if (Program.g_bolAutoUpgradeSoftware)
+            {
+                // The upgrade check runs on a pool thread so loading is not blocked.
+                AsyncEventHandler upgrad = new AsyncEventHandler(OnlineUpgrade);
+                upgrad.BeginInvoke(false, null, null);
+            }
+            radManualSetDevice.Checked = !Program.g_bolAutoCheckDeviceConnection;
+            cmbManaulCOM.Enabled = !Program.g_bolAutoCheckDeviceConnection;
+            radAutoUpdate.Checked = Program.g_bolAutoUpgradeSoftware;
+            radNoNeedAutoUpdate.Checked = !Program.g_bolAutoUpgradeSoftware;
+
+            // Index 0 is the GPS speed and 1 the speed sensor, the byte the device stores.
+            cmbSpeedometer.Items.Add(WinFormResource.UseGPS);
+            cmbSpeedometer.Items.Add(WinFormResource.SpeedSensor);
+            if (!Program.g_bolShowLogo)
+                pictureBox1.Hide();
+        }
+
+        #endregion
+
+        #region UI helpers
+
+        private void iniCOMlist()
+        {
+            // Called from the device-change path and worker threads, so it re-enters on the UI
+            // thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new DeleNothing(iniCOMlist));
+                return;
+            }
+            cmbManaulCOM.Items.Clear();
+            string[] coms = Program.getPortsNameByOrder();
+            for (int i = 0; i < coms.Length; i++)
+                cmbManaulCOM.Items.Add(coms[i]);
+            // The saved port is selected again if it is still in the list.
+            for (int i = 0; i < cmbManaulCOM.Items.Count; i++)
+            {
+                if (cmbManaulCOM.Items[i].ToString() == Program.g_strCOMName)
+                    cmbManaulCOM.SelectedIndex = i;
+            }
+        }
+
+        private void panTopLeft_Paint(object sender, PaintEventArgs e)
+        {
+            Font fontTitle = new Font("Tahoma", (float)Convert.ToInt16(16), FontStyle.Bold);
+            Graphics g = panTopLeft.CreateGraphics();
+            int offx = Program.g_bolShowLogo ? 50 : 10;
+            g.TranslateTransform(offx, 45);
+            // The font's design-unit ascent is turned into pixels so the text sits above y = 45.
+            int ascent = fontTitle.FontFamily.GetCellAscent(fontTitle.Style);
+            int emHeight = fontTitle.FontFamily.GetLineSpacing(fontTitle.Style);
+            int fontHeight = Convert.ToInt16(fontTitle.GetHeight(g));
+            int ascentInPixel = (fontHeight * ascent) / emHeight;
+            g.DrawString(Program.g_strTitleName, fontTitle, Brushes.White, 0f, -ascentInPixel - 5);
+        }
+
+        public void showInfoInStatus(string info)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new DeleShowInfoInStatus(showInfoInStatus), new object[] { info });
+                return;
+            }
+            // Restarting the timer gives each new text its full display time before it is cleared.
+            timClearStatusInfo.Stop();
+            timClearStatusInfo.Start();
+            lblInfo.Text = info;
+        }
+
+        #endregion
+
+        #region Geofence and authorisation display
+
+        /// <summary>
+        /// Removes the geofence rows and "Add new" buttons added at run time; the designer rows stay.
+        /// </summary>
+        public void removeDymanicPan(TableLayoutPanel tpan)
+        {
+            foreach (Control c in tpan.Controls.Find("panGeoContainer", true))
+                tpan.Controls.Remove(c);
+            foreach (Control c in tpan.Controls.Find("btnAddNew", true))
+                tpan.Controls.Remove(c);
+        }
+
+        /// <summary>
+        /// Rebuilds the geofence rows of both tables from Program.g_GeoFence; a slot whose
+        /// coordinates are both 0 is empty and gets no row.
+        /// </summary>
+        private void reloadGeoFence()
+        {
+            removeDymanicPan(tabpanelSMSMain);
+            removeDymanicPan(tabpanGPRSAuth);
+            tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
+            tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;
+            for (int i = 0; i < 8; i++)
+            {
+                if (Program.g_GeoFence[i].Longitude != 0 || Program.g_GeoFence[i].Latitude != 0)
+                {
+                    autoAddGeoFence(tabpanelSMSMain, Program.g_GeoFence[i], i);
+                    autoAddGeoFence(tabpanGPRSAuth, Program.g_GeoFence[i], i);
+                }
+            }
+            // The "Add new" button goes last so it stays below every geofence row.
+            addAddNewButtonToSMSTable(tabpanelSMSMain);
+            addAddNewButtonToSMSTable(tabpanGPRSAuth);
+        }
+
+        /// <summary>
+        /// Shows SMS permission slot i in row i of the controls; the reverse of doSMSAuth.
+        /// </summary>
+        private void loadSMSAuth(int i)
+        {
+            _txtAuthPhone[i].Text = Program.g_SMSAuth[i].Phone_Number;
+            _chkAutoAnswerCall[i].Checked = Program.g_SMSAuth[i].Auto_Answer_Incoming_Call_Enable;
+            _chkCallForLocation[i].Checked = Program.g_SMSAuth[i].Report_Location_after_Calling_in_Enable;
+            _chkCallWhenSOS[i].Checked = Program.g_SMSAuth[i].In1_Call_Enable;
+            _chkDistance[i].Checked = Program.g_SMSAuth[i].Distance_Interval_Report_Enable;
+            _chkEnterGPSBlind[i].Checked = Program.g_SMSAuth[i].No_GPS_Signal_Enable;
+            _chkEnterSleep[i].Checked = Program.g_SMSAuth[i].Enter_Sleep_Enable;
+            _chkExitGPSBlind[i].Checked = Program.g_SMSAuth[i].Get_GPS_Signal_Enable;
+            _chkExitSleep[i].Checked = Program.g_SMSAuth[i].Exit_Sleep_Enable;
+            _chkLowPower[i].Checked = Program.g_SMSAuth[i].Low_Battery_Enable;
+            _chkReboot[i].Checked = Program.g_SMSAuth[i].Device_Reboot_Enable;
+            _chkRejectIncomingCall[i].Checked = Program.g_SMSAuth[i].Reject_Incoming_Call_Enable;
+            _chkSOSAlarm[i].Checked = Program.g_SMSAuth[i].SOS_Enable;
+            _chkSpeeding[i].Checked = Program.g_SMSAuth[i].Speeding_Enable;
+            _chkEnterGeoFence[i].Checked = Program.g_SMSAuth[i].Enter_Geo_Fence_Enable;
+            _chkExitGeoFence[i].Checked = Program.g_SMSAuth[i].Exit_Geo_Fence_Enable;
+            _chkInput2Active[i].Checked = Program.g_SMSAuth[i].In2_Enable;
+            _chkInput3Active[i].Checked = Program.g_SMSAuth[i].In3_Enable;
+            _chkInput4Active[i].Checked = Program.g_SMSAuth[i].In4_Enable;
+            _chkInput1Inactive[i].Checked = Program.g_SMSAuth[i].In1_Inac_Enable;
+            _chkInput2Inactive[i].Checked = Program.g_SMSAuth[i].In2_Inac_Enable;
+            _chkInput3Inactive[i].Checked = Program.g_SMSAuth[i].In3_Inac_Enable;
+            _chkInput4Inactive[i].Checked = Program.g_SMSAuth[i].In4_Inac_Enable;
+            _chkLowExtPower[i].Checked = Program.g_SMSAuth[i].Low_External_Power_Enable;
+            _chkExtPowerOn[i].Checked = Program.g_SMSAuth[i].External_Power_On_Enable;
+            _chkExtPowerOff[i].Checked = Program.g_SMSAuth[i].External_Power_Off_Enable;
+            _chkGPSAntennaCut[i].Checked = Program.g_SMSAuth[i].GPS_Antenna_Cut_Enable;
+            _chkImpact[i].Checked = Program.g_SMSAuth[i].Impact_Enable;
+            _chkTowAlarm[i].Checked = Program.g_SMSAuth[i].Tow_Alarm_Enable;
+            _chkHighTemperature[i].Checked = Program.g_SMSAuth[i].HighTemperature;
+            _chkLowTemperature[i].Checked = Program.g_SMSAuth[i].LowTemperature;
+            _chkHighFuel[i].Checked = Program.g_SMSAuth[i].HighFuel;
+            _chkLowFuel[i].Checked = Program.g_SMSAuth[i].LowFuel;
+            _chkOilSteal[i].Checked = Program.g_SMSAuth[i].OilSteal;
+            _chkArm[i].Checked = Program.g_SMSAuth[i].Arm;
+            _chkDisarm[i].Checked = Program.g_SMSAuth[i].Disarm;
+            _chkSteal[i].Checked = Program.g_SMSAuth[i].Stealing;
+            _chkPressInput2ToCall[i].Checked = Program.g_SMSAuth[i].In2_Call_Enable;
+            _chkPressInput3ToCall[i].Checked = Program.g_SMSAuth[i].In3_Call_Enable;
+            _chkPressInput4ToCall[i].Checked = Program.g_SMSAuth[i].In4_Call_Enable;
+            _chkPressInput5ToCall[i].Checked = Program.g_SMSAuth[i].In5_Call_Enable;
+        }
+
+        /// <summary>
+        /// Shows Program.g_GPRSAuth in the GPRS report boxes; the reverse of doGPRSAuth.
+        /// </summary>
+        private void loadGPRSAuth()
+        {
+            chkGPRSSOSAlarm.Checked = Program.g_GPRSAuth.SOS_Enable;
+            chkGPRSPowerLowAlarm.Checked = Program.g_GPRSAuth.Low_Battery_Enable;
+            chkGPRSSpeedingAlarm.Checked = Program.g_GPRSAuth.Speeding_Enable;
+            chkGPRSEnterBlindAlarm.Checked = Program.g_GPRSAuth.No_GPS_Signal_Enable;
+            chkGPRSExitBlindAlarm.Checked = Program.g_GPRSAuth.Get_GPS_Signal_Enable;
+            chkGPRSEnterSleepAlarm.Checked = Program.g_GPRSAuth.Enter_Sleep_Enable;
+            chkGPRSExitSleepAlarm.Checked = Program.g_GPRSAuth.Exit_Sleep_Enable;
+            chkGPRSDistanceReport.Checked = Program.g_GPRSAuth.Distance_Interval_Report_Enable;
+            chkGPRSRebootReport.Checked = Program.g_GPRSAuth.Device_Reboot_Enable;
+            chkGPRSHeartbeat.Checked = Program.g_GPRSAuth.Heartbeat_Report_Enable;
+            chkGPRSHeadingChange.Checked = Program.g_GPRSAuth.Heading_Change_Report_Enable;
+            chkGPRSEnterGeoFence.Checked = Program.g_GPRSAuth.Enter_Geo_Fence_Enable;
+            chkGPRSExitGeoFence.Checked = Program.g_GPRSAuth.Exit_Geo_Fence_Enable;
+            chkGPRSInput2Active.Checked = Program.g_GPRSAuth.In2_Enable;
+            chkGPRSInput3Active.Checked = Program.g_GPRSAuth.In3_Enable;
+            chkGPRSInput4Active.Checked = Program.g_GPRSAuth.In4_Enable;
+            chkGPRSInput1Inctive.Checked = Program.g_GPRSAuth.In1_Inac_Enable;
+            chkGPRSInput2Inctive.Checked = Program.g_GPRSAuth.In2_Inac_Enable;
+            chkGPRSInput3Inctive.Checked = Program.g_GPRSAuth.In3_Inac_Enable;
+            chkGPRSInput4Inctive.Checked = Program.g_GPRSAuth.In4_Inac_Enable;
+            chkGPRSExtPowerLow.Checked = Program.g_GPRSAuth.Low_External_Power_Enable;
+            chkGPRSExtPowerOn.Checked = Program.g_GPRSAuth.External_Power_On_Enable;
+            chkGPRSExtPowerOff.Checked = Program.g_GPRSAuth.External_Power_Off_Enable;
+            chkGPRSGPSAntennaCut.Checked = Program.g_GPRSAuth.GPS_Antenna_Cut_Enable;
+            chkGPRSTowAlarm.Checked = Program.g_GPRSAuth.Tow_Alarm_Enable;
+            chkGPRSImpact.Checked = Program.g_GPRSAuth.Impact_Enable;
+            chkGPRSHighTemperature.Checked = Program.g_GPRSAuth.HighTemperature;
+            chkGPRSLowTemperature.Checked = Program.g_GPRSAuth.LowTemperature;
+            chkGPRSHighFuel.Checked = Program.g_GPRSAuth.HighFuel;
+            chkGPRSLowFuel.Checked = Program.g_GPRSAuth.LowFuel;
+            chkGPRSOilSteal.Checked = Program.g_GPRSAuth.OilSteal;
+            chkGPRSArm.Checked = Program.g_GPRSAuth.Arm;
+            chkGPRSDisarm.Checked = Program.g_GPRSAuth.Disarm;
+            chkGPRSStealing.Checked = Program.g_GPRSAuth.Stealing;
+        }
+
+        #endregion
     }
 }

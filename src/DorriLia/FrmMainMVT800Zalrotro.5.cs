@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DorriLia.Resources;
+using Message = DorriLia.Resources.Message;
 using DorriLia.SerialPort;
 using System.IO;
 using DataStructure;

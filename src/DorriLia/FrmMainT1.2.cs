@@ -12,76 +12,6 @@ namespace DorriLia
 {
     public partial class FrmMainT1 : Form
     {
-        private System.Windows.Forms.Panel panTopLeft;
-        private System.Windows.Forms.ToolStripStatusLabel lblInfo;
-        private System.Windows.Forms.Timer timClearStatusInfo;
-        private ToolStripComboBox cmbSearchIMEI;
-        private Label lblFirmwareVer;
-        private TextBox txtIMEI;
-        private ProgressBar proPower;
-        private ProgressBar proSMS;
-        private ProgressBar proBuffer;
-        private ProgressBar proFlash;
-        private ComboBox cmbManaulCOM;
-        private Label lblBuffer;
-        private Label lblSMSLeft;
-        private Label lblFlash;
-        private Label lblPowerLeft;
-        private int _fixSMSTableRowCount = 0;
-        private int _fixGPRSTableRowCount = 0;
-        private DataGridViewTextBoxColumn IMEI;
-        public TableLayoutPanel tabpanelSMSMain;
-        private TabPage pagPhoto;
-        public TableLayoutPanel tabpanGPRSAuth;
-        public CheckBox chkGPRSSOSAlarm;
-        public CheckBox chkGPRSSpeedingAlarm;
-        public CheckBox chkGPRSRebootReport;
-        public CheckBox chkGPRSHeartbeat;
-        public CheckBox chkGPRSHeadingChange;
-        public CheckBox chkGPRSEnterBlindAlarm;
-        public CheckBox chkGPRSExitBlindAlarm;
-        public CheckBox chkGPRSExitSleepAlarm;
-        public CheckBox chkGPRSEnterSleepAlarm;
-        public CheckBox chkGPRSExitGeoFence;
-        public CheckBox chkGPRSEnterGeoFence;
-        public CheckBox chkGPRSDistanceReport;
-        public CheckBox chkPhotoInput1Active;
-        public CheckBox chkPhotoSpeedingAlarm;
-        public CheckBox chkPhotoExternalPowerOn;
-        public CheckBox chkPhotoGPSCut;
-        public CheckBox chkPhotoTowAlarm;
-        public CheckBox chkPhotoExitAlarm;
-        public CheckBox chkPhotoEnterAlarm;
-        public CheckBox chkPhotoInput3Active;
-        public CheckBox chkPhotoInput2Active;
-        public CheckBox chkPhotoInput1Inactive;
-        public CheckBox chkPhotoInput2Inactive;
-        public CheckBox chkPhotoInput3Inactive;
-        public CheckBox chkPhotoImpact;
-        public CheckBox chkPhotoRFID;
-        public CheckBox chkGPRSInput2Active;
-        public CheckBox chkGPRSInput3Active;
-        public CheckBox chkGPRSInput1Inctive;
-        public CheckBox chkGPRSInput2Inctive;
-        public CheckBox chkGPRSInput3Inctive;
-        public CheckBox chkGPRSTowAlarm;
-        public CheckBox chkGPRSRFID;
-        public CheckBox chkGPRSImpact;
-        public CheckBox chkGPRSExtPowerLow;
-        public CheckBox chkGPRSExtPowerOn;
-        public CheckBox chkGPRSExtPowerOff;
-        public CheckBox chkGPRSGPSAntennaCut;
-        public CheckBox chkGPRSPowerLowAlarm;
-        private Button btnSwitchProtocol;
-        private NumericUpDown numVehicleTransferCoefficient;
-        private ComboBox cmbSpeedometer;
-        private Label lblVehicleTransferCoefficient;
-        private Label lblSpeedometer;
-        public CheckBox chkGPRSHighTemperature;
-        public CheckBox chkGPRSLowTemperature;
-        public CheckBox chkGPRSHighFuel;
-        public CheckBox chkGPRSLowFuel;
-
         private void iniCOMlist()
         {
             if (this.InvokeRequired)
@@ -290,7 +220,7 @@ namespace DorriLia
             // has a non-zero value; an all-zero entry counts as unused.
             for (int i = 0; i < 8; i++)
             {
-                if (Program.g_GeoFence[i].Longitude != 0 || Program.g_GeoFence[i].Longitude != 0)
+                if (Program.g_GeoFence[i].Longitude != 0 || Program.g_GeoFence[i].Latitude != 0)
                 {
                     // The same fence is added to both tables with its index, so the SMS and GPRS
                     // lists stay in step.
@@ -416,6 +346,262 @@ namespace DorriLia
             chkPhotoRFID.Checked = Program.g_PhotoAuth.RFID_Enable;
         }
 
+        private void FrmMainT1_Load(object sender, EventArgs e)
+        {
+            // The number and date culture stays en-US; only the UI culture follows the chosen
+            // language, before any resource string below is read.
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Program.g_strLanguage);
+            this.skinEngine1.Active = true;
+            loadSkin();
+            this.skinEngine1.ResSysMenuClose = Resources.WinFormResource.WindowClose;
+            this.skinEngine1.ResSysMenuMax = Resources.WinFormResource.WindowMax;
+            this.skinEngine1.ResSysMenuMin = Resources.WinFormResource.WindowMin;
+            this.skinEngine1.DisableTag = 123;
+
+            notifyIcon1.Text = Resources.WinFormResource.Disconnected;
+            cmbSMSReportTimes.Items.Add(Resources.WinFormResource.NoLimit);
+            cmbGPRSReportTimes.Items.Add(Resources.WinFormResource.NoLimit);
+            WinClass.ChangLanguage.SetLang(Program.g_strLanguage, this, typeof(FrmMainT1));
+            WinClass.ChangLanguage.SetLang(Program.g_strLanguage, contextMenuStrip1, typeof(FrmMainT1));
+            this.lblver.Text = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            iniCOMlist();
+            // Index i of every array is authorised phone slot i (0..2), the same index that
+            // loadSMSAuth and doSMSAuth use into Program.g_SMSAuth.
+            _txtAuthPhone = new TextBox[] { txtAuthPhone1, txtAuthPhone2, txtAuthPhone3 };
+            _chkCallWhenSOS = new CheckBox[] { chkCallWhenSOS1, chkCallWhenSOS2, chkCallWhenSOS3 };
+            _chkRejectIncomingCall = new CheckBox[] { chkRejectCall1, chkRejectCall2, chkRejectCall3 };
+            _chkAutoAnswerCall = new CheckBox[] { chkAutoAnswer1, chkAutoAnswer2, chkAutoAnswer3 };
+            _chkCallForLocation = new CheckBox[] { chkCallForLocation1, chkCallForLocation2, chkCallForLocation3 };
+            _chkSOSAlarm = new CheckBox[] { chkSOSAlarm1, chkSOSAlarm2, chkSOSAlarm3 };
+            _chkLowPower = new CheckBox[] { chkLowPower1, chkLowPower2, chkLowPower3 };
+            _chkSpeeding = new CheckBox[] { chkSpeedAlarm1, chkSpeedAlarm2, chkSpeedAlarm3 };
+            _chkEnterGPSBlind = new CheckBox[] { chkEnterGPSBlind1, chkEnterGPSBlind2, chkEnterGPSBlind3 };
+            _chkExitGPSBlind = new CheckBox[] { chkExitGPSBlind1, chkExitGPSBlind2, chkExitGPSBlind3 };
+            _chkEnterSleep = new CheckBox[] { chkEnterSleepAlarm1, chkEnterSleepAlarm2, chkEnterSleepAlarm3 };
+            _chkExitSleep = new CheckBox[] { chkExitSleepAlarm1, chkExitSleepAlarm2, chkExitSleepAlarm3 };
+            _chkDistance = new CheckBox[] { chkDistanceInterval1, chkDistanceInterval2, chkDistanceInterval3 };
+            _chkReboot = new CheckBox[] { chkReboot1, chkReboot2, chkReboot3 };
+            _chkEnterGeoFence = new CheckBox[] { chkEnterGEOFence1, chkEnterGEOFence2, chkEnterGEOFence3 };
+            _chkExitGeoFence = new CheckBox[] { chkExitGEOFence1, chkExitGEOFence2, chkExitGEOFence3 };
+            _chkInput2Active = new CheckBox[] { chkInput2Active1, chkInput2Active2, chkInput2Active3 };
+            _chkInput3Active = new CheckBox[] { chkInput3Active1, chkInput3Active2, chkInput3Active3 };
+            _chkInput1Inactive = new CheckBox[] { chkInput1Inactive1, chkInput1Inactive2, chkInput1Inactive3 };
+            _chkInput2Inactive = new CheckBox[] { chkInput2Inactive1, chkInput2Inactive2, chkInput2Inactive3 };
+            _chkInput3Inactive = new CheckBox[] { chkInput3Inactive1, chkInput3Inactive2, chkInput3Inactive3 };
+            _chkLowExtPower = new CheckBox[] { chkLowExtPower1, chkLowExtPower2, chkLowExtPower3 };
+            _chkExtPowerOn = new CheckBox[] { chkExtPowerOn1, chkExtPowerOn2, chkExtPowerOn3 };
+            _chkExtPowerOff = new CheckBox[] { chkExtPowerOff1, chkExtPowerOff2, chkExtPowerOff3 };
+            _chkGPSAntennaCut = new CheckBox[] { chkGPSAntennaCut1, chkGPSAntennaCut2, chkGPSAntennaCut3 };
+            _chkImpact = new CheckBox[] { chkImpact1, chkImpact2, chkImpact3 };
+            _chkTowAlarm = new CheckBox[] { chkTowAlarm1, chkTowAlarm2, chkTowAlarm3 };
+            _chkPressInput2ToCall = new CheckBox[] { chkCallWhenInput2Pressed1, chkCallWhenInput2Pressed2, chkCallWhenInput2Pressed3 };
+            _chkPressInput3ToCall = new CheckBox[] { chkCallWhenInput3Pressed1, chkCallWhenInput3Pressed2, chkCallWhenInput3Pressed3 };
+            _chkHighTemperature = new CheckBox[] { chkHighTemperature1, chkHighTemperature2, chkHighTemperature3 };
+            _chkLowTemperature = new CheckBox[] { chkLowTemperature1, chkLowTemperature2, chkLowTemperature3 };
+            _chkHighFuel = new CheckBox[] { chkHighFuel1, chkHighFuel2, chkHighFuel3 };
+            _chkLowFuel = new CheckBox[] { chkLowFuel1, chkLowFuel2, chkLowFuel3 };
+
+            // The search range runs from one month ago up to the start of tomorrow. The pickers
+            // are hosted in the toolbar after lblFrom and lblTo; the second insert counts the first.
+            this.dtpAfter.Value = DateTime.Now.Date.AddMonths(-1);
+            this.dtpBefore.Value = DateTime.Now.Date.AddDays(1);
+            _afterDateTimePickerHost = new ToolStripControlHost(dtpAfter);
+            _beforeDateTimePickerHost = new ToolStripControlHost(dtpBefore);
+            this.toolStrip1.Items.Insert(6, _afterDateTimePickerHost);
+            this.toolStrip1.Items.Insert(8, _beforeDateTimePickerHost);
+            inicmbIMEI();
+            this.cmbSearchType.Items.Clear();
+            this.cmbSearchType.Items.Add(Resources.WinFormResource.Data);
+            this.cmbSearchType.Items.Add(Resources.WinFormResource.Route);
+            this.cmbSearchType.SelectedIndex = 0;
+
+            // The designer row counts are kept before any geofence row is added; reloadGeoFence
+            // and the geofence read reset the tables to them.
+            _fixSMSTableRowCount = tabpanelSMSMain.RowCount;
+            _fixGPRSTableRowCount = tabpanGPRSAuth.RowCount;
+            if (Program.g_bolAutoUpgradeSoftware)
+            {
+                // The update check runs on a pool thread so loading is not blocked.
+                AsyncEventHandler handler = new AsyncEventHandler(OnlineUpgrade);
+                handler.BeginInvoke(false, null, null);
+            }
+            radManualSetDevice.Checked = !Program.g_bolAutoCheckDeviceConnection;
+            cmbManaulCOM.Enabled = !Program.g_bolAutoCheckDeviceConnection;
+            radAutoUpdate.Checked = Program.g_bolAutoUpgradeSoftware;
+            radNoNeedAutoUpdate.Checked = !Program.g_bolAutoUpgradeSoftware;
+            if (!Program.g_bolShowLogo)
+                pictureBox1.Hide();
+        }
+
+        /// <summary>
+        /// g_intskin 0 to 3 pick a skin file and the toolbar label colour readable on it; 4 turns
+        /// skinning off. Any other value changes nothing.
+        /// </summary>
+        private void loadSkin()
+        {
+            Color labelColor;
+            if (Program.g_intskin == 0)
+            {
+                skinEngine1.Active = true;
+                skinEngine1.SkinFile = @"skin\BlackBlue.ssk";
+                labelColor = Color.White;
+            }
+            else if (Program.g_intskin == 1)
+            {
+                skinEngine1.Active = true;
+                skinEngine1.SkinFile = @"skin\DiamondGreen.ssk";
+                labelColor = Color.Black;
+            }
+            else if (Program.g_intskin == 2)
+            {
+                skinEngine1.Active = true;
+                skinEngine1.SkinFile = @"skin\DiamondBlue.ssk";
+                labelColor = Color.Black;
+            }
+            else if (Program.g_intskin == 3)
+            {
+                skinEngine1.Active = true;
+                skinEngine1.SkinFile = @"skin\SteelBlue.ssk";
+                labelColor = Color.White;
+            }
+            else if (Program.g_intskin == 4)
+            {
+                skinEngine1.Active = false;
+                skinEngine1.SkinFile = "";
+                labelColor = Color.Black;
+            }
+            else
+                return;
+            lblSearch.ForeColor = labelColor;
+            lblFrom.ForeColor = labelColor;
+            lblTo.ForeColor = labelColor;
+        }
+
+        /// <summary>
+        /// The MT90CH takes alarm numbers of at most 8 characters and they are read-only for it;
+        /// other models take 16 characters and may edit the input, tow and impact fields too.
+        /// </summary>
+        private void setLenByDeviceType()
+        {
+            TextBox[] common = { txtSOSAlarm, txtPowerLow, txtSpeedAlarm, txtDistance, txtEnterGeoFence,
+                txtEnterGPSBlind, txtEnterSleep, txtExitGeoFence, txtExitGPSBlind, txtExitSleep, txtReboot };
+            TextBox[] extra = { txtInput2Active, txtInput3Active, txtInput1Inactive, txtInput2Inactive,
+                txtInput3Inactive, txtTowAlarm, txtImpact };
+            bool mt90ch = Program.g_devicetype == EnumDeviceTypeForMM.MT90CH;
+            foreach (TextBox t in common)
+            {
+                t.MaxLength = mt90ch ? 8 : 16;
+                t.ReadOnly = mt90ch;
+            }
+            if (!mt90ch)
+            {
+                foreach (TextBox t in extra)
+                {
+                    t.MaxLength = 16;
+                    t.ReadOnly = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the log search box with every IMEI that has position logs; the text is the
+        /// tracker name when one is stored, the value is always the IMEI.
+        /// </summary>
+        private void inicmbIMEI()
+        {
+            cmbSearchIMEI.Items.Clear();
+
+            List<string> listIMEI = Program.g_DataBase.getAllIMEI();
+            Dictionary<string, string> Trackers = Program.g_DataBase.getAllTrackerNames();
+            foreach (string s in listIMEI)
+            {
+                ComboBoxItem item = new ComboBoxItem();
+                item.Value = s;
+                // A name made only of NUL padding counts as empty, so the IMEI is shown instead.
+                if (Trackers.ContainsKey(s) && Trackers[s].TrimEnd('\0').Length > 0)
+                    item.Text = Trackers[s];
+                else
+                    item.Text = s;
+                cmbSearchIMEI.Items.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Reuses the single waiting form, restarts its device search and hides this form.
+        /// </summary>
+        private void backToWaitingForm()
+        {
+            if (Program.g_frmWaiting == null)
+                Program.g_frmWaiting = new FrmWaiting();
+
+            Program.g_frmWaiting.Show();
+            Program.g_frmWaiting.autoCheckDevice();
+
+            this.Hide();
+        }
+
+        /// <summary>
+        /// Result of one port probe. Success reads all settings from the port at
+        /// g_intTestingIndex; a failed interval check closes that port (dropping it from the list
+        /// if it cannot be reset) and goes back to the waiting form. After any failure the search
+        /// moves on to the next port.
+        /// </summary>
+        public void TestDeviceConnectCallback(bool success, bool isIntervalTest)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new SerialPort.DeleTestDeviceConnected(TestDeviceConnectCallback), new object[] { success, isIntervalTest });
+                return;
+            }
+            if (success)
+            {
+                Program.readAllSettings();
+                notifyIcon1.Text = Resources.WinFormResource.Connected;
+                notifyIcon1.Icon = global::DorriLia.Properties.Resources.connected;
+                showInfoInStatus(Resources.Message.ConnectSuccess + "." + Program.g_strAllCOMNames[Program.g_intTestingIndex] + "." + Resources.Message.ReadingData);
+                return;
+            }
+            if (isIntervalTest)
+            {
+                if (Program.g_bolAutoCheckDeviceConnection)
+                {
+                    if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length)
+                    {
+                        notifyIcon1.Text = Resources.WinFormResource.Disconnected;
+                        notifyIcon1.Icon = global::DorriLia.Properties.Resources.disconnected;
+                        Program.g_ClsDorriLiaCOM.CloseCOMPort();
+                        try
+                        {
+                            SerialPort.SerialPortFixer.Execute(Program.g_strAllCOMNames[Program.g_intTestingIndex]);
+                        }
+                        catch (Exception ee)
+                        {
+                            string[] arrTmpPortNames = new string[Program.g_strAllCOMNames.Length - 1];
+                            Array.Copy(Program.g_strAllCOMNames, arrTmpPortNames, Program.g_intTestingIndex);
+                            Array.Copy(Program.g_strAllCOMNames, Program.g_intTestingIndex + 1, arrTmpPortNames, Program.g_intTestingIndex, Program.g_strAllCOMNames.Length - Program.g_intTestingIndex - 1);
+                            Program.g_strAllCOMNames = arrTmpPortNames;
+                            System.Diagnostics.Debug.WriteLine(ee.Message);
+                        }
+                        backToWaitingForm();
+                    }
+                    else
+                        Program.g_intTestingIndex = 0;
+                }
+                else
+                {
+                    notifyIcon1.Text = Resources.WinFormResource.Disconnected;
+                    notifyIcon1.Icon = global::DorriLia.Properties.Resources.disconnected;
+                }
+            }
+            if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length - 1)
+                Program.g_intTestingIndex++;
+            else
+                Program.g_intTestingIndex = 0;
+            Thread t1 = new Thread(Program.autoCheckDevice);
+            t1.Start();
+        }
+
         private System.Windows.Forms.TextBox[] _txtAuthPhone;
         private System.Windows.Forms.CheckBox[] _chkCallWhenSOS;
         private System.Windows.Forms.CheckBox[] _chkRejectIncomingCall;
@@ -456,5 +642,24 @@ namespace DorriLia
         /// </summary>
         public uint _uintReadedDorriLiaIndex = 0;
         private UInt32 _logbuffer = 0;
+
+        /// <summary>
+        /// Pairs a display text with a value for a combo box; the list shows Text.
+        /// </summary>
+        private class ComboBoxItem
+        {
+            public string Text { get; set; }
+            public object Value { get; set; }
+            public override string ToString() { return Text; }
+        }
+
+        private delegate void DeleNothing();
+        private delegate void DeleShowInfoInStatus(string txt);
+
+        /// <summary>
+        /// Geofence records are 16 bytes each and the device keeps 8 of them from address 256.
+        /// </summary>
+        private const int GeoFenceDataLength = 16;
+        private const int GeoFenceCount = 8;
     }
 }

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using System.Configuration.MyConfig;
+using MyConfig = System.Configuration.MyConfig;
 using DorriLia.SerialPort;
 
 namespace DorriLia
@@ -622,74 +623,6 @@ namespace DorriLia
 			base.Dispose(disposing);
 		}
 		
-		private System.Windows.Forms.RadioButton radTCP;
-		private System.Windows.Forms.RadioButton radClose;
-		private System.Windows.Forms.NumericUpDown numGPRSTimezone;
-		private System.Windows.Forms.NumericUpDown numGPRSInterval;
-		private System.Windows.Forms.TextBox txtAPNPassword;
-		private System.Windows.Forms.TextBox txtAPNUsername;
-		private System.Windows.Forms.TextBox txtAPN;
-		private System.Windows.Forms.TextBox txtIPDomain2;
-		private System.Windows.Forms.TextBox txtIPDomain1;
-		private System.Windows.Forms.RadioButton radUDP;
-		private System.Windows.Forms.TextBox txtIMEI;
-		private System.Windows.Forms.TextBox txtTrackerName;
-		private System.Windows.Forms.CheckBox chkBuzzerOff;
-		private System.Windows.Forms.CheckBox chkLEDOff;
-		private System.Windows.Forms.RadioButton radDeepSleep;
-		private System.Windows.Forms.RadioButton radNormalSleep;
-		private System.Windows.Forms.RadioButton radNoSleep;
-		private System.Windows.Forms.NumericUpDown numLogInterval;
-		private System.Windows.Forms.NumericUpDown numSMSTimeZone;
-		private System.Windows.Forms.TextBox txtSMSPassword;
-		private System.Windows.Forms.TextBox txtMonitorNO2;
-		private System.Windows.Forms.TextBox txtMonitorNO1;
-		private System.Windows.Forms.NumericUpDown numSMSInterval;
-		private System.Windows.Forms.TextBox txtSMSTrackNO;
-		private System.Windows.Forms.NotifyIcon notifyIcon1;
-		public System.Windows.Forms. TextBox txtExitSleep;
-		public System.Windows.Forms. TextBox txtEnterSleep;
-		public System.Windows.Forms. NumericUpDown numSMSMaxSpeed;
-		public System.Windows.Forms. TextBox txtSpeedAlarm;
-		public System.Windows.Forms. TextBox txtPowerLow;
-		public System.Windows.Forms. TextBox txtExitGPSBlind;
-		public System.Windows.Forms. TextBox txtEnterGPSBlind;
 		private System.ComponentModel.IContainer components;
-		public System.Windows.Forms. NumericUpDown numSMSDistanceInterval;
-		public System.Windows.Forms. TextBox txtDistance;
-		public System.Windows.Forms. TextBox txtSOSAlarm;
-		public System.Windows.Forms. TextBox txtReboot;
-		public System.Windows.Forms. TextBox txtExitGeoFence;
-		public System.Windows.Forms. TextBox txtEnterGeoFence;
-		public System.Windows.Forms. NumericUpDown numGPRSMaxSpeed;
-		public System.Windows.Forms. NumericUpDown numGPRSDistance;
-		public System.Windows.Forms. NumericUpDown numGPRSHeartbeatInterval;
-		public System.Windows.Forms. NumericUpDown numGPRSHeadingChange;
-		public System.Windows.Forms. TextBox txtInput2Active;
-		public System.Windows.Forms. TextBox txtInput3Active;
-		public System.Windows.Forms. TextBox txtInput1Inactive;
-		public System.Windows.Forms. TextBox txtInput2Inactive;
-		public System.Windows.Forms. TextBox txtInput3Inactive;
-		public System.Windows.Forms. TextBox txtTowAlarm;
-		private System.Windows.Forms.NumericUpDown numEngineOffInterval;
-		public System.Windows.Forms. CheckBox chkEngineOffIntervalDisable;
-		
-		private System.Windows.Forms. TextBox numPort2;
-		private System.Windows.Forms. TextBox numPort1;
-		private System.Windows.Forms. CheckBox chkEngineCheck;
-		private System.Windows.Forms. CheckBox chkRFIDControlOut1;
-		private System.Windows.Forms.NumericUpDown numTowSeconds;
-		public System.Windows.Forms. TextBox txtLowExtPower;
-		public System.Windows.Forms. TextBox txtExtPowerOn;
-		public System.Windows.Forms. TextBox txtExtPowerOff;
-		public System.Windows.Forms. TextBox txtGPSAntennaCut;
-		private MyComboBox cmbGPRSReportTimes;
-		private MyComboBox cmbSMSReportTimes;
-		private System.Windows.Forms.NumericUpDown numVehicleTransferCoefficient;
-		private System.Windows.Forms.ComboBox cmbSpeedometer;
-		public System.Windows.Forms. TextBox txtHighFuel;
-		public System.Windows.Forms. TextBox txtLowFuel;
-		public System.Windows.Forms. TextBox txtHighTemperature;
-		public System.Windows.Forms. TextBox txtLowTemperature;
 	}
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace DorriLia
@@ -252,6 +254,288 @@ namespace DorriLia
             if (chkCall1 != null) chkCall1.Checked = Convert.ToBoolean(cfg.PC_OPTION_EVENT.EVENT_CALL & 0x01);
             if (chkCall2 != null) chkCall2.Checked = Convert.ToBoolean(cfg.PC_OPTION_EVENT.EVENT_CALL & 0x02);
             if (chkCall3 != null) chkCall3.Checked = Convert.ToBoolean(cfg.PC_OPTION_EVENT.EVENT_CALL & 0x04);
+        }
+        private void FrmMainTC68S_Load(object sender, EventArgs e)
+        {
+            // Number and date formatting stays en-US; only resource lookup follows the chosen
+            // language. Both are set before any resource text below is read.
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Program.g_strLanguage);
+            skinEngine1.Active = true;
+            loadSkin();
+            skinEngine1.ResSysMenuClose = DorriLia.Resources.WinFormResource.WindowClose;
+            skinEngine1.ResSysMenuMax = DorriLia.Resources.WinFormResource.WindowMax;
+            skinEngine1.ResSysMenuMin = DorriLia.Resources.WinFormResource.WindowMin;
+            skinEngine1.DisableTag = 123;
+
+            notifyIcon1.Text = DorriLia.Resources.WinFormResource.Disconnected;
+            cmbSMSReportTimes.Items.Add(DorriLia.Resources.WinFormResource.NoLimit);
+            cmbGPRSReportTimes.Items.Add(DorriLia.Resources.WinFormResource.NoLimit);
+            WinClass.ChangLanguage.SetLang(Program.g_strLanguage, this, typeof(FrmMainTC68S));
+            WinClass.ChangLanguage.SetLang(Program.g_strLanguage, this.contextMenuStrip1, typeof(FrmMainTC68S));
+            lblver.Text = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+            // Index i of every array is authorised phone slot i (0..2), the index loadSMSAuth and
+            // doSMSAuth use into Program.g_SMSAuth.
+            _txtAuthPhone = new TextBox[] { txtAuthPhone1, txtAuthPhone2, txtAuthPhone3 };
+            _chkCallWhenSOS = new CheckBox[] { chkCallWhenSOS1, chkCallWhenSOS2, chkCallWhenSOS3 };
+            _chkRejectIncomingCall = new CheckBox[] { chkRejectCall1, chkRejectCall2, chkRejectCall3 };
+            _chkAutoAnswerCall = new CheckBox[] { chkAutoAnswer1, chkAutoAnswer2, chkAutoAnswer3 };
+            _chkCallForLocation = new CheckBox[] { chkCallForLocation1, chkCallForLocation2, chkCallForLocation3 };
+            _chkSOSAlarm = new CheckBox[] { chkSOSAlarm1, chkSOSAlarm2, chkSOSAlarm3 };
+            _chkLowPower = new CheckBox[] { chkLowPower1, chkLowPower2, chkLowPower3 };
+            _chkSpeeding = new CheckBox[] { chkSpeedAlarm1, chkSpeedAlarm2, chkSpeedAlarm3 };
+            _chkEnterGPSBlind = new CheckBox[] { chkEnterGPSBlind1, chkEnterGPSBlind2, chkEnterGPSBlind3 };
+            _chkExitGPSBlind = new CheckBox[] { chkExitGPSBlind1, chkExitGPSBlind2, chkExitGPSBlind3 };
+            _chkEnterSleep = new CheckBox[] { chkEnterSleepAlarm1, chkEnterSleepAlarm2, chkEnterSleepAlarm3 };
+            _chkExitSleep = new CheckBox[] { chkExitSleepAlarm1, chkExitSleepAlarm2, chkExitSleepAlarm3 };
+            _chkDistance = new CheckBox[] { chkDistanceInterval1, chkDistanceInterval2, chkDistanceInterval3 };
+            _chkReboot = new CheckBox[] { chkReboot1, chkReboot2, chkReboot3 };
+            _chkEnterGeoFence = new CheckBox[] { chkEnterGEOFence1, chkEnterGEOFence2, chkEnterGEOFence3 };
+            _chkExitGeoFence = new CheckBox[] { chkExitGEOFence1, chkExitGEOFence2, chkExitGEOFence3 };
+            _chkTowAlarm = new CheckBox[] { chkTowAlarm1, chkTowAlarm2, chkTowAlarm3 };
+
+            // The search range runs from one month back to midnight tomorrow. The pickers are
+            // hosted in the toolbar after lblFrom and lblTo; the second insert counts the first.
+            dtpAfter.Value = DateTime.Now.Date.AddMonths(-1);
+            dtpBefore.Value = DateTime.Now.Date.AddDays(1);
+            _afterDateTimePickerHost = new ToolStripControlHost(dtpAfter);
+            _beforeDateTimePickerHost = new ToolStripControlHost(dtpBefore);
+            toolStrip1.Items.Insert(6, _afterDateTimePickerHost);
+            toolStrip1.Items.Insert(8, _beforeDateTimePickerHost);
+            inicmbIMEI();
+            cmbSearchType.Items.Clear();
+            cmbSearchType.Items.Add(DorriLia.Resources.WinFormResource.Data);
+            cmbSearchType.Items.Add(DorriLia.Resources.WinFormResource.Route);
+            cmbSearchType.SelectedIndex = 0;
+
+            // The designer row counts are kept before any geofence row is added; reloadGeoFence
+            // and the geofence reads cut the tables back to them.
+            _fixSMSTableRowCount = tabpanelSMSMain.RowCount;
+            _fixGPRSTableRowCount = tabpanGPRSAuth.RowCount;
+            if (Program.g_bolAutoUpgradeSoftware)
+            {
+                // The upgrade check runs on a pool thread so loading is not blocked.
+                AsyncEventHandler tmpAsync = new AsyncEventHandler(OnlineUpgrade);
+                tmpAsync.BeginInvoke(false, null, null);
+            }
+            radManualSetDevice.Checked = !Program.g_bolAutoCheckDeviceConnection;
+            cmbManaulCOM.Enabled = !Program.g_bolAutoCheckDeviceConnection;
+            radAutoUpdate.Checked = Program.g_bolAutoUpgradeSoftware;
+            radNoNeedAutoUpdate.Checked = !Program.g_bolAutoUpgradeSoftware;
+            if (!Program.g_bolShowLogo)
+                pictureBox1.Hide();
+        }
+
+        /// <summary>
+        /// Draws the title in the top-left panel, after the logo unless the logo is hidden.
+        /// </summary>
+        private void panTopLeft_Paint(object sender, PaintEventArgs e)
+        {
+            Brush shbr = Brushes.White;
+            Font f = new Font("Tahoma", Convert.ToInt16(16), FontStyle.Bold);
+            Graphics g = this.panTopLeft.CreateGraphics();
+            String s = Program.g_strTitleName;
+            int cx = 50;
+            int cy = 45;
+            if (!Program.g_bolShowLogo)
+            {
+                cx = 10;
+            }
+            g.TranslateTransform(cx, cy);
+            // The text is raised by the ascent share of the font height so that it sits above cy.
+            int Ascent = f.FontFamily.GetCellAscent(f.Style);
+            int LineSpace = f.FontFamily.GetLineSpacing(f.Style);
+            int Fontsize = Convert.ToInt16(f.GetHeight(g));
+            int AddedSpace = Fontsize * Ascent / LineSpace;
+            g.DrawString(s, f, shbr, 0, -AddedSpace - 5);
+        }
+
+        /// <summary>
+        /// Shows a status text; each new text restarts the timer that clears it.
+        /// </summary>
+        public void showInfoInStatus(string info)
+        {
+            if (!this.InvokeRequired)
+            {
+                timClearStatusInfo.Stop();
+                timClearStatusInfo.Start();
+                lblInfo.Text = info;
+            }
+            else
+            {
+                this.Invoke(new SerialPort.DeleInfo(showInfoInStatus), info);
+            }
+        }
+
+        private void GPRSAuthChanged(object b, EventArgs e)
+        {
+            // While the form is filled from the device, control changes are not copied back.
+            if (!_readingdata)
+                doGPRSAuth();
+        }
+
+        private void SMSAuthChanged(object b, EventArgs e)
+        {
+            if (!_readingdata)
+                doSMSAuth();
+        }
+
+        /// <summary>
+        /// Every alarm text box takes 16 characters and is editable.
+        /// </summary>
+        private void setLenByDeviceType()
+        {
+            TextBox[] boxes = { txtSOSAlarm, txtPowerLow, txtSpeedAlarm, txtDistance, txtEnterGeoFence,
+                txtEnterGPSBlind, txtEnterSleep, txtExitGeoFence, txtExitGPSBlind, txtExitSleep, txtReboot,
+                txtTowAlarm, txtLowExtPower, txtExtPowerOn, txtExtPowerOff };
+            foreach (TextBox t in boxes)
+            {
+                t.MaxLength = 16;
+                t.ReadOnly = false;
+            }
+        }
+
+        /// <summary>
+        /// g_intskin 0 to 3 load a skin file and set the toolbar label colour readable on it; 4
+        /// turns skinning off. Any other value changes nothing.
+        /// </summary>
+        private void loadSkin()
+        {
+            Color labelColor;
+            if (Program.g_intskin == 0)
+            {
+                skinEngine1.Active = true;
+                skinEngine1.SkinFile = "skin\\BlackBlue.ssk";
+                labelColor = Color.White;
+            }
+            else if (Program.g_intskin == 1)
+            {
+                skinEngine1.Active = true;
+                skinEngine1.SkinFile = "skin\\DiamondGreen.ssk";
+                labelColor = Color.Black;
+            }
+            else if (Program.g_intskin == 2)
+            {
+                skinEngine1.Active = true;
+                skinEngine1.SkinFile = "skin\\DiamondBlue.ssk";
+                labelColor = Color.Black;
+            }
+            else if (Program.g_intskin == 3)
+            {
+                skinEngine1.Active = true;
+                skinEngine1.SkinFile = "skin\\SteelBlue.ssk";
+                labelColor = Color.White;
+            }
+            else if (Program.g_intskin == 4)
+            {
+                skinEngine1.Active = false;
+                skinEngine1.SkinFile = "";
+                labelColor = Color.Black;
+            }
+            else
+                return;
+            lblSearch.ForeColor = labelColor;
+            lblFrom.ForeColor = labelColor;
+            lblTo.ForeColor = labelColor;
+        }
+
+        /// <summary>
+        /// Fills the log search box with every IMEI that has position logs; the text is the
+        /// tracker name when one is stored, the value is always the IMEI.
+        /// </summary>
+        private void inicmbIMEI()
+        {
+            cmbSearchIMEI.Items.Clear();
+            List<string> listIMEI = Program.g_DataBase.getAllIMEI();
+            Dictionary<string, string> dicTrackerNames = Program.g_DataBase.getAllTrackerNames();
+            foreach (string imei in listIMEI)
+            {
+                ComboBoxItem itemIMEI = new ComboBoxItem();
+                itemIMEI.Value = imei;
+                // A name made only of NUL padding counts as empty, so the IMEI is shown instead.
+                if (dicTrackerNames.ContainsKey(imei) && dicTrackerNames[imei].TrimEnd('\0').Length > 0)
+                    itemIMEI.Text = dicTrackerNames[imei];
+                else
+                    itemIMEI.Text = imei;
+                cmbSearchIMEI.Items.Add(itemIMEI);
+            }
+        }
+
+        /// <summary>
+        /// Result of one port probe. Success reads all settings from the port at
+        /// g_intTestingIndex; a failed interval check closes that port (dropping it from the list
+        /// if it cannot be reset) and goes back to the waiting form. After any failure the search
+        /// moves on to the next port.
+        /// </summary>
+        public void TestDeviceConnectCallback(bool success, bool isIntervalTest)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new SerialPort.DeleTestDeviceConnected(TestDeviceConnectCallback), new object[] { success, isIntervalTest });
+                return;
+            }
+            if (success)
+            {
+                Program.readAllSettings();
+                notifyIcon1.Text = DorriLia.Resources.WinFormResource.Connected;
+                notifyIcon1.Icon = Properties.Resources.connected;
+                showInfoInStatus(DorriLia.Resources.Message.ConnectSuccess + "." + Program.g_strAllCOMNames[Program.g_intTestingIndex] + "." + DorriLia.Resources.Message.ReadingData);
+                return;
+            }
+            if (isIntervalTest)
+            {
+                if (Program.g_bolAutoCheckDeviceConnection)
+                {
+                    if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length)
+                    {
+                        notifyIcon1.Text = DorriLia.Resources.WinFormResource.Disconnected;
+                        notifyIcon1.Icon = Properties.Resources.disconnected;
+                        Program.g_ClsDorriLiaCOM.CloseCOMPort();
+                        try
+                        {
+                            SerialPort.SerialPortFixer.Execute(Program.g_strAllCOMNames[Program.g_intTestingIndex]);
+                        }
+                        catch (Exception ex)
+                        {
+                            string[] strNew = new string[Program.g_strAllCOMNames.Length - 1];
+                            Array.Copy(Program.g_strAllCOMNames, strNew, Program.g_intTestingIndex);
+                            Array.Copy(Program.g_strAllCOMNames, Program.g_intTestingIndex + 1, strNew, Program.g_intTestingIndex, Program.g_strAllCOMNames.Length - Program.g_intTestingIndex - 1);
+                            Program.g_strAllCOMNames = strNew;
+                            System.Diagnostics.Debug.WriteLine(ex.Message);
+                        }
+                        // Back to the single waiting form, which searches again; this form hides.
+                        if (Program.g_frmWaiting == null)
+                            Program.g_frmWaiting = new FrmWaiting();
+                        Program.g_frmWaiting.Show();
+                        Program.g_frmWaiting.autoCheckDevice();
+                        this.Hide();
+                    }
+                    else
+                        Program.g_intTestingIndex = 0;
+                }
+                else
+                {
+                    notifyIcon1.Text = DorriLia.Resources.WinFormResource.Disconnected;
+                    notifyIcon1.Icon = Properties.Resources.disconnected;
+                }
+            }
+            if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length - 1)
+                Program.g_intTestingIndex++;
+            else
+                Program.g_intTestingIndex = 0;
+            Thread thrAutoFindDevice = new Thread(new ThreadStart(Program.autoCheckDevice));
+            thrAutoFindDevice.Start();
+        }
+
+        /// <summary>
+        /// Pairs a display text with a value for a combo box; the list shows Text.
+        /// </summary>
+        private class ComboBoxItem
+        {
+            public string Text { get; set; }
+            public object Value { get; set; }
+            public override string ToString() { return Text; }
         }
     }
 }

@@ -26,6 +26,38 @@ namespace DorriLia
         /// otherwise.
         /// </summary>
         private int _settingGeoFenceIndex = 0;
+        /// <summary>
+        /// Set while device data or a settings file is being put into the controls, so their
+        /// change handlers do not send it back. It starts set until the first read has run.
+        /// </summary>
+        private bool _readingdata = true;
+        private bool _connected = false;
+        /// <summary>
+        /// Nothing in this form sets it, so the LED setting is written at its EEP address 678.
+        /// </summary>
+        private bool _iseep2id = false;
+        /// <summary>
+        /// Log read position; restarts at 0 when a different IMEI is reported.
+        /// </summary>
+        public uint _uintReadedDorriLiaIndex = 0;
+        private uint _logbuffer = 0;
+        private TextBox[] _txtAuthPhone;
+        private CheckBox[] _chkCallWhenSOS;
+        private CheckBox[] _chkRejectIncomingCall;
+        private CheckBox[] _chkAutoAnswerCall;
+        private CheckBox[] _chkCallForLocation;
+        private CheckBox[] _chkSOSAlarm;
+        private CheckBox[] _chkLowPower;
+        private CheckBox[] _chkSpeeding;
+        private CheckBox[] _chkEnterGPSBlind;
+        private CheckBox[] _chkExitGPSBlind;
+        private CheckBox[] _chkEnterSleep;
+        private CheckBox[] _chkExitSleep;
+        private CheckBox[] _chkDistance;
+        private CheckBox[] _chkReboot;
+        private CheckBox[] _chkEnterGeoFence;
+        private CheckBox[] _chkExitGeoFence;
+        private CheckBox[] _chkTowAlarm;
         #endregion
 
         private PictureBox picLogo;
