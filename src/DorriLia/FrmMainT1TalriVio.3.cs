@@ -129,12 +129,12 @@ namespace DorriLia
             _afterDateTimePickerFaultHost = new ToolStripControlHost(dtpFaultAfter);
             _beforeDateTimePickerFaultHost = new ToolStripControlHost(dtpFaultBefore);
             // Insert positions are counted on the strip after the earlier insert. The 8 assumes
-            // the host placed at 6 already shifted later items, and the same applies to 5 then 7
+            // the host placed at 6 already shifted later items, and the same applies to 6 then 8
             // on toolStrip2.
             this.toolStrip1.Items.Insert(6, _afterDateTimePickerHost);
             this.toolStrip1.Items.Insert(8, _beforeDateTimePickerHost);
-            this.toolStrip2.Items.Insert(5, _afterDateTimePickerFaultHost);
-            this.toolStrip2.Items.Insert(7, _beforeDateTimePickerFaultHost);
+            this.toolStrip2.Items.Insert(6, _afterDateTimePickerFaultHost);
+            this.toolStrip2.Items.Insert(8, _beforeDateTimePickerFaultHost);
             inicmbIMEI();
             inicmbFaultIMEI();
 
@@ -501,7 +501,7 @@ namespace DorriLia
             this.chkPhotoInput1Inactive.Checked = Program.g_PhotoAuth.In1_Inac_Enable;
             this.chkPhotoInput2Inactive.Checked = Program.g_PhotoAuth.In2_Inac_Enable;
             this.chkPhotoInput3Inactive.Checked = Program.g_PhotoAuth.In3_Inac_Enable;
-            this.chkPhotoExternalPowerOn.Checked = Program.g_PhotoAuth.Low_External_Power_Enable;
+            this.chkPhotoExternalPowerOn.Checked = Program.g_PhotoAuth.External_Power_On_Enable;
             this.chkPhotoEnterAlarm.Checked = Program.g_PhotoAuth.Enter_Geo_Fence_Enable;
             this.chkPhotoExitAlarm.Checked = Program.g_PhotoAuth.Exit_Geo_Fence_Enable;
             this.chkPhotoGPSCut.Checked = Program.g_PhotoAuth.GPS_Antenna_Cut_Enable;

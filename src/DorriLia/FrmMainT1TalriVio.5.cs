@@ -474,9 +474,9 @@ namespace DorriLia
                 arr = Encoding.ASCII.GetBytes(txtSpeedAlarm.Text);
                 checkAndSendCommand(1120, arr, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 arr = Encoding.ASCII.GetBytes(txtEnterGeoFence.Text);
-                checkAndSendCommand(1168, arr, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                checkAndSendCommand(1136, arr, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 arr = Encoding.ASCII.GetBytes(txtExitGeoFence.Text);
-                checkAndSendCommand(1184, arr, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                checkAndSendCommand(1152, arr, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 arr = Encoding.ASCII.GetBytes(txtEnterGPSBlind.Text);
                 checkAndSendCommand(1200, arr, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 arr = Encoding.ASCII.GetBytes(txtExitGPSBlind.Text);

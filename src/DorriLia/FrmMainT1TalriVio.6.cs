@@ -642,7 +642,7 @@ namespace DorriLia
             Program.g_frmGeoFence._tooltype = EnumToolType.GeoFence_InAlarm;
             Program.g_frmGeoFence._text = DorriLia.Resources.WinFormResource.SetGeoFence + " " + _settingGeoFenceIndex.ToString();
             if(!Program.g_frmGeoFence.Visible)
-                Program.g_frmGeoFence.Show(Program.g_frmMainT1);
+                Program.g_frmGeoFence.Show(Program.g_frmMainT1TalriVio);
         }
 
         /// <summary>

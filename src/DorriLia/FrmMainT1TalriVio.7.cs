@@ -718,6 +718,59 @@ namespace DorriLia
                 config.Write(ename, "Tow", Program.g_GPRSAuth.Tow_Alarm_Enable.ToString());
             }
         }
+        /// <summary>
+        /// Same key layout as writeAuth, but for the photo permissions. readPhotoAuth reads only
+        /// from the fixed section "PhotoAuth".
+        /// </summary>
+        void writePhotoAuth(string ename, System.Configuration.MyConfig.ClsConfig config)
+        {
+            if (config != null)
+            {
+                config.Write(ename, "PhoneNumber", Program.g_PhotoAuth.Phone_Number);
+                config.Write(ename, "AutoAnswerCall", Program.g_PhotoAuth.Auto_Answer_Incoming_Call_Enable.ToString());
+                config.Write(ename, "CallToActiveGPRS", Program.g_PhotoAuth.Call_to_Activate_GPRS.ToString());
+                config.Write(ename, "LocationReport", Program.g_PhotoAuth.Current_Location_Report_Enable.ToString());
+                config.Write(ename, "Reboot", Program.g_PhotoAuth.Device_Reboot_Enable.ToString());
+                config.Write(ename, "DistanceInterval", Program.g_PhotoAuth.Distance_Interval_Report_Enable.ToString());
+                config.Write(ename, "EnterGeo", Program.g_PhotoAuth.Enter_Geo_Fence_Enable.ToString());
+                config.Write(ename, "EnterSleep", Program.g_PhotoAuth.Enter_Sleep_Enable.ToString());
+                config.Write(ename, "ExitGeo", Program.g_PhotoAuth.Exit_Geo_Fence_Enable.ToString());
+                config.Write(ename, "ExitSleep", Program.g_PhotoAuth.Exit_Sleep_Enable.ToString());
+                config.Write(ename, "ExtPowerOff", Program.g_PhotoAuth.External_Power_Off_Enable.ToString());
+                config.Write(ename, "ExtPowerOn", Program.g_PhotoAuth.External_Power_On_Enable.ToString());
+                config.Write(ename, "FallDown", Program.g_PhotoAuth.FALL_DOWN_Enable.ToString());
+                config.Write(ename, "ExitGPSNoneArea", Program.g_PhotoAuth.Get_GPS_Signal_Enable.ToString());
+                config.Write(ename, "AntennnaCut", Program.g_PhotoAuth.GPS_Antenna_Cut_Enable.ToString());
+                config.Write(ename, "HeadingChange", Program.g_PhotoAuth.Heading_Change_Report_Enable.ToString());
+                config.Write(ename, "Heartbeat", Program.g_PhotoAuth.Heartbeat_Report_Enable.ToString());
+                config.Write(ename, "Impact", Program.g_PhotoAuth.Impact_Enable.ToString());
+                config.Write(ename, "Input1Call", Program.g_PhotoAuth.In1_Call_Enable.ToString());
+                config.Write(ename, "Input1Inactive", Program.g_PhotoAuth.In1_Inac_Enable.ToString());
+                config.Write(ename, "Input2Call", Program.g_PhotoAuth.In2_Call_Enable.ToString());
+                config.Write(ename, "Input2Active", Program.g_PhotoAuth.In2_Enable.ToString());
+                config.Write(ename, "Input2Inactive", Program.g_PhotoAuth.In2_Inac_Enable.ToString());
+                config.Write(ename, "Input3Call", Program.g_PhotoAuth.In3_Call_Enable.ToString());
+                config.Write(ename, "Input3Active", Program.g_PhotoAuth.In3_Enable.ToString());
+                config.Write(ename, "Input3Inactive", Program.g_PhotoAuth.In3_Inac_Enable.ToString());
+                config.Write(ename, "Input4Call", Program.g_PhotoAuth.In4_Call_Enable.ToString());
+                config.Write(ename, "Input4Active", Program.g_PhotoAuth.In4_Enable.ToString());
+                config.Write(ename, "Input4Inactive", Program.g_PhotoAuth.In4_Inac_Enable.ToString());
+                config.Write(ename, "Input5Call", Program.g_PhotoAuth.In5_Call_Enable.ToString());
+                config.Write(ename, "Input5Active", Program.g_PhotoAuth.In5_Enable.ToString());
+                config.Write(ename, "Input5Inactive", Program.g_PhotoAuth.In5_Inac_Enable.ToString());
+                config.Write(ename, "Listening", Program.g_PhotoAuth.Listen_in_Enable.ToString());
+                config.Write(ename, "LowBattery", Program.g_PhotoAuth.Low_Battery_Enable.ToString());
+                config.Write(ename, "LowExtPower", Program.g_PhotoAuth.Low_External_Power_Enable.ToString());
+                config.Write(ename, "EnterGPSNoneArea", Program.g_PhotoAuth.No_GPS_Signal_Enable.ToString());
+                config.Write(ename, "RejectCall", Program.g_PhotoAuth.Reject_Incoming_Call_Enable.ToString());
+                config.Write(ename, "LocationAfterCall", Program.g_PhotoAuth.Report_Location_after_Calling_in_Enable.ToString());
+                config.Write(ename, "RFID", Program.g_PhotoAuth.RFID_Enable.ToString());
+                config.Write(ename, "Input1Active", Program.g_PhotoAuth.SOS_Enable.ToString());
+                config.Write(ename, "Speeding", Program.g_PhotoAuth.Speeding_Enable.ToString());
+                config.Write(ename, "TimeInterval", Program.g_PhotoAuth.Time_Interval_Report_Enable.ToString());
+                config.Write(ename, "Tow", Program.g_PhotoAuth.Tow_Alarm_Enable.ToString());
+            }
+        }
         #endregion
 
     }

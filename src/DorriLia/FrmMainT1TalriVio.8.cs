@@ -372,6 +372,8 @@ namespace DorriLia
                 // at this moment.
                 doGPRSAuth();
                 writeAuth("GPRSAuth", config);
+                doPhotoAuth();
+                writePhotoAuth("PhotoAuth", config);
                 #endregion gprs setting
                 #region geo
                 // Exactly eight geo-fences are written, indices 0 to 7. The loader reads the same
