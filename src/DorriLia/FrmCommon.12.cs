@@ -567,7 +567,7 @@ namespace DorriLia
             TableLayoutPanel defaultTabPanel;
             int fixrowcount;
             defaultTabPanel = this.tabpanAuth;
-            fixrowcount = this._fixSMSTableRowCount;
+            fixrowcount = _fixSMSTableRowCount;
             // The panel holds at most 8 fence rows beyond its fixed rows and the trailing add
             // button.
             if (defaultTabPanel.RowCount - 1 - fixrowcount < 8)

@@ -576,5 +576,19 @@ namespace DorriLia
 			}
 			this.tabpanAuth.ResumeLayout();
 		}
+
+		/// <summary>
+		/// Hooked on the boxes of actions the device offers only as disabled (not in ROM). The
+		/// user cannot click them, and a box checked from code (the "check all" boxes, a read)
+		/// is cleared again, so a disabled action is never written as on.
+		/// </summary>
+		private void Disable_Checked_Changed(object sender, System.EventArgs e)
+		{
+			CheckBox chk = sender as CheckBox;
+			if (chk != null && chk.Checked)
+			{
+				chk.Checked = false;
+			}
+		}
 	}
 }

@@ -485,6 +485,59 @@ namespace DorriLia
 		}
 
 		/// <summary>
+		/// Writes the maintenance plan the way EEP2_CAR_MAINTIAN_LEN, EEP2_CAR_MAINTIAN_TIME and
+		/// EEP2_CAR_BUT_TIME are read back: the eight mileage points as UInt32 metres, the eight
+		/// dates as UInt16 days from 1 January 1990, and the first interval as Int32 metres.
+		/// </summary>
+		private void SendWriteMaintiam(bool isSendNow)
+		{
+			TextBox[] stones = new TextBox[] { txtStone1, txtStone2, txtStone3, txtStone4, txtStone5, txtStone6, txtStone7, txtStone8 };
+			DateTimePicker[] dates = new DateTimePicker[] { dateMainTime1, dateMainTime2, dateMainTime3, dateMainTime4, dateMainTime5, dateMainTime6, dateMainTime7, dateMainTime8 };
+			byte[] stoneData = new byte[32];
+			byte[] dateData = new byte[16];
+			byte[] firstData;
+			// Same message as RefreshStoneValue when a box does not hold a valid number.
+			try
+			{
+				for (int i = 0; i < 8; i++)
+				{
+					Array.Copy(BitConverter.GetBytes(Convert.ToUInt32(stones[i].Text) * 1000), 0, stoneData, i * 4, 4);
+				}
+				firstData = BitConverter.GetBytes(Convert.ToInt32(txtFirtInterval.Text) * 1000);
+			}
+			catch
+			{
+				MessageBox.Show(Message.InvildStoneValue);
+				return;
+			}
+			DateTime zeroDatetime = new DateTime(1990, 1, 1);
+			for (int i = 0; i < 8; i++)
+			{
+				Array.Copy(BitConverter.GetBytes(Convert.ToUInt16((dates[i].Value.Date - zeroDatetime).Days)), 0, dateData, i * 2, 2);
+			}
+			ArrayList array = new ArrayList();
+			array.Add(new ClsEEP2WriteStruct(0x5009, 32, stoneData));
+			array.Add(new ClsEEP2WriteStruct(0x500A, 16, dateData));
+			array.Add(new ClsEEP2WriteStruct(0x500B, 4, firstData));
+			Program.g_ClsDorriLiaCOM.addCommandListToBuffer(array, EnumReadWrite.Write, maxBufferSize);
+			if (isSendNow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+		}
+
+		private void btnWriteStoneAndTimePoint_Click(object sender, EventArgs e)
+		{
+			SendWriteMaintiam(true);
+		}
+
+		/// <summary>
+		/// The mode names are whole descriptions, wider than the box, so the chosen one is shown
+		/// as the box's tooltip.
+		/// </summary>
+		private void cmbGprsMode_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.DescriptionTip.SetToolTip(this.cmbGprsMode, this.cmbGprsMode.Text);
+		}
+
+		/// <summary>
 		/// Builds eight mileage milestones. Without a last-maintenance value, stone n = first +
 		/// second·(n−1); for example, first=5000 and second=3000 give 5000, 8000 … 26000. A
 		/// non-zero last value L replaces first and shifts by one step: L=12000, second=3000 give

@@ -12,8 +12,6 @@ using System.Security.Principal;
 using System.Windows.Forms;
 using System.Windows.Forms.PropertyGridInternal;
 using DorriLia.Properties;
-using Msg0x0200 = Nii.JT.RTObject.JTRequestMsg.Msg0x0200.Msg0x0200_SER;
-using Msg0x8103 = Nii.JT.RTObject.JTAnswerMsg.Msg0x8103.Msg0x8103_SET;
 
 namespace DorriLia
 {

@@ -811,16 +811,16 @@ namespace DorriLia
         }
 
         /// <summary>
-        /// The Standard variants of T322, T322A and T322X take UTF-16 little-endian text, 2 bytes
+        /// The CN variants of T322, T322A and T322X take UTF-16 little-endian text, 2 bytes
         /// per character, so "AB" becomes 4 bytes. All other devices get ASCII, 1 byte per
         /// character, and any character outside ASCII becomes '?'.
         /// </summary>
         private byte[] GetDataByText(string text)
         {
             byte[] data;
-            if ((Program.g_T322Type == EnumDeviceT322Type.Standard && Program.g_devicetype == EnumDeviceTypeForMM.T322) ||
-                (Program.g_T322AType == EnumDeviceT322Type.Standard && Program.g_devicetype == EnumDeviceTypeForMM.T322A) ||
-                (Program.g_T322XType == EnumDeviceT322Type.Standard && Program.g_devicetype == EnumDeviceTypeForMM.T322X))
+            if ((Program.g_T322Type == EnumDeviceForT322Type.T322CN && Program.g_devicetype == EnumDeviceTypeForMM.T322) ||
+                (Program.g_T322AType == EnumDeviceForT322AType.T322ACN && Program.g_devicetype == EnumDeviceTypeForMM.T322A) ||
+                (Program.g_T322XType == EnumDeviceForT322XType.T322XCN && Program.g_devicetype == EnumDeviceTypeForMM.T322X))
             {
                 data = System.Text.Encoding.Unicode.GetBytes(text);
             }
@@ -832,16 +832,16 @@ namespace DorriLia
         }
 
         /// <summary>
-        /// Must use the same device test as GetDataByText. The listed Standard variants decode as
+        /// Must use the same device test as GetDataByText. The listed CN variants decode as
         /// UTF-16 little-endian, all others as big-endian, so the same bytes read differently
         /// depending on the device.
         /// </summary>
         private string GetUniCodeStringByDeviceType(byte[] data, int start, int len)
         {
             string result = string.Empty;
-            if ((Program.g_T322Type == EnumDeviceT322Type.Standard && Program.g_devicetype == EnumDeviceTypeForMM.T322) ||
-                (Program.g_T322AType == EnumDeviceT322Type.Standard && Program.g_devicetype == EnumDeviceTypeForMM.T322A) ||
-                (Program.g_T322XType == EnumDeviceT322Type.Standard && Program.g_devicetype == EnumDeviceTypeForMM.T322X))
+            if ((Program.g_T322Type == EnumDeviceForT322Type.T322CN && Program.g_devicetype == EnumDeviceTypeForMM.T322) ||
+                (Program.g_T322AType == EnumDeviceForT322AType.T322ACN && Program.g_devicetype == EnumDeviceTypeForMM.T322A) ||
+                (Program.g_T322XType == EnumDeviceForT322XType.T322XCN && Program.g_devicetype == EnumDeviceTypeForMM.T322X))
             {
                 result = Encoding.Unicode.GetString(data, start, len);
             }
@@ -1050,6 +1050,363 @@ namespace DorriLia
                 else
                 {
                 }
+            }
+        }
+
+        private void pctDorriLia_MouseEnter(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.DorriLia)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctDorriLia.Image = Properties.Resources.DorriLiaSelect_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctDorriLia.Image = Properties.Resources.DorriLiaSelect_EN;
+            }
+        }
+        private void pctOBD_MouseEnter(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.OBD)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctOBD.Image = Properties.Resources.OBDSelect_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctOBD.Image = Properties.Resources.OBDSelect_EN;
+            }
+        }
+        private void pctFault_MouseEnter(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.Fault)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctFault.Image = Properties.Resources.FaultLogSelect_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctFault.Image = Properties.Resources.FaultLogSelect_EN;
+            }
+        }
+        private void pctExtended_MouseEnter(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.Extended)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctExtended.Image = Properties.Resources.PeripheralSelect_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctExtended.Image = Properties.Resources.PeripheralSelect_EN;
+            }
+        }
+        /// <summary>
+        /// Leaving a tab picture restores its plain image, except on the current tab, which keeps
+        /// its selected image.
+        /// </summary>
+        private void pctDevice_MouseLeave(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.Device)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctDevice.Image = Properties.Resources.Device_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctDevice.Image = Properties.Resources.Device_EN;
+            }
+        }
+        private void pctTracking_MouseLeave(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.Tracking)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctTracking.Image = Properties.Resources.Track_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctTracking.Image = Properties.Resources.Track_EN;
+            }
+        }
+        private void pctGeoFence_MouseLeave(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.GeoFence)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctGeoFence.Image = Properties.Resources.GeoFence_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctGeoFence.Image = Properties.Resources.GeoFence_EN;
+            }
+        }
+        private void pctAuthorize_MouseLeave(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.Authorize)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctAuthorize.Image = Properties.Resources.Auth_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctAuthorize.Image = Properties.Resources.Auth_EN;
+            }
+        }
+        private void pctDorriLia_MouseLeave(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.DorriLia)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctDorriLia.Image = Properties.Resources.DorriLia_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctDorriLia.Image = Properties.Resources.DorriLia_EN;
+            }
+        }
+        private void pctOBD_MouseLeave(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.OBD)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctOBD.Image = Properties.Resources.OBD_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctOBD.Image = Properties.Resources.OBD_EN;
+            }
+        }
+        private void pctFault_MouseLeave(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.Fault)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctFault.Image = Properties.Resources.FaultLog_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctFault.Image = Properties.Resources.FaultLog_EN;
+            }
+        }
+        private void pctExtended_MouseLeave(object sender, EventArgs e)
+        {
+            if (currentType != SelectTabType.Extended)
+            {
+                if (Program.g_strLanguage.Equals("zh-CN"))
+                    pctExtended.Image = Properties.Resources.Peripheral_CN;
+                else if (Program.g_strLanguage.Equals("en-US"))
+                    pctExtended.Image = Properties.Resources.Peripheral_EN;
+            }
+        }
+
+        /// <summary>
+        /// Calling every MouseLeave handler redraws all the tab pictures for the new currentType.
+        /// The clicked one keeps the selected image its MouseEnter gave it.
+        /// </summary>
+        private void RefreshPictboxImage()
+        {
+            pctDevice_MouseLeave(null, null);
+            pctTracking_MouseLeave(null, null);
+            pctGeoFence_MouseLeave(null, null);
+            pctAuthorize_MouseLeave(null, null);
+            pctDorriLia_MouseLeave(null, null);
+            pctOBD_MouseLeave(null, null);
+            pctFault_MouseLeave(null, null);
+            pctExtended_MouseLeave(null, null);
+        }
+
+        /// <summary>
+        /// A left click on a tab picture makes it and its page the current ones.
+        /// </summary>
+        private void pctDevice_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs m = (MouseEventArgs)e;
+            if (m.Button == MouseButtons.Left)
+            {
+                if (currentType != SelectTabType.Device)
+                {
+                    currentType = SelectTabType.Device;
+                    RefreshPictboxImage();
+                    tabMain.SelectedTab = pagMain;
+                }
+            }
+        }
+        private void pctTracking_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs m = (MouseEventArgs)e;
+            if (m.Button == MouseButtons.Left)
+            {
+                if (currentType != SelectTabType.Tracking)
+                {
+                    currentType = SelectTabType.Tracking;
+                    RefreshPictboxImage();
+                    tabMain.SelectedTab = pagTracking;
+                }
+            }
+        }
+        private void pctGeoFence_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs m = (MouseEventArgs)e;
+            if (m.Button == MouseButtons.Left)
+            {
+                if (currentType != SelectTabType.GeoFence)
+                {
+                    currentType = SelectTabType.GeoFence;
+                    RefreshPictboxImage();
+                    tabMain.SelectedTab = pagGeoFence;
+                }
+            }
+        }
+        private void pctAuthorize_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs m = (MouseEventArgs)e;
+            if (m.Button == MouseButtons.Left)
+            {
+                if (currentType != SelectTabType.Authorize)
+                {
+                    currentType = SelectTabType.Authorize;
+                    RefreshPictboxImage();
+                    tabMain.SelectedTab = pagAuth;
+                }
+            }
+        }
+        private void pctDorriLia_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs m = (MouseEventArgs)e;
+            if (m.Button == MouseButtons.Left)
+            {
+                if (currentType != SelectTabType.DorriLia)
+                {
+                    currentType = SelectTabType.DorriLia;
+                    RefreshPictboxImage();
+                    tabMain.SelectedTab = pagLog;
+                }
+            }
+        }
+        private void pctOBD_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs m = (MouseEventArgs)e;
+            if (m.Button == MouseButtons.Left)
+            {
+                if (currentType != SelectTabType.OBD)
+                {
+                    currentType = SelectTabType.OBD;
+                    RefreshPictboxImage();
+                    tabMain.SelectedTab = pagOBD;
+                }
+            }
+        }
+        private void pctFault_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs m = (MouseEventArgs)e;
+            if (m.Button == MouseButtons.Left)
+            {
+                if (currentType != SelectTabType.Fault)
+                {
+                    currentType = SelectTabType.Fault;
+                    RefreshPictboxImage();
+                    tabMain.SelectedTab = pagFault;
+                }
+            }
+        }
+        private void pctExtended_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs m = (MouseEventArgs)e;
+            if (m.Button == MouseButtons.Left)
+            {
+                if (currentType != SelectTabType.Extended)
+                {
+                    currentType = SelectTabType.Extended;
+                    RefreshPictboxImage();
+                    tabMain.SelectedTab = PagExtended;
+                }
+            }
+        }
+
+        private void pctMin_Click(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Minimized;
+        }
+
+        private void pctMax_Click(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Maximized)
+            {
+                WindowState = FormWindowState.Normal;
+            }
+            else
+            {
+                // The borderless form would cover the taskbar; it is kept to the primary
+                // screen's working area.
+                this.MaximumSize = new Size(Screen.PrimaryScreen.WorkingArea.Width,
+                          Screen.PrimaryScreen.WorkingArea.Height);
+                WindowState = FormWindowState.Maximized;
+            }
+        }
+
+        /// <summary>
+        /// Goes through the same quit question as closing the form. Neither argument is read
+        /// there.
+        /// </summary>
+        private void pctClose_Click(object sender, EventArgs e)
+        {
+            FrmCommon_FormClosing(null, null);
+        }
+
+        private void pctMin_MouseEnter(object sender, EventArgs e)
+        {
+            this.pctMin.Image = Properties.Resources.Mini_on;
+        }
+
+        private void pctMax_MouseEnter(object sender, EventArgs e)
+        {
+            this.pctMax.Image = Properties.Resources.Max_on;
+        }
+
+        private void pctClose_MouseEnter(object sender, EventArgs e)
+        {
+            this.pctClose.Image = Properties.Resources.Close_on;
+        }
+
+        private void pctMin_MouseLeave(object sender, EventArgs e)
+        {
+            this.pctMin.Image = Properties.Resources.Mini;
+        }
+
+        private void pctMax_MouseLeave(object sender, EventArgs e)
+        {
+            this.pctMax.Image = Properties.Resources.Max;
+        }
+
+        private void pctClose_MouseLeave(object sender, EventArgs e)
+        {
+            this.pctClose.Image = Properties.Resources.Close;
+        }
+
+        /// <summary>
+        /// The centre and logo panels of the top bar toggle Normal/Maximized like panTop.
+        /// </summary>
+        private void pnlCenter_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            panTop_MouseDoubleClick(sender, e);
+        }
+
+        private void pnlLog_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            panTop_MouseDoubleClick(sender, e);
+        }
+
+        /// <summary>
+        /// Runs after SetFirstLoadPictBox. Unless a user logo is shown in the main tab, the banner
+        /// logo is shown only when the default logo is allowed.
+        /// </summary>
+        private void En_DisablePctLogo()
+        {
+            if (!Program.g_bolShowUserLogoInMainTab)
+            {
+                pctLogoImage.Visible = Program.g_bolShowLogo;
+            }
+        }
+
+        /// <summary>
+        /// EvnShowAuth handler (wired in Program.ResetCOMEvent): shows or hides the Authorize tab
+        /// picture. When it is hidden while its page is current, the form goes back to the Device
+        /// page. Calls from the serial thread are passed to the UI thread.
+        /// </summary>
+        public void ShowOrHideAuth(bool isShow)
+        {
+            if (this.InvokeRequired == false)
+            {
+                pctAuthorize.Visible = isShow;
+                if (!isShow && currentType == SelectTabType.Authorize)
+                {
+                    currentType = SelectTabType.Device;
+                    SetFirstLoadPictBox();
+                    tabMain.SelectedTab = pagMain;
+                }
+            }
+            else
+            {
+                this.Invoke(new DeleShowAuth(ShowOrHideAuth), new object[] { isShow });
             }
         }
     }

@@ -63,7 +63,7 @@ namespace DorriLia
 								this.hideControlByDeviceType();
 								// The row count is stored only after hideControlByDeviceType has
 								// run, so it reflects the table layout for this device type.
-								this._fixSMSTableRowCount = this.tabpanAuth.RowCount;	// 控件计数器
+								_fixSMSTableRowCount = this.tabpanAuth.RowCount;	// 控件计数器
 							}
 
 							//连接成功后执行
@@ -341,11 +341,11 @@ namespace DorriLia
 
 					#region 与short等相关的0-115 GSensor报警/Push报警  等在此
 					case DorriLia.SerialPort.EnumCommandType.READ_STRING_SETTINGS_PART1:
-						// For T322, T322A and T322X models whose sub-type is still Unknown, and
+						// For T322, T322A and T322X models whose sub-type is the CN variant, and
 						// for ZD_VT1, the event texts are decoded by the device-type-aware helper.
 						// All other devices use plain byte strings ending in 0 or '#'. The same
 						// test is repeated in each of the four string parts.
-						if ((Program.g_T322Type == EnumT322Type.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumT322AType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumT322XType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
+						if ((Program.g_T322Type == EnumDeviceForT322Type.T322CN && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumDeviceForT322AType.T322ACN && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumDeviceForT322XType.T322XCN && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
 						{
 							var _str0 = GetUniCodeStringByDeviceType(data, 0, 16);       //SOSAlarm or Emergency 
 							var _str1 = GetUniCodeStringByDeviceType(data, 16, 16);
@@ -415,7 +415,7 @@ namespace DorriLia
 
 					#region string_events2
 					case DorriLia.SerialPort.EnumCommandType.READ_STRING_SETTINGS_PART2:
-						if ((Program.g_T322Type == EnumT322Type.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumT322AType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumT322XType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
+						if ((Program.g_T322Type == EnumDeviceForT322Type.T322CN && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumDeviceForT322AType.T322ACN && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumDeviceForT322XType.T322XCN && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
 						{
 							var _str0 = GetUniCodeStringByDeviceType(data, 0, 16);
 							var _str1 = GetUniCodeStringByDeviceType(data, 64, 16);
@@ -508,7 +508,7 @@ namespace DorriLia
 
 					#region string_events3
 					case DorriLia.SerialPort.EnumCommandType.READ_STRING_SETTINGS_PART3:
-						if ((Program.g_T322Type == EnumT322Type.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumT322AType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumT322XType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
+						if ((Program.g_T322Type == EnumDeviceForT322Type.T322CN && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumDeviceForT322AType.T322ACN && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumDeviceForT322XType.T322XCN && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
 						{
 							var _str0 = GetUniCodeStringByDeviceType(data, 0, 16);
 							var _str1 = GetUniCodeStringByDeviceType(data, 16, 16);
@@ -568,7 +568,7 @@ namespace DorriLia
 
 					#region string_events4
 					case DorriLia.SerialPort.EnumCommandType.READ_STRING_SETTINGS_PART4:
-						if ((Program.g_T322Type == EnumT322Type.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumT322AType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumT322XType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
+						if ((Program.g_T322Type == EnumDeviceForT322Type.T322CN && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumDeviceForT322AType.T322ACN && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumDeviceForT322XType.T322XCN && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
 						{
 							var _str0 = GetUniCodeStringByDeviceType(data, 0, 16);
 							var _str1 = GetUniCodeStringByDeviceType(data, 16, 16);
@@ -612,7 +612,7 @@ namespace DorriLia
 						if (data.Length >= 144)
 						{
 							string _str5, _str6, _str7, _str8, _str9;
-							if ((Program.g_T322Type == EnumT322Type.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumT322AType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumT322XType.Unknown && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
+							if ((Program.g_T322Type == EnumDeviceForT322Type.T322CN && Program.g_devicetype == EnumDeviceTypeForMM.T322) || (Program.g_T322AType == EnumDeviceForT322AType.T322ACN && Program.g_devicetype == EnumDeviceTypeForMM.T322A) || (Program.g_T322XType == EnumDeviceForT322XType.T322XCN && Program.g_devicetype == EnumDeviceTypeForMM.T322X) || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
 							{
 								_str5 = GetUniCodeStringByDeviceType(data, 96, 16);
 								_str6 = GetUniCodeStringByDeviceType(data, 112, 16);
@@ -1064,29 +1064,29 @@ namespace DorriLia
 						// 512.
 						if (data.Length == 0)
 						{
-							this.maxBufferSize = 512;
+							maxBufferSize = 512;
 						}
 						else if (data.Length == 4)
 						{
 							if (data[0] != 0x30)
 							{
-								this.maxBufferSize = System.BitConverter.ToUInt16(data, 0);
-								if (this.maxBufferSize > 512)
+								maxBufferSize = System.BitConverter.ToUInt16(data, 0);
+								if (maxBufferSize > 512)
 								{
-									this.maxBufferSize = 512;
+									maxBufferSize = 512;
 								}
 							}
 							else
 							{
-								this.maxBufferSize = 512;
+								maxBufferSize = 512;
 							}
 						}
 						else if (data.Length == 8)
 						{
-							this.maxBufferSize = System.BitConverter.ToUInt16(data, 4);
-							if (this.maxBufferSize > 512)
+							maxBufferSize = System.BitConverter.ToUInt16(data, 4);
+							if (maxBufferSize > 512)
 							{
-								this.maxBufferSize = 512;
+								maxBufferSize = 512;
 							}
 						}
 						if (!this.isFirstSys)

@@ -55,6 +55,91 @@ namespace DorriLia
 
         private System.ComponentModel.IContainer components = null;
 
+        private int bm;
+        private int bn;
+
+        /// <summary>
+        /// Largest command size the queue is told to use. The device's MCU buffer reply lowers it,
+        /// capped at 512; ClsDorriLiaCOM reads it when it queues the ID reads.
+        /// </summary>
+        public static int maxBufferSize = 512;
+        /// <summary>
+        /// Field ids the device reported (READ_EEP2_IDLIST), each with its length.
+        /// </summary>
+        private Hashtable IdDictionary = new Hashtable();
+
+        // Paging of the GPS log grid, 1-based.
+        private int CurrentPageIndex = 1;
+        private int TotalSize = 0;
+        private int PageSize = 1000;
+        private int TotalPageCount = 0;
+        private List<DataStructure.ClsLocationInfo> linfolist;
+
+        // Row counts of tabpanAuth before the geofence rows are appended.
+        private static int _fixSMSTableRowCount;
+        private static int currentTalRowCount = 0;
+
+        private bool isModifyIMEI = false;
+        private bool isDeviceChanged = true;
+        private string IMEIRecord = string.Empty;
+        private DateTime currentTime;
+        private int _settingGeoFenceIndex;
+
+        // Used and total sizes of the device's memories, from the device-info reply.
+        private uint gpslogbuffer = 0;
+        private uint gpslogmax = 0;
+        private uint gprsbuffer = 0;
+        private uint gprsmax = 0;
+        private uint smsbuffer = 0;
+        private uint smsmax = 0;
+        private uint obdfaultbuffer = 0;
+        private uint obdfaultmax = 0;
+
+        private DateTime LastBackupTime;
+        private bool bRestore = false;
+
+        // tabpanAuth row to event name, and row to "any box checked".
+        private Hashtable eventDictional;
+        private Hashtable eventNameDictional;
+
+        //WM_DEVICECHANGE系统消息定义
+        private const int WM_DEVICECHANGE = 0x0219;
+        private const int DBT_DEVICEARRIVAL = 0x8000;
+        private const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
+        public const int WM_NCLBUTTONDOWN = 0xA1;
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        public static extern bool ReleaseCapture();
+
+        private class VehicleType
+        {
+            public int typeid;
+            public string type;
+            public VehicleType(int id, string t)
+            {
+                typeid = id;
+                type = t;
+            }
+        }
+
+        private class ComboBoxItem
+        {
+            private string _text = null;
+            private object _value = null;
+            public string Text { get { return _text; } set { _text = value; } }
+            public object Value { get { return _value; } set { _value = value; } }
+            public override string ToString()
+            {
+                return _text;
+            }
+        }
+
+        private delegate void DeleNothing();
+        private delegate void DeleShowInfoInStatus(string info);
+        private delegate void DeleTestDeviceConnectCallback(bool success, bool isIntervalTest);
+
         #endregion
 
         private EnumDeviceTypeForMM m_trackertype = EnumDeviceTypeForMM.MT90EN;

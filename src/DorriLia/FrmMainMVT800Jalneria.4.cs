@@ -678,8 +678,7 @@ namespace DorriLia
                 clsSettings.Write("ListenIn", txtListenIn.Text);
                 clsSettings.Write("GPSSleepMode", cmbGPSSleepMode.SelectedIndex.ToString());
                 clsSettings.Write("Input2TriggerMode", cmbInput2TriggerMode.SelectedIndex.ToString());
-                // Input3TriggerMode is written from the Input 2 combo box's selected index.
-                clsSettings.Write("Input3TriggerMode", cmbInput2TriggerMode.SelectedIndex.ToString());
+                clsSettings.Write("Input3TriggerMode", cmbInput3TriggerMode.SelectedIndex.ToString());
                 clsSettings.Write("Speeding", Convert.ToInt32(numSpeedingAlarm.Value).ToString());
                 clsSettings.Write("LogInterval", Convert.ToInt32(numLogInterval.Value).ToString());
                 clsSettings.Write("Course", Convert.ToInt32(numCourse.Value).ToString());

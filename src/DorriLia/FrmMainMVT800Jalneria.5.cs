@@ -49,14 +49,6 @@ namespace DorriLia
         // 委托定义
 
         private delegate void DeleReadDataResponsed(EnumCommandType cmdtype, ushort offset, byte[] data);
-        // 委托定义
-        private delegate void DeleShowInfoInStatus(string txt);
-        // 委托定义
-        private delegate void DeleTestDeviceConnectCallback(bool success, bool isIntervalTest);
-
-        // 委托定义
-
-        private delegate void DeleNothing();
 
         #endregion
 

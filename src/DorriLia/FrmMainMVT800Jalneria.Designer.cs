@@ -1858,6 +1858,7 @@ namespace DorriLia {
             this.grvMaxSpeed.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grvMaxSpeed.Size = new System.Drawing.Size(1186, 46);
             this.grvMaxSpeed.TabIndex = 18;
+            this.grvMaxSpeed.DoubleClick += new System.EventHandler(this.grv_DoubleClick);
             // 
             // colMaxSpeedGPSTime
             // 
@@ -1967,6 +1968,7 @@ namespace DorriLia {
             this.grvMaxHigh.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grvMaxHigh.Size = new System.Drawing.Size(1186, 45);
             this.grvMaxHigh.TabIndex = 18;
+            this.grvMaxHigh.DoubleClick += new System.EventHandler(this.grv_DoubleClick);
             // 
             // colMaxHighGPSTime
             // 
@@ -2098,6 +2100,7 @@ namespace DorriLia {
             this.grvDataInfo.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grvDataInfo.Size = new System.Drawing.Size(1192, 542);
             this.grvDataInfo.TabIndex = 21;
+            this.grvDataInfo.DoubleClick += new System.EventHandler(this.grv_DoubleClick);
             // 
             // colGPSTime
             // 

@@ -453,7 +453,7 @@ namespace DorriLia
             Program.g_frmGeoFence._tooltype = EnumToolType.GeoFence_InAlarm;
             Program.g_frmGeoFence._text = Resources.WinFormResource.SetGeoFence + " " + _settingGeoFenceIndex.ToString();
             if (!Program.g_frmGeoFence.Visible)
-                Program.g_frmGeoFence.Show(Program.g_frmCommon);
+                Program.g_frmGeoFence.Show(Program.g_frmMainMVT800Jalneria);
         }
         /// <summary>
         /// Callback from the map. It rounds the coordinates to 6 decimals, the precision that

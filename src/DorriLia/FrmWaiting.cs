@@ -565,8 +565,7 @@ namespace DorriLia
             }
             else if (index == 19)
             {
-                // Code 19 uses the T322 flag and form.
-                if (Program.g_bolShowT322) showFormByDeviceType(EnumDeviceTypeForMM.T322);
+                if (Program.g_bolShowT322A) showFormByDeviceType(EnumDeviceTypeForMM.T322A);
             }
             else if (index == 20)
             {

@@ -140,9 +140,9 @@ namespace DorriLia
                 {
                     // && binds tighter than ||, so each T322 line needs both its sub-type and its
                     // device type to match. ZD_VT1 matches on its own.
-                    if (Program.g_T322Type == EnumT322Type.T322 && Program.g_devicetype == EnumDeviceTypeForMM.T322
-                        || Program.g_T322AType == EnumT322AType.T322A && Program.g_devicetype == EnumDeviceTypeForMM.T322A
-                        || Program.g_T322XType == EnumT322XType.T322X && Program.g_devicetype == EnumDeviceTypeForMM.T322X
+                    if (Program.g_T322Type == EnumDeviceForT322Type.T322CN && Program.g_devicetype == EnumDeviceTypeForMM.T322
+                        || Program.g_T322AType == EnumDeviceForT322AType.T322ACN && Program.g_devicetype == EnumDeviceTypeForMM.T322A
+                        || Program.g_T322XType == EnumDeviceForT322XType.T322XCN && Program.g_devicetype == EnumDeviceTypeForMM.T322X
                         || Program.g_devicetype == EnumDeviceTypeForMM.ZD_VT1)
                     {
                         textbox.MaxLength = 8;

@@ -290,6 +290,48 @@ namespace DorriLia.Properties {
             }
         }
         
+        internal static global::System.Drawing.Bitmap OBDSelect_CN {
+            get {
+                object obj = ResourceManager.GetObject("OBDSelect_CN", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap OBDSelect_EN {
+            get {
+                object obj = ResourceManager.GetObject("OBDSelect_EN", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap FaultLogSelect_CN {
+            get {
+                object obj = ResourceManager.GetObject("FaultLogSelect_CN", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap FaultLogSelect_EN {
+            get {
+                object obj = ResourceManager.GetObject("FaultLogSelect_EN", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap PeripheralSelect_CN {
+            get {
+                object obj = ResourceManager.GetObject("PeripheralSelect_CN", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap PeripheralSelect_EN {
+            get {
+                object obj = ResourceManager.GetObject("PeripheralSelect_EN", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static global::System.Drawing.Bitmap OBD_CN {
             get {
                 object obj = ResourceManager.GetObject("OBD_CN", resourceCulture);
