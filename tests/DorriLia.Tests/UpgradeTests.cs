@@ -58,19 +58,4 @@ namespace DorriLia.Tests
             }
         }
     }
-
-    internal static class Repo
-    {
-        /// <summary>The repository's root: the folder above tests/.</summary>
-        public static string Root
-        {
-            get
-            {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "stubs")))
-                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-                return dir;
-            }
-        }
-    }
 }

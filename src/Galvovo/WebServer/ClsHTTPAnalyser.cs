@@ -205,7 +205,7 @@ namespace Galvovo.WebServer
         {
             try
             {
-                string basePath = Path.GetFullPath(Application.StartupPath + "\\" + m_strDefaultPath).TrimEnd('\\') + "\\";
+                string basePath = Path.GetFullPath(Application.StartupPath + "\\" + m_strDefaultPath).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
                 string fullName = Path.GetFullPath(fileName);
                 return fullName.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
             }
@@ -287,6 +287,7 @@ namespace Galvovo.WebServer
                     header = "HTTP/1.1 404 Not Found";
                     header += "\r\nServer:Tracking System Server";
                     header += "\r\nConnection: close";
+                    header += "\r\nContent-Length: 0";
                     header += "\r\nDate: " + DateTime.Now.ToString("ddd, dd MMM yyyy HH:mm:ss") + " GMT";
                     header += "\r\nContent-Type: text/html";
                     header += "\r\n\r\n";
