@@ -165,6 +165,27 @@ namespace DorriLia.Tests
         }
     }
 
+    internal static class Link
+    {
+        /// <summary>
+        /// Waits until the program's link to the device has sent every queued command and got its
+        /// answer (e.g. the settings read on connect), and stays so for a second.
+        /// </summary>
+        public static void Idle(int seconds = 60)
+        {
+            DateTime idleSince = DateTime.MaxValue;
+            App.WaitFor(() =>
+            {
+                System.Collections.ArrayList queue = App.Field<System.Collections.ArrayList>(Program.g_ClsDorriLiaCOM, "m_CommandList");
+                if (queue.Count > 0)
+                    idleSince = DateTime.MaxValue;
+                else if (idleSince == DateTime.MaxValue)
+                    idleSince = DateTime.Now;
+                return DateTime.Now - idleSince > TimeSpan.FromSeconds(1);
+            }, seconds, "the link to be idle");
+        }
+    }
+
     internal static class Repo
     {
         /// <summary>The repository's root: the folder above tests/.</summary>
