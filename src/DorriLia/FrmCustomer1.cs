@@ -395,10 +395,9 @@ namespace DorriLia
                 }
 
                 _readingdata = true;
-                // The field id is the first two bytes read big-endian, so data[0] = 0x28 and
-                // data[1] = 0x01 give 0x2801 = 10241, the APN field. A reply shorter than two
-                // bytes throws here.
-                int id = data[0] * 0x100 + data[1];
+                // The link passes the EEP2 id as the offset (10241 = 0x2801 is the APN field) and
+                // the id's value alone as data.
+                int id = offset;
                 #region MyRegion
 
                 switch (id)
@@ -406,18 +405,16 @@ namespace DorriLia
 
 
                     case 10241:
-                        // The text payload starts at byte 4, after the two id bytes and two more
-                        // header bytes, and runs to the end of the reply. It is cut at the first 0
-                        // or '#' terminator.
-                        txtAPN.Text = Program.bytesToStringEndWith0AndSharp(data, 4, data.Length - 4);
+                        // The text is cut at the first 0 or '#' terminator.
+                        txtAPN.Text = Program.bytesToStringEndWith0AndSharp(data, 0, data.Length);
                         break;
 
                     case 10242:
-                        txtAPNUsername.Text = Program.bytesToStringEndWith0AndSharp(data, 4, data.Length - 4);
+                        txtAPNUsername.Text = Program.bytesToStringEndWith0AndSharp(data, 0, data.Length);
                         break;
 
                     case 10243:
-                        txtAPNPassword.Text = Program.bytesToStringEndWith0AndSharp(data, 4, data.Length - 4);
+                        txtAPNPassword.Text = Program.bytesToStringEndWith0AndSharp(data, 0, data.Length);
                         // The completion box is shown only for the password reply, because
                         // readAPNSettings queues the password read last of the three.
                         MessageBox.Show(Resources.Message.ReadingDataComplete);
@@ -596,12 +593,14 @@ namespace DorriLia
 
             if (Program.g_ClsDorriLiaCOM == null || !Program.g_ClsDorriLiaCOM.IsPortOpen)
             {
-                // The port is always opened at 115200 baud. The chosen name is stored only when
+                // The port is always opened at 115200 baud. The chosen name is stored, and the
+                // settings (with the EEP version that sets the link's protocol) are read, only when
                 // opening succeeds.
                 if (Program.IniDorriLiaCOM(cmbManaulCOM.Text, 115200))
                 {
                     Program.g_strCOMName = cmbManaulCOM.Text;
                     isSysByUser = true;
+                    Program.readAllSettings();
                 }
                 else
                 {
