@@ -28,18 +28,18 @@ namespace DorriLia.Tests
                 // Opening reads the EEP version, which puts the link in EEP2 id mode.
                 App.WaitFor(() => Program.g_ClsDorriLiaCOM.NewEEP2IDProtocol && Program.g_ClsDorriLiaCOM.getCommandListCount() == 0, 30, "the settings read on opening");
 
-                Assert.Equal(Text("ReadingDataComplete"), Press(form, "btnReadGPRSBasic"));
+                Assert.Equal(Text("ReadingDataComplete"), App.PressAndAnswer(form, "btnReadGPRSBasic"));
                 Assert.Equal(new[] { "internet", "", "" }, Apn(form));
 
                 Write(form, "cmnet", "user1", "pw1");
                 Fill(form, "x", "x", "x");
-                Press(form, "btnReadGPRSBasic");
+                App.PressAndAnswer(form, "btnReadGPRSBasic");
                 Assert.Equal(new[] { "cmnet", "user1", "pw1" }, Apn(form));
 
                 // An empty APN goes out as 32 zero bytes and reads back empty.
                 Write(form, "", "user1", "pw1");
                 Fill(form, "x", "x", "x");
-                Press(form, "btnReadGPRSBasic");
+                App.PressAndAnswer(form, "btnReadGPRSBasic");
                 Assert.Equal(new[] { "", "user1", "pw1" }, Apn(form));
 
                 App.Click(form, "btnSave");
@@ -104,7 +104,7 @@ namespace DorriLia.Tests
         private static void Write(FrmCustomer1 form, string apn, string user, string password)
         {
             Fill(form, apn, user, password);
-            Assert.Equal(Text("WriteDataSuccess"), Press(form, "btnWriteGPRSBasic"));
+            Assert.Equal(Text("WriteDataSuccess"), App.PressAndAnswer(form, "btnWriteGPRSBasic"));
             App.WaitFor(() => Program.g_ClsDorriLiaCOM.getCommandListCount() == 0, 30, "the write");
         }
 
@@ -121,25 +121,6 @@ namespace DorriLia.Tests
         private static string[] Apn(FrmCustomer1 form)
         {
             return App.On(() => new[] { "txtAPN", "txtAPNUsername", "txtAPNPassword" }.Select(n => App.Field<TextBox>(form, n).Text).ToArray());
-        }
-
-        /// <summary>
-        /// Presses a button whose job ends in a message box, answers the box with OK and returns its
-        /// text.
-        /// </summary>
-        private static string Press(Form form, string button)
-        {
-            Task click = Task.Run(() => App.Click(form, button));
-            Form box = null;
-            App.WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, 30, "the message box of " + button);
-            string text = App.On(() =>
-            {
-                string t = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                box.Close();
-                return t;
-            });
-            Assert.True(click.Wait(10000), button + " did not return");
-            return text;
         }
 
         private static string Text(string name)

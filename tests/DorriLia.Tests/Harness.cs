@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace DorriLia.Tests
@@ -88,6 +89,26 @@ namespace DorriLia.Tests
         public static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// Presses a button whose job ends in a message box, answers the box with OK and returns its
+        /// text.
+        /// </summary>
+        public static string PressAndAnswer(Form form, string button)
+        {
+            Task click = Task.Run(() => Click(form, button));
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, 30, "the message box of " + button);
+            string text = On(() =>
+            {
+                string t = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                box.Close();
+                return t;
+            });
+            if (!click.Wait(10000))
+                throw new TimeoutException(button + " did not return");
+            return text;
         }
 
         /// <summary>Presses a button the way a click does: its Click handlers run on the UI thread.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
@@ -56,6 +57,31 @@ namespace DorriLia.Tests
                 File.Delete(Path.Combine(Application.StartupPath, "upgrade-b.txt"));
                 Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void UpgradeButtonSaysTheProgramIsUpToDateAndFailsQuietlyWithoutTheService()
+        {
+            Device.Plug("--model 1");
+            App.WaitFor(() => Program.g_frmCommon != null && Program.g_frmCommon.Visible, 60, "FrmCommon");
+            Link.Idle();
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            string version = typeof(Program).Assembly.GetName().Version.ToString();
+            Process service = StartService(version, folder);
+            try
+            {
+                Assert.Equal(Resources.MSUpgradeResources.YouHaveNewestVersion, App.PressAndAnswer(Program.g_frmCommon, "btnUpgrade"));
+            }
+            finally
+            {
+                service.Kill();
+                service.WaitForExit();
+                Directory.Delete(folder, true);
+            }
+            // With no service the code only writes the failure to the debug output.
+            App.Click(Program.g_frmCommon, "btnUpgrade");
+            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm"));
         }
     }
 }
