@@ -81,7 +81,7 @@ namespace DorriLia.Tests
             }
             // With no service the code only writes the failure to the debug output.
             App.Click(Program.g_frmCommon, "btnUpgrade");
-            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm"));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "MessageBoxForm");
         }
     }
 }
