@@ -214,6 +214,8 @@ namespace DorriLia
 
 
             btnReadOBDProblem.Text = DorriLia.Resources.Common.BeginReadData;
+            // Both read buttons keep their state in ToolTipText, which Mono leaves empty until set.
+            butReadData.ToolTipText = btnReadOBDProblem.ToolTipText = DorriLia.Resources.Common.BeginReadData;
             // The default search range runs from midnight one month ago to midnight tomorrow, so
             // records from all of today are included. For example, if today is 10 May, the range
             // is 10 April 00:00 to 11 May 00:00.

@@ -448,9 +448,9 @@ namespace DorriLia
             {
                 if (!InvokeRequired)
                 {
-                    // The fault progress is stored in _uintReadedDorriLiaIndex, the same field the
-                    // track-log progress uses, so the two readers share one index.
-                    _uintReadedDorriLiaIndex = (uint)readed;
+                    // The fault progress is kept apart from the track log's, as the next fault
+                    // read goes on from it.
+                    _uintReadedFaultIndex = (uint)readed;
                     proReadingFault.Maximum = Convert.ToInt32(left);
                     if (readed < proReadingFault.Maximum)
                         proReadingFault.Value = readed;

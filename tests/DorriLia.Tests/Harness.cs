@@ -168,6 +168,8 @@ namespace DorriLia.Tests
         /// </summary>
         public static Tracker Plug(string args)
         {
+            // A box left open by a test would stop the program noticing the unplug.
+            Program.g_bolHasModalForm = false;
             if (current != null)
             {
                 current.Dispose();

@@ -2163,7 +2163,7 @@ namespace DorriLia.SerialPort
                                             m_intchecktimes = 0;
                                             m_timer.Stop();
                                             m_timeoutTimes = 0;
-                                            byte[] rdatabody = subBytes(rdata, (idx + 5), (rdata.Length - idx - 5));
+                                            byte[] rdatabody = subBytes(rdata, (idx + 5), bodylen + 1);
                                             if (EvnDeviceInfoResponsed != null) EvnDeviceInfoResponsed(rdatabody);
                                             // While a bulk send is running, the command queue is
                                             // not advanced from here.
