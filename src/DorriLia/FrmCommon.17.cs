@@ -666,12 +666,11 @@ namespace DorriLia
                         AddSMSHeaderToConfig(ceh, "GSMJammedHeader", this._txtGSMJamming);
                         AddSMSHeaderToConfig(ceh, "GSMNoJammingHeader", this._txtGSMNOJamming);
 
-                        // Key names in this group have no "Header" suffix, except the oil alerts.
-                        // Any reader must match these exact names.
-                        AddSMSHeaderToConfig(ceh, "HighTemperature", this._txtHighTemperature);
-                        AddSMSHeaderToConfig(ceh, "LowTemperature", this._txtLowTemperature);
-                        AddSMSHeaderToConfig(ceh, "HighFuel", this._txtHighFuel);
-                        AddSMSHeaderToConfig(ceh, "LowFuel", this._txtLowFuel);
+                        // The load reads these under the same names with the "Header" suffix.
+                        AddSMSHeaderToConfig(ceh, "HighTemperatureHeader", this._txtHighTemperature);
+                        AddSMSHeaderToConfig(ceh, "LowTemperatureHeader", this._txtLowTemperature);
+                        AddSMSHeaderToConfig(ceh, "HighFuelHeader", this._txtHighFuel);
+                        AddSMSHeaderToConfig(ceh, "LowFuelHeader", this._txtLowFuel);
                         AddSMSHeaderToConfig(ceh, "OilStealHeader", this._txtOilSteal);
                         AddSMSHeaderToConfig(ceh, "OilAddHeader", this._txtOilAdd);
 

@@ -38,6 +38,7 @@ namespace DorriLia
                 arrayList.Add(ArrayItemValue);
             }
             Program.g_ClsDorriLiaCOM.addCommandListToBuffer(arrayList, SerialPort.EnumReadWrite.Write, maxBufferSize);
+            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnParaTableEn_Click(object sender, EventArgs e)

@@ -515,16 +515,19 @@ namespace DorriLia
                 if (success)
                 {
                     showInfoInStatus(DorriLia.Resources.Message.WriteDataSuccess);
-                    // After a successful system reset, a restore requested through bRestore
+                    // After a successful backup/restore write, a restore requested through bRestore
                     // triggers a full reread of the settings. The flag is cleared first so the
-                    // reread happens only once.
-                    if (ID == 0x3042)//ResetSystem
+                    // reread happens only once. The reads of readAllSettings are only queued: this
+                    // write is still the head of the queue, and the serial layer sends them once
+                    // its reply has taken it off.
+                    if (ID == 0x3052)//Backup/restore
                     {
                         if (bRestore)
                         {
                             bRestore = false;
                             isSysByUser = true;
-                            Program.readAllSettings();
+                            Program.g_ClsDorriLiaCOM.sendReadDeviceInfo();
+                            Program.g_ClsDorriLiaCOM.addCommandToBuffer(698, new byte[] { }, 1, EnumReadWrite.Read, EnumCommandType.READ_EEP_VER);
                         }
                     }
                 }

@@ -945,7 +945,8 @@ namespace DorriLia
 						_txtFaultAlarm.Text = Program.bytesToStringEndWith0AndSharp(data, 176, 16);
 						_txtReadyState.Text = Program.bytesToStringEndWith0AndSharp(data, 192, 16);
 						_txtDiagnostic.Text = Program.bytesToStringEndWith0AndSharp(data, 208, 16);
-						_txtHighFuel.Text = Program.bytesToStringEndWith0AndSharp(data, 224, 16);
+						if (_txtHighFuel != null)
+							_txtHighFuel.Text = Program.bytesToStringEndWith0AndSharp(data, 224, 16);
 						_txtLowFuel.Text = Program.bytesToStringEndWith0AndSharp(data, 224, 16);
 						_txtIgnitionOn.Text = Program.bytesToStringEndWith0AndSharp(data, 240, 16);
 						_txtIgnitionOff.Text = Program.bytesToStringEndWith0AndSharp(data, 256, 16);
@@ -970,7 +971,8 @@ namespace DorriLia
 						_txtFaultAlarm.Text = Program.bytesToStringEndWith0AndSharpByUniCode(data, 176, 16);
 						_txtReadyState.Text = Program.bytesToStringEndWith0AndSharpByUniCode(data, 192, 16);
 						_txtDiagnostic.Text = Program.bytesToStringEndWith0AndSharpByUniCode(data, 208, 16);
-						_txtHighFuel.Text = Program.bytesToStringEndWith0AndSharp(data, 224, 16);
+						if (_txtHighFuel != null)
+							_txtHighFuel.Text = Program.bytesToStringEndWith0AndSharp(data, 224, 16);
 						_txtLowFuel.Text = Program.bytesToStringEndWith0AndSharpByUniCode(data, 224, 16);
 						_txtIgnitionOn.Text = Program.bytesToStringEndWith0AndSharpByUniCode(data, 240, 16);
 						_txtIgnitionOff.Text = Program.bytesToStringEndWith0AndSharpByUniCode(data, 256, 16);

@@ -26,6 +26,8 @@ import tty
 HEAD = b"\xab\xab"
 EPOCH = datetime.datetime(2000, 1, 1)
 OBD_MODELS = (25, 26)  # TC68CN, TC68EN: 64-byte log records, fault count in the GPRS field
+JALNERIA = 33  # MVT800 Jalneria: its own memory map (FrmMainMVT800Jalneria)
+APN_REGS = (0x500, 0x501, 0x502)  # Jalneria: APN, APN user, APN password, 32 bytes each, by number
 PAGE = 40  # ID-list entries per 0x2001 page
 HERE = os.path.dirname(os.path.abspath(__file__))
 
@@ -152,6 +154,12 @@ class Device:
         self.a = a
         self.obd = a.model in OBD_MODELS
         self.eep = bytearray(0x10000)
+        imei = a.imei.encode()[:16].ljust(16, b"\0")
+        if a.model != JALNERIA:  # Jalneria keeps its server address there
+            self.eep[103:103 + 16] = imei  # the GPRS block's IMEI (FrmCommon reads it at 0+103)
+        self.eep[0x3000:0x3000 + 16] = imei  # the device's own IMEI, where FrmCommon writes a new one
+        struct.pack_into("<H", self.eep, 660, 115)  # low external power alarm, 11.5 V (FrmCommon's box starts at 9 V)
+        self.factory = bytes(self.eep)
         self.ids = {}
         if a.eep2:
             subst = {"imei": a.imei, "sn": a.sn, "fw": a.firmware}
@@ -159,6 +167,8 @@ class Device:
                 i = int(r["id"], 16)
                 self.ids[i] = parse_value(r.get("value"), int(r["len"]), subst)
             self.ids[0x02BA] = bytearray([a.eep_version])
+        self.factory_ids = {k: bytes(v) for k, v in self.ids.items()}
+        self.backup = None
         self.log = load_track(a.track) if a.track else []
         self.faults = load_faults(a.faults) if a.faults else []
         self.sms, self.gprs, self.protocol = a.sms, a.gprs, 0
@@ -229,13 +239,21 @@ class Device:
         body = struct.pack(">BHB6I", 0x9C, a.model, min(a.power, 100),
                            self.sms, max(a.sms_max, self.sms), third, max(a.gprs_max, third),
                            len(self.log), max(a.log_max, len(self.log)))
-        text = "%s,%s,%s,%s," % (a.firmware, a.imei, a.sn, a.mask)
+        imei = bytes(self.ids[0x3000] if 0x3000 in self.ids else self.eep[0x3000:0x3010]).split(b"\0")[0].decode("ascii", "replace")
+        text = "%s,%s,%s,%s," % (a.firmware, imei, a.sn, a.mask)
         return body + text.encode("ascii") + bytes([a.vehicle_type & 0xFF])
+
+    def place(self, off):
+        """Where an address lies in the memory: Jalneria's APN registers get 32 bytes each."""
+        if self.a.model == JALNERIA and off in APN_REGS:
+            return 0xF000 + (off - APN_REGS[0]) * 32
+        return off
 
     def read_eep(self, p):
         if len(p) < 4:
             return b"\x95\x00"
         off, n = struct.unpack(">HH", p[:4])
+        off = self.place(off)
         data = bytes(self.eep[off:off + n]).ljust(n, b"\0")
         return b"\x95" + data
 
@@ -244,9 +262,15 @@ class Device:
             return b"\x94\x00"
         off = struct.unpack(">H", p[:2])[0]
         data = p[2:]
+        if self.a.model == JALNERIA and off == 2 and data == bytes(4):  # Jalneria's factory reset
+            self.eep = bytearray(self.factory)
+            return b"\x94\x01"
+        off = self.place(off)
         if off + len(data) > len(self.eep):
             return b"\x94\x00"
         self.eep[off:off + len(data)] = data
+        if off == 0x300 and data == bytes(4):  # factory reset: four zero bytes over the SMS password
+            self.eep = bytearray(self.factory)
         return b"\x94\x01"
 
     def listed(self):
@@ -286,8 +310,19 @@ class Device:
             else:
                 cur[:n] = data  # a shorter write keeps the rest (e.g. an event's device bytes 36..39)
                 status = 0
+                self.command(i, bytes(data))
             out += struct.pack(">HHH", i, lw, status)
         return bytes(out) if len(out) > 1 else b"\x94\x00\x00\x00\x00\x00\x01"
+
+    def command(self, i, data):
+        """IDs whose writes are commands: factory reset (zeros to the SMS password 0x3017) and
+        backup (01...) or restore (02...) of all settings (0x3052)."""
+        if i == 0x3017 and data == bytes(4):
+            self.ids = {k: bytearray(v) for k, v in self.factory_ids.items()}
+        elif i == 0x3052 and data[:1] == b"\x01":
+            self.backup = {k: bytes(v) for k, v in self.ids.items()}
+        elif i == 0x3052 and data[:1] == b"\x02" and self.backup:
+            self.ids = {k: bytearray(v) for k, v in self.backup.items()}
 
     def records(self, cmd, p, recs):
         """96/81/E0: p = rnd arg index(4) count(2) -> cmd rnd arg left(4) n(2) records."""
