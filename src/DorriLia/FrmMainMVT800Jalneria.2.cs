@@ -401,6 +401,8 @@ namespace DorriLia
             WinClass.ChangLanguage.SetLang(Program.g_strLanguage, contextMenuStrip1, typeof(FrmMainMVT800Jalneria));
 
             translate();
+            // The read button keeps its state in ToolTipText, which Mono leaves empty until set.
+            butReadData.ToolTipText = Common.BeginReadData;
 
             iniCOMlist();
 

@@ -210,7 +210,7 @@ namespace DorriLia
                         numGPRSInterval.Value = (UInt16)BitConverter.ToUInt16(data, 0);
                         break;
                     case EnumCommandType.EEP_LORLAVO_DISTANCE_REPORT:
-                        numDistance.Value = (UInt32)BitConverter.ToUInt32(data, 0) > (int)numDistance.Maximum ? numDistance.Maximum : (UInt32)BitConverter.ToUInt32(data, 0);
+                        numDistance.Value = (UInt32)BitConverter.ToUInt32(data, 0) > numDistance.Maximum ? numDistance.Maximum : (UInt32)BitConverter.ToUInt32(data, 0);
                         break;
                     case EnumCommandType.EEP_LORLAVO_TRACKER_USER_PASSWORD:
                         txtSMSPassword.Text = getTextFromBytes(data, 0, 6);
@@ -574,7 +574,7 @@ namespace DorriLia
                 // cannot keep the program alive.
                 System.Diagnostics.Process.GetCurrentProcess().Kill();
             }
-            else
+            else if (e != null) // null when called from pctClose_Click
                 e.Cancel = true;
         }
 

@@ -2429,6 +2429,7 @@ namespace DorriLia {
             this.panTopLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panTopLeft_MouseDown);
             this.panTopLeft.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panTopLeft_MouseMove);
             this.panTopLeft.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panTopLeft_MouseUp);
+            this.panTopLeft.Paint += new System.Windows.Forms.PaintEventHandler(this.panTopLeft_Paint);
             // 
             // pctDorriLia
             // 

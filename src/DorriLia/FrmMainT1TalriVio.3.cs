@@ -39,6 +39,8 @@ namespace DorriLia
             WinClass.ChangLanguage.SetLang("vi-VN", this, typeof(FrmMainT1TalriVio));
             WinClass.ChangLanguage.SetLang("vi-VN", this.contextMenuStrip1, typeof(FrmMainT1TalriVio));
             this.translate();
+            // Both read buttons keep their state in ToolTipText, which Mono leaves empty until set.
+            this.butReadData.ToolTipText = this.butReadSpeedLog.ToolTipText = DorriLia.Resources.Common.BeginReadData;
             this.lblver.Text = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             iniCOMlist();
             // The per-slot arrays let loadSMSAuth(i) address the three authorised-phone rows by

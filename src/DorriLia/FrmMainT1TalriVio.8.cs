@@ -545,6 +545,7 @@ namespace DorriLia
                 this.sendWriteBuzzer();
                 this.sendWriteSleep();
                 this.sendWriteLog();
+                this.sendWriteSMSSettings();
                 this.sendWriteSMSAuth();
                 this.sendWirteSMSMonitorNO();
                 this.sendWriteSMSTrack();

@@ -384,12 +384,11 @@ namespace DorriLia
             }
             else if (ftype == EnumDeviceTypeForMM.T1TALRIVIO)
             {
-                // This branch never sets bolHasClass, so a reused FrmMainT1TalriVio is shown without
-                // its autoCheckDevice being called.
                 if (Program.g_frmMainT1TalriVio == null)
                 {
                     Program.g_frmMainT1TalriVio = new FrmMainT1TalriVio();
                 }
+                else bolHasClass = true;
                 this.Hide();
                 if (!Program.g_frmMainT1TalriVio.Visible)
                 {

@@ -225,7 +225,7 @@ namespace DorriLia.Tests
             // A double click on selected positions opens the map window.
             App.On(() => { grid.ClearSelection(); grid.Rows[0].Selected = true; grid.Rows[1].Selected = true; });
             App.Call(form, "grv_DoubleClick", grid, EventArgs.Empty);
-            FrmHistoryMap map = App.On(() => Application.OpenForms.OfType<FrmHistoryMap>().Single());
+            FrmHistoryMap map = App.On(() => Application.OpenForms.OfType<FrmHistoryMap>().Single(f => f != Program.g_frmGeoFence));
             Assert.Equal(2, map.TrackerInfoAL.Count);
             App.On(() => map.Close());
 

@@ -2669,6 +2669,7 @@ namespace DorriLia.SerialPort
                                             {
                                                 m_readed = m_readed + 1;
                                                 Debug.WriteLine("total read:" + m_readed.ToString());
+                                                asyncSaveSpeedLogData();
                                                 continueSendCommand(true);
                                                 m_bolpause = true;
                                                 if (EvnSpeedLogCompleted != null) EvnSpeedLogCompleted();
