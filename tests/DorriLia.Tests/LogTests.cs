@@ -224,8 +224,9 @@ namespace DorriLia.Tests
 
             // A double click on selected positions opens the map window.
             App.On(() => { grid.ClearSelection(); grid.Rows[0].Selected = true; grid.Rows[1].Selected = true; });
+            FrmHistoryMap[] open = App.On(() => Application.OpenForms.OfType<FrmHistoryMap>().ToArray());
             App.Call(form, "grv_DoubleClick", grid, EventArgs.Empty);
-            FrmHistoryMap map = App.On(() => Application.OpenForms.OfType<FrmHistoryMap>().Single(f => f != Program.g_frmGeoFence));
+            FrmHistoryMap map = App.On(() => Application.OpenForms.OfType<FrmHistoryMap>().Single(f => !open.Contains(f)));
             Assert.Equal(2, map.TrackerInfoAL.Count);
             App.On(() => map.Close());
 
