@@ -63,30 +63,22 @@ namespace DorriLia.Tests
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     lock (boxes)
-                        boxes.Add(Private<string>(f, "msgbox_text"));
-                    Button[] buttons = Private<Button[]>(f, "buttons").Where(b => b != null).ToArray();
+                        boxes.Add(App.Field<string>(f, "msgbox_text"));
+                    Button[] buttons = App.Field<Button[]>(f, "buttons").Where(b => b != null).ToArray();
                     (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer) ?? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "OK") ?? buttons[0]).PerformClick();
                 }
-                else if (f.GetType().Name == "DialogForm" && Private<object>(f, "owner") is FileDialog)
+                else if (f.GetType().Name == "DialogForm" && App.Field<object>(f, "owner") is FileDialog)
                 {
-                    object dialog = Private<object>(f, "owner");
+                    object dialog = App.Field<object>(f, "owner");
                     if (nextFile == null)
-                        Private<Button>(dialog, "cancelButton").PerformClick();
+                        App.Field<Button>(dialog, "cancelButton").PerformClick();
                     else
                     {
-                        Private<ComboBox>(dialog, "fileNameComboBox").Text = nextFile;
-                        Private<Button>(dialog, "openSaveButton").PerformClick();
+                        App.Field<ComboBox>(dialog, "fileNameComboBox").Text = nextFile;
+                        App.Field<Button>(dialog, "openSaveButton").PerformClick();
                     }
                 }
             }
-        }
-
-        private static T Private<T>(object o, string field)
-        {
-            Type t = o.GetType();
-            while (t.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null)
-                t = t.BaseType;
-            return (T)t.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
         }
 
         /// <summary>
@@ -153,38 +145,18 @@ namespace DorriLia.Tests
         private static void Set(Form form, string name, object value)
         {
             Control c = App.Field<Control>(form, name);
-            App.On(() =>
-            {
-                NumericUpDown n = c as NumericUpDown;
-                if (n != null)
-                    n.Value = Math.Min(n.Maximum, Math.Max(n.Minimum, Convert.ToDecimal(value)));
-                else if (c is ComboBox && value is int)
-                    ((ComboBox)c).SelectedIndex = (int)value;
-                else if (c is CheckBox)
-                    ((CheckBox)c).Checked = (bool)value;
-                else if (c is RadioButton)
-                    ((RadioButton)c).Checked = (bool)value;
-                else
-                    c.Text = (string)value;
-            });
+            NumericUpDown n = c as NumericUpDown;
+            if (n != null)
+                value = App.On(() => Math.Min(n.Maximum, Math.Max(n.Minimum, Convert.ToDecimal(value))));
+            App.On(() => Value.Set(c, value));
         }
 
         private static object Get(Form form, string name, object like)
         {
             Control c = App.Field<Control>(form, name);
-            return App.On<object>(() =>
-            {
-                if (c is NumericUpDown)
-                    return Convert.ChangeType(((NumericUpDown)c).Value, like.GetType());
-                if (c is ComboBox && like is int)
-                    return ((ComboBox)c).SelectedIndex;
-                if (c is CheckBox)
-                    return ((CheckBox)c).Checked;
-                if (c is RadioButton)
-                    return ((RadioButton)c).Checked;
-                // Windows' text box ends its text at the first NUL; Mono's keeps it all.
-                return c.Text.Split('\0')[0];
-            });
+            object v = App.On(() => Value.Get(c, like));
+            // Windows' text box ends its text at the first NUL; Mono's keeps it all.
+            return v is string ? ((string)v).Split('\0')[0] : v;
         }
 
         /// <summary>A value unlike the one written, put in the control before reading back.</summary>

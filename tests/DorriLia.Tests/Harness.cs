@@ -85,10 +85,13 @@ namespace DorriLia.Tests
             return On(() => m.Invoke(target, args));
         }
 
-        /// <summary>Reads a form's (private) field, e.g. a control.</summary>
+        /// <summary>Reads a (private) field of an object or of its base types, e.g. a form's control.</summary>
         public static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+            Type t = target.GetType();
+            while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+                t = t.BaseType;
+            return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
         /// <summary>
@@ -206,6 +209,45 @@ namespace DorriLia.Tests
                     idleSince = DateTime.Now;
                 return DateTime.Now - idleSince > TimeSpan.FromSeconds(1);
             }, seconds, "the link to be idle");
+        }
+    }
+
+    /// <summary>
+    /// A control's value as its user sets and reads it: a check box or radio button's state, a
+    /// number, a combo box's index (for an int), a track bar's position, else the text. Called on
+    /// the UI thread.
+    /// </summary>
+    internal static class Value
+    {
+        public static void Set(Control c, object v)
+        {
+            if (c is CheckBox)
+                ((CheckBox)c).Checked = (bool)v;
+            else if (c is RadioButton)
+                ((RadioButton)c).Checked = (bool)v;
+            else if (c is NumericUpDown)
+                ((NumericUpDown)c).Value = Convert.ToDecimal(v);
+            else if (c is ComboBox && v is int)
+                ((ComboBox)c).SelectedIndex = (int)v;
+            else if (c is TrackBar)
+                ((TrackBar)c).Value = (int)v;
+            else
+                c.Text = (string)v;
+        }
+
+        public static object Get(Control c, object like)
+        {
+            if (c is CheckBox)
+                return ((CheckBox)c).Checked;
+            if (c is RadioButton)
+                return ((RadioButton)c).Checked;
+            if (c is NumericUpDown)
+                return Convert.ChangeType(((NumericUpDown)c).Value, like.GetType());
+            if (c is ComboBox && like is int)
+                return ((ComboBox)c).SelectedIndex;
+            if (c is TrackBar)
+                return ((TrackBar)c).Value;
+            return c.Text;
         }
     }
 

@@ -91,11 +91,6 @@ namespace DorriLia.Tests
             return rows;
         }
 
-        private static object Internal(object o, string field)
-        {
-            return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         /// <summary>
         /// Runs a handler that opens a modal window (message box or file dialog), lets answer act on
         /// that window on the UI thread, and waits for the handler to end. Returns the message text.
@@ -108,7 +103,7 @@ namespace DorriLia.Tests
             IAsyncResult run = Program.g_frmWaiting.BeginInvoke((Action)(() => m.Invoke(form, args)));
             Form dialog = null;
             App.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(CommonDialogForm)) != null, 20, "the window " + handler + " opens");
-            string text = App.On(() => dialog.GetType().Name == "MessageBoxForm" ? (string)Internal(dialog, "msgbox_text") : dialog.Text);
+            string text = App.On(() => dialog.GetType().Name == "MessageBoxForm" ? App.Field<string>(dialog, "msgbox_text") : dialog.Text);
             App.On(() => answer(dialog));
             App.WaitFor(() => run.IsCompleted, 60, handler);
             Program.g_frmWaiting.EndInvoke(run);
@@ -298,7 +293,7 @@ namespace DorriLia.Tests
             Assert.StartsWith("0D 28 2F 80 00", Cell(grid, 0, 5));
 
             // A click on the code and on the freeze frame explains them for the stored vehicle type.
-            object tip = Internal(App.Field<ToolTip>(form, "toolTip1"), "tooltip_window");
+            object tip = App.Field<object>(App.Field<ToolTip>(form, "toolTip1"), "tooltip_window");
             App.On(() => grid.Rows[0].Selected = true);
             App.Call(form, "grvFault_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(4, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.Equal("P1234 Manufacturer specific code (vehicle type 3)", App.On(() => ((Control)tip).Text));

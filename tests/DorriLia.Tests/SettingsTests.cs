@@ -58,37 +58,6 @@ namespace DorriLia.Tests
             });
         }
 
-        private static void Set(Control c, object v)
-        {
-            if (c is CheckBox)
-                ((CheckBox)c).Checked = (bool)v;
-            else if (c is RadioButton)
-                ((RadioButton)c).Checked = (bool)v;
-            else if (c is NumericUpDown)
-                ((NumericUpDown)c).Value = Convert.ToDecimal(v);
-            else if (c is ComboBox && v is int)
-                ((ComboBox)c).SelectedIndex = (int)v;
-            else if (c is TrackBar)
-                ((TrackBar)c).Value = (int)v;
-            else
-                c.Text = (string)v;
-        }
-
-        private static object Get(Control c, object like)
-        {
-            if (c is CheckBox)
-                return ((CheckBox)c).Checked;
-            if (c is RadioButton)
-                return ((RadioButton)c).Checked;
-            if (c is NumericUpDown)
-                return Convert.ChangeType(((NumericUpDown)c).Value, like.GetType());
-            if (c is ComboBox && like is int)
-                return ((ComboBox)c).SelectedIndex;
-            if (c is TrackBar)
-                return ((TrackBar)c).Value;
-            return c.Text;
-        }
-
         /// <summary>
         /// Sets each control (name, value written, value put back before Sync), presses the
         /// button on its tab (or calls the handler named X_Click), waits for the queue, puts the
@@ -102,19 +71,19 @@ namespace DorriLia.Tests
             ShowTab(form, button);
             for (int i = 0; i < ctls.Length; i += 3)
                 if (ctls[i + 1] != null)
-                    App.On(() => Set(Ctl<Control>(form, (string)ctls[i]), ctls[i + 1]));
+                    App.On(() => Value.Set(Ctl<Control>(form, (string)ctls[i]), ctls[i + 1]));
             if (handler != null)
                 App.Call(form, handler, null, EventArgs.Empty);
             else
                 App.Click(form, button);
             Drain();
             for (int i = 0; i < ctls.Length; i += 3)
-                App.On(() => Set(Ctl<Control>(form, (string)ctls[i]), ctls[i + 2]));
+                App.On(() => Value.Set(Ctl<Control>(form, (string)ctls[i]), ctls[i + 2]));
             Sync(form);
             ShowTab(form, button);
             for (int i = 0; i < ctls.Length; i += 3)
                 if (ctls[i + 1] != null)
-                    Assert.Equal(ctls[i + 1] + " " + ctls[i], App.On(() => Get(Ctl<Control>(form, (string)ctls[i]), ctls[i + 1])) + " " + ctls[i]);
+                    Assert.Equal(ctls[i + 1] + " " + ctls[i], App.On(() => Value.Get(Ctl<Control>(form, (string)ctls[i]), ctls[i + 1])) + " " + ctls[i]);
         }
 
         /// <summary>Presses a handler that opens a modal dialog: it runs later on the UI thread.</summary>
@@ -218,11 +187,11 @@ namespace DorriLia.Tests
             ShowTab(form, "btnWriteAuth");
             foreach (bool on in new[] { true, false, true })
             {
-                App.On(() => Set(Ctl<Control>(form, "chkAllCheckSMS1"), on));
+                App.On(() => Value.Set(Ctl<Control>(form, "chkAllCheckSMS1"), on));
                 Assert.Equal(on, App.On(() => App.Field<CheckBox[]>(form, "_chkSOSAlarm")[0].Checked));
                 if (args == Eep2)
                 {
-                    App.On(() => Set(Ctl<Control>(form, "chkAllCheckCall1"), on));
+                    App.On(() => Value.Set(Ctl<Control>(form, "chkAllCheckCall1"), on));
                     Assert.Equal(on, App.On(() => App.Field<CheckBox[]>(form, "_chkSOSAlarmCall")[0].Checked));
                 }
             }
@@ -246,11 +215,11 @@ namespace DorriLia.Tests
                 .First(p => p.Controls.Find("lblIndex", true)[0].Text == "3").Controls.Find(name, true)[0];
             Action<object[]> set = v => App.On(() =>
             {
-                Set(fence3("txtLatitude"), v[0]);
-                Set(fence3("txtLongitude"), v[1]);
-                Set(fence3("numRadius"), v[2]);
-                Set(fence3("chkEnter"), v[3]);
-                Set(fence3("chkExit"), v[4]);
+                Value.Set(fence3("txtLatitude"), v[0]);
+                Value.Set(fence3("txtLongitude"), v[1]);
+                Value.Set(fence3("numRadius"), v[2]);
+                Value.Set(fence3("chkEnter"), v[3]);
+                Value.Set(fence3("chkExit"), v[4]);
             });
             Assert.Equal(8, App.On(() => Ctl<Control>(form, "tabPnlGeoFence").Controls.Find("panGeoContainer", true).Length));
             object[] written = { "22.543211", "114.057801", 500, true, false };
@@ -260,7 +229,7 @@ namespace DorriLia.Tests
             set(new object[] { "0", "0", 0, false, true });
             Sync(form);
             Assert.Equal(written, App.On(() => new[] { "txtLatitude", "txtLongitude", "numRadius", "chkEnter", "chkExit" }
-                .Select((n, i) => Get(fence3(n), written[i])).ToArray()));
+                .Select((n, i) => Value.Get(fence3(n), written[i])).ToArray()));
         }
 
         [Theory]
@@ -320,11 +289,11 @@ namespace DorriLia.Tests
             FrmCommon form = Open(args);
             string password = Text(form, "txtSMSPassword");
             ShowTab(form, "btnWriteQuick");
-            App.On(() => Set(Ctl<Control>(form, "chkLEDOff"), true));
+            App.On(() => Value.Set(Ctl<Control>(form, "chkLEDOff"), true));
             App.Call(form, "btnWriteQuick_Click", null, EventArgs.Empty);
             Drain();
             ShowTab(form, "btnWriteMonitor");
-            App.On(() => Set(Ctl<Control>(form, "txtSMSPassword"), "4321"));
+            App.On(() => Value.Set(Ctl<Control>(form, "txtSMSPassword"), "4321"));
             App.Call(form, "btnWriteMonitor_Click", null, EventArgs.Empty);
             Drain();
             Program.g_bolHasModalForm = true;
@@ -340,12 +309,12 @@ namespace DorriLia.Tests
         {
             FrmCommon form = Open(Eep2);
             ShowTab(form, "btnWriteQuick");
-            App.On(() => Set(Ctl<Control>(form, "chkLEDOff"), true));
+            App.On(() => Value.Set(Ctl<Control>(form, "chkLEDOff"), true));
             App.Call(form, "btnWriteQuick_Click", null, EventArgs.Empty);
             Drain();
             App.Call(form, "btnBackupSettings_Click", null, EventArgs.Empty);
             Drain();
-            App.On(() => Set(Ctl<Control>(form, "chkLEDOff"), false));
+            App.On(() => Value.Set(Ctl<Control>(form, "chkLEDOff"), false));
             App.Call(form, "btnWriteQuick_Click", null, EventArgs.Empty);
             Drain();
             Program.g_bolHasModalForm = true;
@@ -371,7 +340,7 @@ namespace DorriLia.Tests
             string file = System.IO.Path.Combine(App.Dir, "settings-test.mms");
             System.IO.File.Delete(file);
             object[] ctls = { "chkLEDOff", true, false, "numLogInterval", 45, 0, "txtAPN", "apn.file", "x", "txtSMSPassword", "2468", "0000" };
-            Action<int> set = k => App.On(() => { for (int i = 0; i < ctls.Length; i += 3) Set(Ctl<Control>(form, (string)ctls[i]), ctls[i + k]); });
+            Action<int> set = k => App.On(() => { for (int i = 0; i < ctls.Length; i += 3) Value.Set(Ctl<Control>(form, (string)ctls[i]), ctls[i + k]); });
             set(1);
             Press(form, "btnSaveSettings_Click");
             Answer(file);
@@ -384,7 +353,7 @@ namespace DorriLia.Tests
             set(2);
             Sync(form);
             for (int i = 0; i < ctls.Length; i += 3)
-                Assert.Equal(ctls[i + 1] + " " + ctls[i], App.On(() => Get(Ctl<Control>(form, (string)ctls[i]), ctls[i + 1])) + " " + ctls[i]);
+                Assert.Equal(ctls[i + 1] + " " + ctls[i], App.On(() => Value.Get(Ctl<Control>(form, (string)ctls[i]), ctls[i + 1])) + " " + ctls[i]);
         }
 
         [Fact]
@@ -507,25 +476,25 @@ namespace DorriLia.Tests
             List<Struct_Usart_Property> port1 = App.Field<List<Struct_Usart_Property>>(form, "Port1Set");
             App.On(() =>
             {
-                Set(Ctl<Control>(form, "cmbPort1Type"), 0);
-                Set(Ctl<Control>(form, "cmbSerialPort1Set"), 0);
-                Set(Ctl<Control>(form, "cmbSerialPort1SetValue"), ((ComboBox)Ctl<Control>(form, "cmbSerialPort1SetValue")).FindStringExact("19200"));
+                Value.Set(Ctl<Control>(form, "cmbPort1Type"), 0);
+                Value.Set(Ctl<Control>(form, "cmbSerialPort1Set"), 0);
+                Value.Set(Ctl<Control>(form, "cmbSerialPort1SetValue"), ((ComboBox)Ctl<Control>(form, "cmbSerialPort1SetValue")).FindStringExact("19200"));
             });
             Assert.Equal(19200, port1[0].Baud);
             App.Click(form, "btnPerType");
             Drain();
-            App.On(() => Set(Ctl<Control>(form, "cmbPort1Type"), 1));
+            App.On(() => Value.Set(Ctl<Control>(form, "cmbPort1Type"), 1));
             port1[0].Baud = 0;
             Sync(form);
             Assert.Equal(0, App.On(() => ((ComboBox)Ctl<Control>(form, "cmbPort1Type")).SelectedIndex));
             Assert.Equal(19200, App.Field<List<Struct_Usart_Property>>(form, "Port1Set")[0].Baud);
 
             ShowTab(form, "btnWriteFlash");
-            App.On(() => Set(Ctl<Control>(form, "takStorSp"), 70));
+            App.On(() => Value.Set(Ctl<Control>(form, "takStorSp"), 70));
             Press(form, "button1_Click_1");
             Answer(null, "Yes");
             Drain();
-            App.On(() => Set(Ctl<Control>(form, "takStorSp"), 50));
+            App.On(() => Value.Set(Ctl<Control>(form, "takStorSp"), 50));
             Sync(form);
             Assert.Equal(70, App.On(() => ((TrackBar)Ctl<Control>(form, "takStorSp")).Value));
         }
