@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds DorriLia.exe and its tests, then runs the tests under Mono in a virtual X display.
+# Builds DeviceManager.exe and its tests, then runs the tests under Mono in a virtual X display.
 set -eu
 cd "$(dirname "$0")"
 dotnet build tests/DorriLia.Tests -nologo -v q

@@ -6,7 +6,7 @@
  * (TIOCMGET reporting no lines set). Every other call goes through unchanged.
  *
  * Build: make   (or: gcc -shared -fPIC -O2 -o modemctl_shim.so modemctl_shim.c -ldl)
- * Use:   LD_PRELOAD=/path/to/modemctl_shim.so mono DorriLia.exe
+ * Use:   LD_PRELOAD=/path/to/modemctl_shim.so mono DeviceManager.exe
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>

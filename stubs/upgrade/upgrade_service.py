@@ -10,7 +10,7 @@ It answers the operations the program calls, from a folder of files and a versio
 and serves the files it names at http://HOST:PORT/files/<name>.
 
   python3 stubs/upgrade/upgrade_service.py --port 8731 --version 9.0.0.0 --files DIR
-The program's DorriLia.exe.config points the setting DorriLia_TalbeNia_Service1 at
+The program's DeviceManager.exe.config points the setting DorriLia_TalbeNia_Service1 at
 http://127.0.0.1:8731/TalbeNiaServiceV2/Service.asmx.
 """
 import argparse
@@ -108,7 +108,7 @@ def main():
     p.add_argument("--port", type=int, default=8731)
     p.add_argument("--version", default="0.0.0.0", help="the newest program version it offers")
     p.add_argument("--files", default="", help="folder whose files are offered as the upgrade")
-    p.add_argument("--name", default="DorriLia.exe", help="GetMainApplicationName's answer")
+    p.add_argument("--name", default="DeviceManager.exe", help="GetMainApplicationName's answer")
     a = p.parse_args()
     Handler.service = Service(a.version, a.files, a.name, "127.0.0.1:%d" % a.port)
     ThreadingHTTPServer(("127.0.0.1", a.port), Handler).serve_forever()

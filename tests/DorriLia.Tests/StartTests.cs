@@ -30,7 +30,7 @@ namespace DorriLia.Tests
             foreach (string f in Directory.GetFiles(App.Dir))
                 if (!f.EndsWith("Option.xml") && !f.EndsWith(".mdb") && !Path.GetFileName(f).StartsWith("COM"))
                     File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-            Process p = Process.Start(new ProcessStartInfo("mono", "DorriLia.exe") { WorkingDirectory = dir, UseShellExecute = false });
+            Process p = Process.Start(new ProcessStartInfo("mono", "DeviceManager.exe") { WorkingDirectory = dir, UseShellExecute = false });
             try
             {
                 Thread.Sleep(5000);
