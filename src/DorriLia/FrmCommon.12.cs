@@ -395,6 +395,7 @@ namespace DorriLia
                 this.TotalPageCount = linfolist.Count / PageSize;
                 if (linfolist.Count % PageSize != 0)
                     TotalPageCount++;
+                CurrentPageIndex = 1;
                 lblCurrentPageIndex.Text = CurrentPageIndex.ToString();
                 lblTotalPage.Text = TotalPageCount.ToString();
                 LoadDorriLiaPageData();

@@ -261,6 +261,39 @@ namespace DorriLia.Tests
         }
 
         [Fact]
+        public void ANewSearchAfterPagingStartsAtPageOne()
+        {
+            FrmCommon form = PlugTracker("--model 1 --imei " + imei);
+            // 10050 positions a second apart, stored as a read log stores them.
+            DateTime day = new DateTime(2023, 6, 1);
+            Query("DELETE FROM gps_info_history WHERE l_datetime LIKE '2023-06-01%' OR imei = ?", imei);
+            Program.g_DataBase.saveDataBatch(Enumerable.Range(0, 10050).Select(i =>
+            {
+                var l = new DataStructure.ClsLocationInfo { SNID = "", IMEIID = imei };
+                l.GpsInfo.GPSTime = day.AddSeconds(i);
+                return l;
+            }).ToList());
+
+            App.Call(form, "pctDorriLia_Click", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            DateTimePicker after = App.Field<DateTimePicker>(form, "dtpAfter"), before = App.Field<DateTimePicker>(form, "dtpBefore");
+            App.On(() => { after.Value = day; before.Value = day.AddDays(1); });
+            SelectImei(form, "cmbSearchIMEI", imei);
+            Func<string> page = () => App.On(() => App.Field<Label>(form, "lblCurrentPageIndex").Text + " / " + App.Field<Label>(form, "lblTotalPage").Text);
+            DataGridView grid = App.Field<DataGridView>(form, "grvDataInfo");
+            App.Click(form, "butSearch");
+            Assert.Equal("1 / 2", page());
+            App.Click(form, "btnNextPage");
+            Assert.Equal("2 / 2", page());
+            Assert.Equal(50, Rows(grid));
+            // A new search of nine seconds: its one page, its rows and its total.
+            App.On(() => before.Value = day.AddSeconds(8));
+            App.Click(form, "butSearch");
+            Assert.Equal("1 / 1", page());
+            Assert.Equal(9, Rows(grid));
+            Assert.Equal("9", App.On(() => App.Field<TextBox>(form, "txtTotal").Text));
+        }
+
+        [Fact]
         public void FaultsAreReadStoredSearchedExplainedExportedAndCleared()
         {
             FrmCommon form = PlugTracker("--model 26 --vehicle-type 3 " + WriteFiles());
