@@ -579,8 +579,7 @@ namespace DorriLia
                 string strCurrentVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 TalbeNiaService.Service1 defaultService = new TalbeNiaService.Service1();
                 string strNewVersion = defaultService.GetLastSoftwareVersion();
-                // This is an ordinal string comparison, not a numeric version comparison.
-                if (strNewVersion.CompareTo(strCurrentVersion) > 0)
+                if (new Version(strNewVersion) > new Version(strCurrentVersion))
                 {
                     if (Program.MessageBoxShowTopMostYesNo(DorriLia.Resources.MSUpgradeResources.NewVersionComming + "(" + strCurrentVersion + "---" + strNewVersion + ")" + Program.g_strTitleName + DorriLia.Resources.MSUpgradeResources.ProcessClose, DorriLia.Resources.MSUpgradeResources.ProgramName) == DialogResult.Yes)
                     {

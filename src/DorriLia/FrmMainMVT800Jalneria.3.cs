@@ -335,7 +335,7 @@ namespace DorriLia
                 string nCurrSV = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 DorriLia.TalbeNiaService.Service1 service = new Service1();
                 string nNewSV = service.GetLastSoftwareVersion();
-                if (nNewSV.CompareTo(nCurrSV) > 0)
+                if (new Version(nNewSV) > new Version(nCurrSV))
                 {
                     if (Program.MessageBoxShow(MSUpgradeResources.NewVersionComming
                         + "(" + nCurrSV + "---" + nNewSV + ")" + Program.g_strTitleName

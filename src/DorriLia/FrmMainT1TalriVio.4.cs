@@ -447,9 +447,7 @@ namespace DorriLia {
 
 				TalbeNiaService.Service1 the_upservice = new TalbeNiaService.Service1();
 				string newversion = the_upservice.GetLastSoftwareVersion();
-				// The versions are compared as strings with culture-sensitive ordering, not
-				// numerically.
-				if (newversion.CompareTo(vers) > 0) {
+				if (new System.Version(newversion) > version) {
 
 					DialogResult dr = Program.MessageBoxShow(DorriLia.Resources.MSUpgradeResources.NewVersionComming + "(" + vers + "---" + newversion + ")" + Program.g_strTitleName + DorriLia.Resources.MSUpgradeResources.ProcessClose, DorriLia.Resources.MSUpgradeResources.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 					if (dr == DialogResult.Yes) {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -60,7 +61,7 @@ namespace DorriLia.Tests
         }
 
         [Fact]
-        public void UpgradeButtonSaysTheProgramIsUpToDateAndFailsQuietlyWithoutTheService()
+        public void UpgradeButtonSaysTheProgramIsUpToDateOnlyWhenItIsAndFailsQuietlyWithoutTheService()
         {
             Device.Plug("--model 1");
             App.WaitFor(() => Program.g_frmCommon != null && Program.g_frmCommon.Visible, 60, "FrmCommon");
@@ -72,6 +73,15 @@ namespace DorriLia.Tests
             try
             {
                 Assert.Equal(Resources.MSUpgradeResources.YouHaveNewestVersion, App.PressAndAnswer(Program.g_frmCommon, "btnUpgrade"));
+                service.Kill();
+                service.WaitForExit();
+                // A newer version with more digits: the code asks whether to upgrade (a user32 box,
+                // which throws under Mono and is caught), so no box holds the button. The program
+                // skips boxes within 3 s of the last one.
+                Thread.Sleep(3000);
+                service = StartService("10.0.0.0", folder);
+                Task click = Task.Run(() => App.Click(Program.g_frmCommon, "btnUpgrade"));
+                App.WaitFor(() => click.IsCompleted, 10, "Upgrade to end with no message box open");
             }
             finally
             {
