@@ -281,6 +281,23 @@ namespace DorriLia.Tests
             Assert.Equal(written, shown());
         }
 
+        [Fact]
+        public void ShowDescriptionSetsTheTooltipsAndBoldTextsAndASecondPressClearsThem()
+        {
+            FrmCommon form = Open("--model 1");
+            ToolTip tips = App.Field<ToolTip>(form, "toolTip1");
+            string caption = Text(form, "btnOpenDescribe");
+            ShowTab(form, "btnOpenDescribe");
+            App.Click(form, "btnOpenDescribe");
+            Assert.Equal(Resources.Tip.CloseDescription, Text(form, "btnOpenDescribe"));
+            Assert.Equal(Resources.Tip.LightOff, App.On(() => tips.GetToolTip(Ctl<Control>(form, "chkLEDOff"))));
+            Assert.True(App.On(() => Ctl<Control>(form, "lblFlashCap").Font.Bold));
+            App.Click(form, "btnOpenDescribe");
+            Assert.Equal(caption, Text(form, "btnOpenDescribe"));
+            Assert.Equal("", App.On(() => tips.GetToolTip(Ctl<Control>(form, "chkLEDOff"))));
+            Assert.False(App.On(() => Ctl<Control>(form, "lblFlashCap").Font.Bold));
+        }
+
         [Theory]
         [InlineData("--model 1")]
         [InlineData(Eep2)]
