@@ -10,7 +10,7 @@ dotnet build -nologo -v q
 make -s -C stubs/tracker
 shim="$PWD/stubs/tracker/modemctl_shim.so"
 if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    Xvfb :99 -screen 0 1920x1200x24 >/dev/null 2>&1 &
     export DISPLAY=:99
     sleep 1
 fi

@@ -446,6 +446,7 @@ def main():
     a = ap.parse_args()
 
     dev = Device(a)
+    os.makedirs(a.dir, exist_ok=True)
     link = Link(dev, os.path.join(a.dir, "COM%d" % a.port), a.verbose)
 
     def stop(*_):

@@ -33,6 +33,10 @@ def element(name, value):
     return "<%s>%s</%s>" % (name, escape(str(value)), name)
 
 
+def as_version(text):
+    return tuple(int(part) for part in text.split("."))
+
+
 class Service:
     def __init__(self, version, folder, name, host):
         self.version, self.folder, self.name, self.host = version, folder, name, host
@@ -43,8 +47,8 @@ class Service:
         return sorted(f for f in os.listdir(self.folder) if os.path.isfile(os.path.join(self.folder, f)))
 
     def file_info(self, oldversion):
-        # The program compares versions as strings, so does the stand-in.
-        files = self.files() if self.version > oldversion else []
+        # The program compares versions as versions (System.Version), so does the stand-in.
+        files = self.files() if as_version(self.version) > as_version(oldversion) else []
         return [("Result", bool(files)),
                 ("FileUri", ["%s/files/%s" % (self.host, f) for f in files]),
                 ("FileName", files),
