@@ -103,6 +103,9 @@ namespace DorriLia.Tests
 
         private static void Write(FrmCustomer1 form, string apn, string user, string password)
         {
+            // The read's box shows before its last read leaves the queue: a write sent sooner would
+            // send that read again, and its second box would stay open.
+            Link.Idle();
             Fill(form, apn, user, password);
             Assert.Equal(Text("WriteDataSuccess"), App.PressAndAnswer(form, "btnWriteGPRSBasic"));
             App.WaitFor(() => Program.g_ClsDorriLiaCOM.getCommandListCount() == 0, 30, "the write");
