@@ -647,6 +647,7 @@ namespace DorriLia.DB
                     if (imei.Length > 0)
                         strID.Add(imei);
                 }
+                dr.Close();
                 return strID;
             }
             else
@@ -667,6 +668,7 @@ namespace DorriLia.DB
                     if (imei.Length > 0)
                         strID.Add(imei);
                 }
+                dr.Close();
                 return strID;
             }
             else
@@ -687,6 +689,7 @@ namespace DorriLia.DB
                     if (imei.Length > 0)
                         strID.Add(imei);
                 }
+                dr.Close();
                 return strID;
             }
             else
@@ -704,6 +707,7 @@ namespace DorriLia.DB
                 {
                     trackernames.Add(dr["IMEI"].ToString(),dr["tracker_name"].ToString());
                 }
+                dr.Close();
                 return trackernames;
             }
             else
