@@ -61,7 +61,7 @@ namespace DorriLia
                 checkAndSendCommand(729, 24577, temp, (ushort)temp.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             }
             // Callers pass false to batch several writes into one send.
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void btnWriteLog_Click(object sender, EventArgs e)
@@ -77,7 +77,7 @@ namespace DorriLia
                 // Each clear command carries no data. It is queued and then sent at once, and only
                 // after the user confirms.
                 checkAndSendCommand(0xC6, new byte[] { }, 0, SerialPort.EnumReadWrite.CommandWithOutData, SerialPort.EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -87,7 +87,7 @@ namespace DorriLia
                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
                 checkAndSendCommand(0xC5, new byte[] { }, 0, SerialPort.EnumReadWrite.CommandWithOutData, SerialPort.EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -101,10 +101,11 @@ namespace DorriLia
                     this.notifyIcon1.Visible = false;
                     Program.BeforeExitProgram();
                     // The process is killed right after cleanup, so it ends without waiting for
-                    // forms or other threads. Answering No leaves the close to go on, because
-                    // Cancel is not set.
+                    // forms or other threads. Answering No cancels the close.
                     System.Diagnostics.Process.GetCurrentProcess().Kill();    
                 }
+            else if (e != null)
+                e.Cancel = true;
         }
 
         private void btnClearSMS_Click(object sender, EventArgs e)
@@ -113,7 +114,7 @@ namespace DorriLia
                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
                 checkAndSendCommand(0xC4, new byte[] { }, 0, SerialPort.EnumReadWrite.CommandWithOutData, SerialPort.EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -123,7 +124,7 @@ namespace DorriLia
                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
                 checkAndSendCommand(0xC7, new byte[] { }, 0, SerialPort.EnumReadWrite.CommandWithOutData, SerialPort.EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
         private void butReadData_Click(object sender, EventArgs e)
@@ -355,9 +356,9 @@ namespace DorriLia
                 // Total time is also first minus last, so it relies on the same newest-first
                 // order.
                 this.txtTotalTime.Text = (this.linfolist[0].GpsInfo.GPSTime - this.linfolist[this.linfolist.Count - 1].GpsInfo.GPSTime).ToString();
-                // The average divides a sum taken over the current page only by the count of every
-                // record found. The two agree only when all records fit on one page.
-                this.txtAverageSpeed.Text = (speedsum / this.linfolist.Count).ToString("0.0");
+                // The average divides a sum taken over the current page by the count of records
+                // on that page.
+                this.txtAverageSpeed.Text = (speedsum / (Math.Min(end, this.linfolist.Count) - begin)).ToString("0.0");
             }
             else
                 Program.MessageBoxShow(DorriLia.Resources.Message.NoData, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -461,7 +462,7 @@ namespace DorriLia
                     checkAndSendCommand(0x10D0, 0x500D, temp, (ushort)1, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
                 }
             }
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void btnWriteName_Click(object sender, EventArgs e)
@@ -577,6 +578,11 @@ namespace DorriLia
                 if (tag == 0) IsSMSTableLayout = 1;
                 else IsSMSTableLayout = 0;
                 int firstIndex = findFirstNoSetGeoFenceIndex(IsSMSTableLayout != 0) ;
+                if (firstIndex < 0)
+                {
+                    Program.MessageBoxShow(DorriLia.Resources.Message.MaxGeoFence, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 if (tag == 0)
                     Program.g_GeoFence[firstIndex].inSetSMS = true;
                 else

@@ -351,6 +351,21 @@ namespace DorriLia.Tests
         }
 
         [Fact]
+        public void QuitAnsweredNoLeavesTheFormOpen()
+        {
+            FrmCommon form = Open("--model 1");
+            foreach (string handler in new[] { "mnuExit_Click", "pctClose_Click" })
+            {
+                Program.g_DateLastMessageTime = DateTime.MinValue;
+                System.Threading.Tasks.Task quit = System.Threading.Tasks.Task.Run(() => App.Call(form, handler, null, EventArgs.Empty));
+                Answer(null, "No");
+                App.WaitFor(() => quit.IsCompleted, 10, handler);
+                Assert.Null(quit.Exception);
+                Assert.True(App.On(() => form.Visible), handler);
+            }
+        }
+
+        [Fact]
         public void SettingsAreSavedToAFileAndLoadedAndWrittenBack()
         {
             FrmCommon form = Open(Eep2);
