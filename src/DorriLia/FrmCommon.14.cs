@@ -206,7 +206,7 @@ namespace DorriLia
         private void butExportToKML_Click(object sender, EventArgs e)
         {
             // The serial polling and checking are paused for the whole export and restarted at the
-            // end. An early return after a failed delete skips the restart.
+            // end, or before an early return after a failed delete.
             if (Program.g_ClsDorriLiaCOM != null)
             {
                 Program.g_ClsDorriLiaCOM.StopNoCommand();
@@ -253,6 +253,12 @@ namespace DorriLia
                                 {
                                     Debug.WriteLine(exp.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
+                                    if (Program.g_ClsDorriLiaCOM != null)
+                                    {
+                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
+                                        Program.g_ClsDorriLiaCOM.startCheck();
+                                    }
                                     return;
                                 }
 
@@ -301,6 +307,12 @@ namespace DorriLia
                                 {
                                     Debug.WriteLine(exp.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
+                                    if (Program.g_ClsDorriLiaCOM != null)
+                                    {
+                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
+                                        Program.g_ClsDorriLiaCOM.startCheck();
+                                    }
                                     return;
                                 }
 
@@ -421,9 +433,14 @@ namespace DorriLia
             //写入节点数据
             foreach (ClsOBDProblemInfo item in proal)
             {
-                // Coordinate text is written directly under Document, with no Placemark or
-                // coordinates element around it.
+                // Each problem location is written as a Placemark holding a Point.
+                xmlwriter.WriteStartElement("Placemark");
+                xmlwriter.WriteStartElement("Point");
+                xmlwriter.WriteStartElement("coordinates");
                 xmlwriter.WriteString(item.Longitude.ToString("0.0000000000") + "," + item.Latitude.ToString("0.0000000000") + ",10\r\n");
+                xmlwriter.WriteEndElement();//coordinates
+                xmlwriter.WriteEndElement();//Point
+                xmlwriter.WriteEndElement();//Placemark
 
             }
             xmlwriter.WriteEndElement();//document
@@ -537,6 +554,12 @@ namespace DorriLia
                                 {
                                     Debug.WriteLine(exp.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
+                                    if (Program.g_ClsDorriLiaCOM != null)
+                                    {
+                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
+                                        Program.g_ClsDorriLiaCOM.startCheck();
+                                    }
                                     return;
                                 }
                             }//end if (File.Exists(f.FileName))
@@ -688,6 +711,12 @@ namespace DorriLia
                                 {
                                     Debug.WriteLine(exp.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
+                                    if (Program.g_ClsDorriLiaCOM != null)
+                                    {
+                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
+                                        Program.g_ClsDorriLiaCOM.startCheck();
+                                    }
                                     return;
                                 }
                             }//end if (File.Exists(f.FileName))
@@ -703,10 +732,9 @@ namespace DorriLia
                                 dt.Columns.Add(WinFormResource.TimeSpan);
                                 dt.Columns.Add(WinFormResource.Odometers);
                                 dt.Columns.Add(WinFormResource.AverageSpeed);
-                                // This loop runs from the chunk start to the end of the whole
-                                // list, not to the chunk end. Each table therefore holds every
-                                // remaining trip from n*65534 on.
-                                for (int i = n * 65534; i < tripal.Count; ++i)
+                                // Trips n*65534 up to the smaller of (n+1)*65534 and the list
+                                // end, as for the positions.
+                                for (int i = n * 65534; i < ((n + 1) * 65534 > tripal.Count ? tripal.Count : (n + 1) * 65534); ++i)
                                 {
                                     ClsTripInfo ti = tripal[i];
                                     dt.Rows.Add(

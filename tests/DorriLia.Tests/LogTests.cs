@@ -343,7 +343,7 @@ namespace DorriLia.Tests
                 "Calculated engine load: 50.2 % Engine coolant temperature: 83 °C Engine speed: 1726 rpm Vehicle speed: 60 km/h Count: 4"), csv[2]);
             XmlDocument kml = new XmlDocument();
             kml.Load(Export(form, "btnFaultExportToKML_Click", Path.Combine(dir, "faults.out.KML")));
-            Assert.Equal("114.0390000000,22.5300000000,10\r\n114.0065000000,22.5050000000,10\r\n", kml.GetElementsByTagName("Document")[0].LastChild.InnerText);
+            Assert.Equal("114.0390000000,22.5300000000,10\r\n114.0065000000,22.5050000000,10\r\n", string.Concat(kml.GetElementsByTagName("Placemark").Cast<XmlNode>().Select(p => p.InnerText)));
             ISheet sheet = Workbook(Export(form, "btnFaultExportToExcel_Click", Path.Combine(dir, "faults.out.xls"))).GetSheet("history0");
             Assert.Equal(2, sheet.LastRowNum);
             Assert.Equal(new[] { Cell(grid, 0, 0), imei, "22.530000", "114.039000", "1234" }, Enumerable.Range(0, 5).Select(c => sheet.GetRow(1).GetCell(c).StringCellValue).ToArray());
