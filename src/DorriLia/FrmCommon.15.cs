@@ -76,6 +76,12 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(DorriLia.Resources.WinFormResource.FileUsingNow , DorriLia.Resources.Common.ProgramName , System.Windows.Forms.MessageBoxButtons.OK , System.Windows.Forms.MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
+                                    if (Program.g_ClsDorriLiaCOM != null)
+                                    {
+                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
+                                        Program.g_ClsDorriLiaCOM.startCheck();
+                                    }
                                     return;
                                 }
                             }
@@ -101,7 +107,7 @@ namespace DorriLia
                                 Resources.WinFormResource.EngineRPM + "," +
                                 Resources.WinFormResource.Identifications + "," +
                                 Resources.WinFormResource.Coolant_Temperature + "," +
-                                Resources.WinFormResource.Fuel_Pressure + "," +
+                                Resources.WinFormResource.Fuel_Consumption + "," +
                                 Resources.WinFormResource.Intake_Air_Temperature + "," +
                                 Resources.WinFormResource.Fuel_Pressure + "," +
                                 Resources.WinFormResource.Air_Pressure + "," +
@@ -270,6 +276,12 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(DorriLia.Resources.WinFormResource.FileUsingNow, DorriLia.Resources.Common.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
+                                    if (Program.g_ClsDorriLiaCOM != null)
+                                    {
+                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
+                                        Program.g_ClsDorriLiaCOM.startCheck();
+                                    }
                                     return;
                                 }
                             }
@@ -295,7 +307,7 @@ namespace DorriLia
                                     "," +
                                     (tripInfo.EndTime - tripInfo.BeginTime).ToString () +
                                     "," +
-                                    (tripInfo.EndOdometers - tripInfo.BeginOdometers).ToString() +
+                                    ((float)(tripInfo.EndOdometers - tripInfo.BeginOdometers) / 1000.0f).ToString() +
                                     "," +
                                     tripInfo.AverageSpeed.ToString ("0.0")
                                     
