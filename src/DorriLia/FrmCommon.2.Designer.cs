@@ -222,7 +222,7 @@ namespace DorriLia
                 temp = data.ToArray();
                 checkAndSendCommand(0xFFFF, 0x6008, temp, (ushort)temp.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             }
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void button1_Click_1(object sender, EventArgs e)
         {
@@ -240,7 +240,7 @@ namespace DorriLia
                 byte[] temp = data.ToArray();
                 checkAndSendCommand(0xFFFF, 0x303D, temp, (ushort)temp.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             }
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void cmbOp1TrigMode_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -393,7 +393,7 @@ namespace DorriLia
                 typeCmb = cmbPort2Type;
             }
             ComboBox setCmb = grpPeriSet.Controls[_this.Name.Replace("SetValue", "Set")] as ComboBox;
-            switch (setCmb.SelectedIndex)
+            switch (SerialSetKind(setCmb))
             {
                 case 0:
                     Port1Set[typeCmb.SelectedIndex].Baud = int.Parse(_this.Text);
@@ -427,7 +427,7 @@ namespace DorriLia
                 typeCmb = cmbPort2Type;
             }
             ComboBox setCmb = grpPeriSet.Controls[_this.Name.Replace("SetValue", "Set")] as ComboBox;
-            switch (setCmb.SelectedIndex)
+            switch (SerialSetKind(setCmb))
             {
                 case 0:
                     Port2Set[typeCmb.SelectedIndex].Baud = int.Parse(_this.Text);
@@ -445,6 +445,16 @@ namespace DorriLia
                     Port2Set[typeCmb.SelectedIndex].FlowControl = Convert.ToByte(_this.SelectedIndex);
                     break;
             }
+        }
+
+        private int SerialSetKind(ComboBox setCmb)
+        {
+            if (setCmb.Text == DorriLia.Resources.WinFormResource.BaudRate) return 0;
+            if (setCmb.Text == DorriLia.Resources.WinFormResource.StopBit) return 1;
+            if (setCmb.Text == DorriLia.Resources.WinFormResource.ParityBit) return 2;
+            if (setCmb.Text == DorriLia.Resources.WinFormResource.DataBit) return 3;
+            if (setCmb.Text == DorriLia.Resources.WinFormResource.FlowControl) return 4;
+            return -1;
         }
 
         private void cmbPort1Type_SelectedIndexChanged(object sender, EventArgs e)
@@ -641,7 +651,7 @@ namespace DorriLia
             }
             byte[] data = temps.ToArray();
             checkAndSendCommand(0x6007, 0x6007, data, (ushort)data.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void btnOilType_Click(object sender, EventArgs e)
         {
@@ -651,7 +661,7 @@ namespace DorriLia
             data.AddRange(BitConverter.GetBytes(Convert.ToInt16(numLowOilValue.Value)));
             byte[] temp = data.ToArray();
             checkAndSendCommand(0x6009, 0x6009, temp, (ushort)temp.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
     }
 }
