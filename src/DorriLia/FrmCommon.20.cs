@@ -148,7 +148,7 @@ namespace DorriLia
 				}
 				// The sendWrite calls above pass false, so they only queue their commands; this
 				// single flush sends them all together.
-				Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+				if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 			}
 		}
 
@@ -173,8 +173,11 @@ namespace DorriLia
 				Control[] chkOut = eachGeoPanel.Controls.Find("chkExit", true);
 				int iScanNumber = Convert.ToInt32(lblIndex[0].Text) - 1;
 				uint iRadius = Convert.ToUInt32((numControl[0] as NumericUpDown).Value);
-				double iLatitude = Convert.ToDouble((txtLat[0] as  TextBox).Text);
-				double iLongitude = Convert.ToDouble((txtLong[0] as  TextBox).Text);
+				// A fence whose latitude or longitude box does not hold a number is skipped and
+				// keeps its stored values.
+				double iLatitude, iLongitude;
+				if (!double.TryParse((txtLat[0] as  TextBox).Text, out iLatitude) || !double.TryParse((txtLong[0] as  TextBox).Text, out iLongitude))
+					continue;
 				bool inAlarm = (chkIn[0] as  CheckBox).Checked;
 				bool outAlarm = (chkOut[0] as  CheckBox).Checked;
 				Program.g_GeoFence[iScanNumber].Radius = iRadius;
@@ -200,9 +203,9 @@ namespace DorriLia
 			if (Program.g_deviceEEPtype == EnumEEPType.EEP)
 			{
 				Control[] geopanel = this.tabPnlGeoFence.Controls.Find("panGeoContainer", true);
-				// Any failure jumps out of the loop, whether a panel or control is missing, bad
-				// number text, or a label outside 1..8. Fences already processed have been sent or
-				// listed. The user sees only the "device not found" message.
+				// Any failure jumps out of the loop, whether a panel or control is missing or a
+				// label is outside 1..8. Fences already processed have been sent or listed. The
+				// user sees only the "device not found" message.
 				try
 				{
 					for (int i = 0; i < 8; i++)
@@ -216,8 +219,11 @@ namespace DorriLia
 						Control[] chkOut = eachGeoPanel.Controls.Find("chkExit", true);
 						int iScanNumber = Convert.ToInt32(lblIndex[0].Text) - 1;
 						uint iRadius = Convert.ToUInt32((numControl[0] as NumericUpDown).Value);
-						double iLatitude = Convert.ToDouble((txtLat[0] as  TextBox).Text);
-						double iLongitude = Convert.ToDouble((txtLong[0] as  TextBox).Text);
+						// A fence whose latitude or longitude box does not hold a number is skipped
+						// and keeps its stored values; the other fences are still written.
+						double iLatitude, iLongitude;
+						if (!double.TryParse((txtLat[0] as  TextBox).Text, out iLatitude) || !double.TryParse((txtLong[0] as  TextBox).Text, out iLongitude))
+							continue;
 						bool inAlarm = (chkIn[0] as  CheckBox).Checked;
 						bool outAlarm = (chkOut[0] as  CheckBox).Checked;
 						Program.g_GeoFence[iScanNumber].Radius = iRadius;
@@ -252,8 +258,11 @@ namespace DorriLia
 						Control[] chkOut = eachGeoPanel.Controls.Find("chkExit", true);
 						int iScanNumber = Convert.ToInt32(lblIndex[0].Text) - 1;
 						uint iRadius = Convert.ToUInt32((numControl[0] as NumericUpDown).Value);
-						double iLatitude = Convert.ToDouble((txtLat[0] as  TextBox).Text);
-						double iLongitude = Convert.ToDouble((txtLong[0] as  TextBox).Text);
+						// A fence whose latitude or longitude box does not hold a number is skipped
+						// and keeps its stored values; the other fences are still written.
+						double iLatitude, iLongitude;
+						if (!double.TryParse((txtLat[0] as  TextBox).Text, out iLatitude) || !double.TryParse((txtLong[0] as  TextBox).Text, out iLongitude))
+							continue;
 						bool inAlarm = (chkIn[0] as  CheckBox).Checked;
 						bool outAlarm = (chkOut[0] as  CheckBox).Checked;
 						Program.g_GeoFence[iScanNumber].Radius = iRadius;
@@ -271,7 +280,7 @@ namespace DorriLia
 				// Runs even after an exception, so a partial list of fences is still queued.
 				Program.g_ClsDorriLiaCOM.addCommandListToBuffer(bufCommand, EnumReadWrite.Write, maxBufferSize);
 			}
-			if (sendNow)
+			if (sendNow && Program.g_ClsDorriLiaCOM != null)
 			{
 				Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 			}
@@ -346,7 +355,7 @@ namespace DorriLia
 				cmbIPDomain.DropDownStyle = ComboBoxStyle.DropDown;
 				cmbIPDomain.SelectedText = "";
 			}
-			else if (cmbIPDomain.SelectedIndex == 1)
+			else if (cmbIPDomain.SelectedIndex == 1 && !Program.g_bolUseUserDomain)
 			{
 				numGPRSTimezone.Enabled = false;
 				numGPRSTimezone.Value = 0;
@@ -519,8 +528,8 @@ namespace DorriLia
 			array.Add(new ClsEEP2WriteStruct(0x5009, 32, stoneData));
 			array.Add(new ClsEEP2WriteStruct(0x500A, 16, dateData));
 			array.Add(new ClsEEP2WriteStruct(0x500B, 4, firstData));
-			Program.g_ClsDorriLiaCOM.addCommandListToBuffer(array, EnumReadWrite.Write, maxBufferSize);
-			if (isSendNow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+			if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.addCommandListToBuffer(array, EnumReadWrite.Write, maxBufferSize);
+			if (isSendNow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 		}
 
 		private void btnWriteStoneAndTimePoint_Click(object sender, EventArgs e)
