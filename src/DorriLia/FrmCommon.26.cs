@@ -544,9 +544,8 @@ namespace DorriLia
         {
             // The length is stored even when the block is rejected below.
             Program.g_deviceEEP2GeoFenceLen = data.Length;
-            // Only 16 or 28 byte blocks add a panel. A 28 byte block reaches SetGeoFence, but that
-            // method decodes only 16 or 40, so a 28 byte block leaves the zero defaults in place.
-            if (data.Length == 16 || data.Length == 28)
+            // Only 16 or 40 byte blocks, the lengths SetGeoFence decodes, add a panel.
+            if (data.Length == 16 || data.Length == 40)
             {
                 DynamicAddGeoFenceControl(index);
                 SetGeoFence(data, index);
@@ -1324,8 +1323,8 @@ namespace DorriLia
         }
 
         /// <summary>
-        /// Goes through the same quit question as closing the form. Neither argument is read
-        /// there.
+        /// Goes through the same quit question as closing the form. With no close event there,
+        /// answering No has nothing to cancel.
         /// </summary>
         private void pctClose_Click(object sender, EventArgs e)
         {

@@ -127,8 +127,8 @@ namespace DorriLia
             byte[] data;
 
             int longitude, latitude;
-            // The record layout depends on g_deviceEEP2GeoFenceLen. For any length other than 16
-            // or 28, nothing is added to comList and this fence is silently skipped.
+            // The record layout depends on g_deviceEEP2GeoFenceLen: 16 or 40 bytes, the lengths
+            // SetGeoFence reads back. For any other length nothing is added to comList.
             if (Program.g_deviceEEP2GeoFenceLen == 16)
             {
                 data = new byte[16];
@@ -149,9 +149,9 @@ namespace DorriLia
                                                                       (UInt16)(0x10), data);
                 comList.Add(comStruct);
             }
-            else if (Program.g_deviceEEP2GeoFenceLen == 28)
+            else if (Program.g_deviceEEP2GeoFenceLen == 40)
             {
-                data = new byte[28];
+                data = new byte[40];
 
                 longitude = (int)((geofence.Longitude > 0 ? geofence.Longitude + 0.0000005 :
                                     geofence.Longitude - 0.0000005) * 1000000);
@@ -162,7 +162,7 @@ namespace DorriLia
                 Array.Copy(BitConverter.GetBytes(longitude), 0,data, 17, 4);
                 Array.Copy(BitConverter.GetBytes(latitude), 0, data, 21, 4);
                 Array.Copy(BitConverter.GetBytes(geofence.Radius), 0, data, 25, 4);
-                // In the 28-byte layout the alarm flags go into byte 3, InAlarm at bit 3 and
+                // In the 40-byte layout the alarm flags go into byte 3, InAlarm at bit 3 and
                 // OutAlarm at bit 5, so both set gives 0x28. The coordinates start at byte 17,
                 // after the 0x01 marker at byte 16.
                 data[3] = Convert.ToByte((Convert.ToByte(geofence.InAlarm) << 3) +

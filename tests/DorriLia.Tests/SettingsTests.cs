@@ -232,6 +232,16 @@ namespace DorriLia.Tests
                 .Select((n, i) => Value.Get(fence3(n), written[i])).ToArray()));
         }
 
+        /// <summary>A device whose fence IDs hold 40-byte records (marker at 16, coordinates at 17 and 21).</summary>
+        [Fact]
+        public void GeofencesOf40BytesAreWrittenAndReadBack()
+        {
+            string table = System.IO.Path.Combine(App.Dir, "ids40.csv");
+            System.IO.File.WriteAllLines(table, System.IO.File.ReadAllLines(System.IO.Path.Combine(Repo.Root, "stubs", "tracker", "ids.csv"))
+                .Select(l => l.StartsWith("310") ? l.Replace(",16,", ",40,") : l));
+            GeofencesAreWrittenAndReadBack(Eep2 + " --id-table \"" + table + "\"");
+        }
+
         [Theory]
         [InlineData("--model 26")]
         [InlineData("--model 26 --eep2")]
