@@ -517,9 +517,8 @@ namespace DorriLia
                     // The uint-to-int cast turns values above int.MaxValue negative, and a
                     // negative Maximum or Value throws here.
                     proBuffer.Maximum = (int)gprsmax;
-                    // This bar is not clamped like the fault and SMS bars, so a count above its
-                    // maximum throws and is handled by the catch.
-                    proBuffer.Value = (int)gprsbuffer;
+                    // Like the fault and SMS bars, this bar clamps the count to its maximum.
+                    proBuffer.Value = (int)(gprsbuffer > proBuffer.Maximum ? (uint)proBuffer.Maximum : gprsbuffer);
                     lblFaultCount.Text = obdfaultbuffer.ToString() + "/" + obdfaultmax.ToString();
                     proOBDFault.Maximum = (int)obdfaultmax;
                     // A ProgressBar throws when Value exceeds Maximum, so the count is clamped to
@@ -538,7 +537,7 @@ namespace DorriLia
 
                     lblFlash.Text = gpslogbuffer.ToString() + "/" + gpslogmax.ToString();
                     proFlash.Maximum = (int)gpslogmax;
-                    proFlash.Value = (int)gpslogbuffer;
+                    proFlash.Value = (int)(gpslogbuffer > proFlash.Maximum ? (uint)proFlash.Maximum : gpslogbuffer);
 
                     // Everything from offset 27 to the end of the reply is read as one ASCII
                     // string. If the reply is shorter than 27 bytes, this call or an earlier read
