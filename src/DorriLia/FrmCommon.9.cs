@@ -160,9 +160,9 @@ namespace DorriLia
                     if (IdDictionary.ContainsKey((ushort)0x280C))
                     {
                         var memValueProtocol = new byte[1];
-                        // SelectedIndex is passed through a string to reach a byte. An index of -1
-                        // gives "-1", which makes Convert.ToByte throw.
-                        memValueProtocol[0] = Convert.ToByte(cmbProtocol.SelectedIndex.ToString());
+                        // An empty selection is stored as 0 rather than -1, which Convert.ToByte
+                        // would reject.
+                        memValueProtocol[0] = Convert.ToByte(cmbProtocol.SelectedIndex == -1 ? 0 : cmbProtocol.SelectedIndex);
                         data = memValueProtocol;
                         var clsEEP2WriteStruct = new ClsEEP2WriteStruct(0x280C, 1, data);
                         commandList.Add(clsEEP2WriteStruct);
@@ -372,7 +372,7 @@ namespace DorriLia
                     if (!Program.g_devicetype.Equals(EnumDeviceTypeForMM.T322))
                     {
                         var memValue1 = new byte[1];
-                        memValue1[0] = Convert.ToByte(cmbProtocol.SelectedIndex.ToString());
+                        memValue1[0] = Convert.ToByte(cmbProtocol.SelectedIndex == -1 ? 0 : cmbProtocol.SelectedIndex);
                         data = memValue1;
                         checkAndSendCommand(0x100 * 2 + 0xAD, 0x280C, data, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                     }
@@ -380,7 +380,7 @@ namespace DorriLia
             }
 
             // Every write above only adds to the buffer. Nothing is sent until this flush runs.
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
             {
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
