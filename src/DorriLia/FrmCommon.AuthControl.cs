@@ -292,7 +292,7 @@ namespace DorriLia
                                 {
                                     // Output 1 is bit 0, output 2 is bit 1 and output 3 is bit 2.
                                     // For example, outputs 1 and 3 ticked gives 1 + 4 = 5.
-                                    nOutput = (c as CheckBox).Checked ? 1 : 0;
+                                    nOutput += (c as CheckBox).Checked ? 1 : 0;
                                 }
                                 else if (c.Name.Contains("Output2"))
                                 {
