@@ -92,6 +92,7 @@ namespace DorriLia
                                 // After a failed interval test with auto-check on, this form hides
                                 // and the waiting form takes over device detection again.
                                 backToWaitingForm();
+                                return;
                             }
                             else
                                 Program.g_intTestingIndex = 0;
