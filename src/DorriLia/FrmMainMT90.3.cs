@@ -309,6 +309,9 @@ namespace DorriLia
             g.Restore(gstate);
 
             g.DrawString(start, fnt, brush2, 0, -ascentPixel - 5);
+
+            g.Dispose();
+            fnt.Dispose();
         }
 
         public void showInfoInStatus(string info)
