@@ -161,9 +161,8 @@ namespace DorriLia
                         }
                         break;
                     case EnumCommandType.READ_ALL_MAIN_SETTINGS:
-                        // The minimum checked here is 46 bytes, but the GPS mode is read from byte
-                        // 116. A reply of 46 to 116 bytes passes this check and then throws
-                        // IndexOutOfRange when byte 116 is read.
+                        // The minimum checked here is 46 bytes. The GPS mode at byte 116 is read
+                        // only when the reply reaches it, and is 0 otherwise.
                         if (data.Length >= (46))
                         {
                             Int32 timediff = BitConverter.ToInt32(data, 0);
@@ -179,7 +178,7 @@ namespace DorriLia
                             Byte buzzerOff = data[39];
                             int gpstranstimezone =  BitConverter.ToInt32(data, 41);
                             Byte protocolSend = data[45];     //0 for sms, 1 for GPRS
-                            Byte gpsmode = data[116];//mode 1 for 2D, 2 for 3D
+                            Byte gpsmode = data.Length > 116 ? data[116] : (byte)0;//mode 1 for 2D, 2 for 3D
                             // Setting .Value on a NumericUpDown outside its Minimum/Maximum throws
                             // ArgumentOutOfRangeException. The device values assigned here are not
                             // clamped first.
@@ -508,11 +507,18 @@ namespace DorriLia
             if (!this.InvokeRequired)
             {
 
-                // After the device has been cleared, any commands still queued are dropped before
-                // all settings are read again.
+                // Any commands still queued are dropped, so a refused clear is not sent again; after
+                // a clear all settings are read again.
                 Program.g_ClsDorriLiaCOM.clearCommandList();
-                Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);    
-                Program.readAllSettings();
+                if (success)
+                {
+                    Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);    
+                    Program.readAllSettings();
+                }
+                else
+                {
+                    showInfoInStatus(DorriLia.Resources.Message.WriteDataFailed);
+                }
              
             }
             else
@@ -537,7 +543,7 @@ namespace DorriLia
                 String swVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                  TalbeNiaService.Service1 client = new TalbeNiaService.Service1();
                 String lastversion = client.GetLastSoftwareVersion();
-                 if (lastversion.CompareTo(swVersion) > 0)
+                 if (new Version(lastversion).CompareTo(new Version(swVersion)) > 0)
                  {
                      if (Program.MessageBoxShow(DorriLia.Resources.MSUpgradeResources.NewVersionComming + "(" + swVersion + "---" + lastversion + ")" + Program.g_strTitleName + DorriLia.Resources.MSUpgradeResources.ProcessClose,
                              DorriLia.Resources.MSUpgradeResources.ProgramName,
@@ -672,7 +678,7 @@ namespace DorriLia
             // The LED-off flag is the one byte at address 678. The buzzer flag is at 679, and the
             // device returns both at offsets 38 and 39 of the main settings reply.
             checkAndSendCommand(678, new Byte[] { yesno }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
        
         }
@@ -707,7 +713,7 @@ namespace DorriLia
             Byte yesno = Convert.ToByte(chkBuzzerOff.Checked);
 
             checkAndSendCommand(679, new Byte[] { yesno }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
             Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
@@ -771,7 +777,7 @@ namespace DorriLia
 
                 checkAndSendCommand((UInt32)offset, read_data, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             }
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
             Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
@@ -785,7 +791,8 @@ namespace DorriLia
             if (!_readingdata)
             {
                 sendWriteSleep(true);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -794,7 +801,8 @@ namespace DorriLia
             if (!_readingdata)
             {
                 sendWriteSleep(true);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -803,7 +811,8 @@ namespace DorriLia
             if (!_readingdata)
             {
                 sendWriteSleep(true);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
         private void sendWriteSMSSettings(Boolean sendnow)
@@ -820,7 +829,7 @@ namespace DorriLia
             checkAndSendCommand(640, readdata, (UInt16)readdata.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
             Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
