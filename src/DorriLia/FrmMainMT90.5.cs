@@ -31,7 +31,7 @@ namespace DorriLia
 
             // With sendnow false the commands stay queued, so a caller can stack several groups of
             // writes and flush them in one call.
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteMonitor_Click(object sender, EventArgs e)
@@ -61,15 +61,15 @@ namespace DorriLia
             byte[] a3 = BitConverter.GetBytes(Convert.ToUInt16(numSMSInterval.Value));
             checkAndSendCommand(256 + 16 + 256 + 256 + 16, a3, (ushort)a3.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);//0x320
 
-            // Index 0 of the report-times list is written as 0 instead of being parsed, since its
-            // text need not be a number.
-            if (cmbSMSReportTimes.SelectedIndex == 0) a3 = BitConverter.GetBytes((ushort)0);
+            // Index 0 of the report-times list, or an empty text, is written as 0 instead of being
+            // parsed, since that text is not a number.
+            if (cmbSMSReportTimes.SelectedIndex == 0 || cmbSMSReportTimes.Text.Length == 0) a3 = BitConverter.GetBytes((ushort)0);
             else a3 = BitConverter.GetBytes(Convert.ToUInt16(cmbSMSReportTimes.Text));
 
             // 0x322 follows the 2-byte interval at 0x320.
             checkAndSendCommand(256 + 16 + 256 + 256 + 16 + 2, a3, (ushort)a3.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);//0x322
 
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
 
@@ -207,7 +207,7 @@ namespace DorriLia
                 checkAndSendCommand(697, a7, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);//0x2B9
             }
 
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
 
@@ -312,8 +312,8 @@ namespace DorriLia
                 // For example, label 3 goes to slot 2.
                 int _index = Convert.ToInt32((ctr2array[0].Text)) - 1;
                 uint _Radius = Convert.ToUInt32((ctr1array[0] as NumericUpDown).Value);
-                double _Latitude = Convert.ToDouble((ctr3array[0] as TextBox).Text);
-                double _Longitude = Convert.ToDouble((ctr4array[0] as TextBox).Text);
+                double _Latitude = Convert.ToDouble((ctr3array[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
+                double _Longitude = Convert.ToDouble((ctr4array[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
                 bool _InAlarm = (ctr5array[0] as CheckBox).Checked;
                 bool _OutAlarm = (ctr6array[0] as CheckBox).Checked;
                 Program.g_GeoFence[_index].Radius = (uint)_Radius;
@@ -326,7 +326,7 @@ namespace DorriLia
             // After the fences are queued, all 128 bytes of geofence settings at 256 are read back
             // so the screen shows what the device stored.
             checkAndSendCommand(256, new byte[0], 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_GEOFENCE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
 
@@ -481,8 +481,8 @@ namespace DorriLia
 
                 int _index = Convert.ToInt32((ctr2array[0].Text)) - 1;
                 uint _Radius = Convert.ToUInt32((ctr1array[0] as NumericUpDown).Value);
-                double _Latitude = Convert.ToDouble((ctr3array[0] as TextBox).Text);
-                double _Longitude = Convert.ToDouble((ctr4array[0] as TextBox).Text);
+                double _Latitude = Convert.ToDouble((ctr3array[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
+                double _Longitude = Convert.ToDouble((ctr4array[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
                 bool _InAlarm = (ctr5array[0] as CheckBox).Checked;
                 bool _OutAlarm = (ctr6array[0] as CheckBox).Checked;
                 Program.g_GeoFence[_index].Radius = (uint)_Radius;
@@ -494,7 +494,7 @@ namespace DorriLia
             }
 
             checkAndSendCommand(256, new byte[0], 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_GEOFENCE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
 
@@ -519,7 +519,7 @@ namespace DorriLia
             // Tow seconds is one byte, so values above 255 keep only their low 8 bits.
             a1 = new byte[] { (byte)numTowSeconds.Value };
             checkAndSendCommand(670, a1, (ushort)a1.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);//0x29E
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteLog_Click(object sender, EventArgs e)
@@ -539,7 +539,8 @@ namespace DorriLia
                 // 0xC5, 0xC6 and 0xC4 are command codes sent with no data, not setting addresses.
                 // Each runs only after the user confirms.
                 checkAndSendCommand(198, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);//0xC6
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -548,7 +549,8 @@ namespace DorriLia
             if (Program.MessageBoxShow(Resources.Message.SureClearData, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 checkAndSendCommand(197, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);//0xC5
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -612,7 +614,8 @@ namespace DorriLia
             if (Program.MessageBoxShow(Resources.Message.SureClearData, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 checkAndSendCommand(196, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);//0xC4
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
 
         }
