@@ -232,7 +232,7 @@ namespace DorriLia
             // The name is UTF-16 encoded. 32 is passed as the field length, so a name longer than
             // 16 characters yields more bytes than that.
             checkAndSendCommand(2825, bytes, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -285,11 +285,8 @@ namespace DorriLia
                 {
                     FrmHistoryMap frmMap = new FrmHistoryMap();
                     frmMap.TrackerInfoAL = locationAL;
-                    // The map is shown owned by whichever main form variant exists. The later Show
-                    // calls then act on an already visible form.
-                    frmMap.Show(Program.g_frmMainMT90);
-                    frmMap.Show(Program.g_frmMainMT90A);
-                    frmMap.Show(Program.g_frmMainMT90S);
+                    // The map is shown once, owned by this main form variant.
+                    frmMap.Show(this);
                 }
             }
         }
@@ -310,9 +307,7 @@ namespace DorriLia
                     {
                         FrmHistoryMap frmHistoryMap = new FrmHistoryMap();
                         frmHistoryMap.LineAL = locationAL;
-                        frmHistoryMap.Show(Program.g_frmMainMT90);
-                        frmHistoryMap.Show(Program.g_frmMainMT90A);
-                        frmHistoryMap.Show(Program.g_frmMainMT90S);
+                        frmHistoryMap.Show(this);
                     }
                 }
             }
@@ -359,8 +354,13 @@ namespace DorriLia
             if (tpanel.RowCount - 1 - fixedRowCount < 8)
             {
                 // This returns -1 when no slot is both unused in this table and empty or out of
-                // range. Indexing g_GeoFence with it then throws.
+                // range. No fence is added then.
                 int index = findFirstNoSetGeoFenceIndex(tag == 0 ? true : false);
+                if (index < 0)
+                {
+                    Program.MessageBoxShow(DorriLia.Resources.Message.MaxGeoFence, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 if (tag == 0)
                     Program.g_GeoFence[index].inSetSMS = true;
                 else
@@ -718,7 +718,7 @@ namespace DorriLia
                 // LineString per trip.
                 locationAL = Program.g_DataBase.getLocationInfoRecord(tripinfo.BeginTime, tripinfo.EndTime, 1, tripinfo.IMEI, 3);
                 for (int i = 0; i < locationAL.Count; i++)
-                    xw.WriteString(locationAL[i].GpsInfo.Longitude.ToString("0.0000000000") + "," + locationAL[i].GpsInfo.Latitude.ToString("0.0000000000") + ",10\r\n");
+                    xw.WriteString(locationAL[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," + locationAL[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10\r\n");
                 xw.WriteEndElement();
                 xw.WriteEndElement();
                 xw.WriteEndElement();
