@@ -81,7 +81,7 @@ namespace DorriLia
                 // mirrored coordinates. Ten decimal places keep the stored precision, for example
                 // 113.9 is written as "113.9000000000". An empty list writes an empty coordinates
                 // element.
-                w.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000") + "," + trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000") + ",10\r\n");
+                w.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," + trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10\r\n");
             }
             // These five closes end coordinates, LineString, Placemark, Document and kml, in that
             // order.
@@ -160,9 +160,9 @@ namespace DorriLia
                             // For example, 70000 records give 70000 / 65534 = 1 with remainder
                             // 4466, so the page count is 2.
                             int page = (trackinfoal.Count % maxcount == 0) ? (int)(trackinfoal.Count / maxcount) : (int)(trackinfoal.Count / maxcount + 1);
-                            // k runs from 0 through page inclusive. Each k builds a table named
+                            // k runs from 0 up to page, exclusive. Each k builds a table named
                             // "history" plus k and writes it to the same file.
-                            for (int k = 0; k <= page; k++)
+                            for (int k = 0; k < page; k++)
                             {
                                 System.Data.DataTable dt = new System.Data.DataTable("history" + k.ToString());
                                 dt.Columns.Add(WinFormResource.GPSTime);
@@ -259,9 +259,9 @@ namespace DorriLia
                                 dt.Columns.Add(WinFormResource.Odometers);
                                 dt.Columns.Add(WinFormResource.AverageSpeed);
 
-                                // This loop starts at the page's first index and continues to the
-                                // end of the list.
-                                for (int i = (int)(k * maxcount); i < trackinfoal.Count; ++i)
+                                // This loop starts at the page's first index and stops at the
+                                // page's last index or the end of the list.
+                                for (int i = (int)(k * maxcount); i < (((k + 1) * maxcount) > trackinfoal.Count ? trackinfoal.Count : ((k + 1) * maxcount)); ++i)
                                 {
                                     ClsTripInfo clinfo = trackinfoal[i];
                                     dt.Rows.Add(clinfo.IMEI,
@@ -415,7 +415,7 @@ namespace DorriLia
                                 sw.WriteLine(clinfo.IMEI+","+clinfo.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") + "," +
                                                 clinfo.EndTime.ToString("yyyy-MM-dd HH:mm:ss") + "," +
                                                 (clinfo.EndTime-clinfo.BeginTime).ToString() + "," +
-                                                (clinfo.EndOdometers-clinfo.BeginOdometers).ToString()+ "," +
+                                                ((float)(clinfo.EndOdometers-clinfo.BeginOdometers) / 1000f).ToString()+ "," +
                                                 clinfo.AverageSpeed.ToString("0.0")
                                                 );
                                 if (i % 10 == 0)
