@@ -299,7 +299,8 @@ namespace DorriLia
                 dialog.FileName = (name.Length > 0 ? name + "-" : "") + MMName + "-" + tm + ".mms";
 
             dialog.OverwritePrompt = true;
-            dialog.ShowDialog();
+            if (dialog.ShowDialog() != DialogResult.OK)
+                return;
             // The file name stays empty when the dialog is cancelled and no name was preset. In
             // that case nothing is written.
             if (dialog.FileName != "")
