@@ -70,10 +70,12 @@ namespace DorriLia
             {
                 // The text is first drawn in white one pixel down-left as a shadow, then drawn
                 // with _brush on top so it stays readable over the bar fill.
-                g.DrawString(s, f, new SolidBrush(Color.White), px - i, py + i);
+                g.DrawString(s, f, Brushes.White, px - i, py + i);
             }
             g.DrawString(s, f, _brush, px, py);
             g.Flush();
+            f.Dispose();
+            g.Dispose();
         }
 
         /// <summary>
@@ -289,12 +291,11 @@ namespace DorriLia
                             writer.WriteStartElement("coordinates");
                             List<ClsLocationInfo> locational = Program.g_DataBase.getLocationInfoRecord(ti.BeginTime, ti.EndTime, 1, ti.IMEI, 3);
                             // Coordinates use KML order: longitude, latitude, altitude, with a
-                            // fixed altitude of 10 and ten decimal places. The invariant culture
-                            // is not passed to ToString, so a locale with a comma decimal
-                            // separator would corrupt this list.
+                            // fixed altitude of 10 and ten decimal places, written with the
+                            // invariant culture's decimal point.
                             for (int i = 0; i < locational.Count; i++)
-                                writer.WriteString(locational[i].GpsInfo.Longitude.ToString("0.0000000000") + ","
-                                    + locational[i].GpsInfo.Latitude.ToString("0.0000000000") + ",10" + "\r\n");
+                                writer.WriteString(locational[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ","
+                                    + locational[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10" + "\r\n");
                             
                             writer.WriteEndElement();
                             
@@ -371,8 +372,8 @@ namespace DorriLia
 
                         writer.WriteStartElement("coordinates");
                         for( int i = 0; i < trackinfoal.Count;i++ )
-                            writer.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000") + ","
-                                + trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000") + ",10" + "\r\n");
+                            writer.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ","
+                                + trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10" + "\r\n");
                         writer.WriteEndElement();
                     }
                     writer.WriteEndElement();                    
