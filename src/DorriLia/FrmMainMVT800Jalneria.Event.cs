@@ -26,16 +26,17 @@ namespace DorriLia
                 // Set while the controls are being filled so the write buttons and writeAllData do
                 // nothing meanwhile; it is cleared before the write prompt.
                 _readingdata = true;
+                try
+                {
                 Program.g_bolHasModalForm = false;
                 ClsConfig loadedSet = new ClsConfig(dia.FileName);
                 //Read Main Settings
                 txtCountryCode.Text = loadedSet.Read("CountryCode", "");
                 txtListenIn.Text = loadedSet.Read("ListenIn", "");
-                // The three combo keys default to an empty string, and Convert.ToInt32 on an empty
-                // string throws, so a file without these keys stops the load at this point.
-                cmbGPSSleepMode.SelectedIndex = Convert.ToInt32(loadedSet.Read("GPSSleepMode", ""));
-                cmbInput2TriggerMode.SelectedIndex = Convert.ToInt32(loadedSet.Read("Input2TriggerMode", ""));
-                cmbInput3TriggerMode.SelectedIndex = Convert.ToInt32(loadedSet.Read("Input3TriggerMode", ""));
+                // The three combo keys default to the first item when absent from the file.
+                cmbGPSSleepMode.SelectedIndex = Convert.ToInt32(loadedSet.Read("GPSSleepMode", "0"));
+                cmbInput2TriggerMode.SelectedIndex = Convert.ToInt32(loadedSet.Read("Input2TriggerMode", "0"));
+                cmbInput3TriggerMode.SelectedIndex = Convert.ToInt32(loadedSet.Read("Input3TriggerMode", "0"));
                 // Assigning a value outside a NumericUpDown's Minimum and Maximum throws, so every
                 // numeric key must be within its control's range.
                 numSpeedingAlarm.Value = Convert.ToInt32(loadedSet.Read("Speeding", "0"));
@@ -86,10 +87,14 @@ namespace DorriLia
                 numLatitude.Value = Convert.ToDecimal(loadedSet.Read("Latitude", "0"));
                 numLongitude.Value = Convert.ToDecimal(loadedSet.Read("Longitude", "0"));
                 numRadius.Value = Convert.ToDecimal(loadedSet.Read("Radius", "0"));
+                }
+                finally
+                {
                 Program.g_bolHasModalForm = false;
                 // Must be cleared before writeAllData, which does nothing while _readingdata is
                 // true.
                 _readingdata = false;
+                }
                 //配置更换完后提示是否要写到设备中
                 if (Program.MessageBoxShow(Resources.Message.WriteDataToDevice, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -345,6 +347,14 @@ namespace DorriLia.Tests
                 { "txtInput2Header", "Door" }, { "txtAPN", "web" },
             };
             SaveLoadAndReadBack(form, "jalneria.mms", values);
+            // A file without the three combo keys loads them as the first item, and writes go on.
+            File.WriteAllText(nextFile, Regex.Replace(File.ReadAllText(nextFile), "<(GPSSleepMode|Input2TriggerMode|Input3TriggerMode)>[^<]*</\\1>", ""));
+            Set(form, "cmbGPSSleepMode", 1);
+            Press(form, "btnLoadSettings");
+            Assert.Equal(0, Get(form, "cmbGPSSleepMode", 0));
+            Assert.Equal("44", Get(form, "txtCountryCode", ""));
+            Assert.False(App.On(() => App.Field<bool>(form, "_readingdata")));
+            Drain();
         }
 
         [Fact]
