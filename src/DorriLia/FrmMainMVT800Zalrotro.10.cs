@@ -363,6 +363,8 @@ public partial class FrmMainMVT800Zalrotro : Form
             // send commands to the device as controls are filled in. It has to be cleared before
             // writeAllData, which also checks it.
             _readingdata = true;
+            try
+            {
             Program.g_bolHasModalForm = false;
             ClsConfig config = new ClsConfig(openFileDialog1.FileName);
             string sleep_mode = config.Read("SleepMode", "0");
@@ -377,9 +379,9 @@ public partial class FrmMainMVT800Zalrotro : Form
             numSMSTimeZone.Value = Convert.ToInt32(config.Read("SMSTimezone", "0"));
             numTowSeconds.Value = Convert.ToUInt16(config.Read("TowAlarm", "0"));
 
-            // Only slots 0 to 2 are read from the file. The monitor numbers below come from slots
-            // 3 and 4 as they are already in memory, not from this file.
-            for (int i = 0; i < 3; i++)
+            // Slots 0 to 4 are read from the file. The monitor numbers below come from slots
+            // 3 and 4 as read from this file.
+            for (int i = 0; i < 5; i++)
                 readSMSAuth(i, config);
             for (int i = 0; i < 3; i++)
                 loadSMSAuth(i);
@@ -474,9 +476,13 @@ public partial class FrmMainMVT800Zalrotro : Form
             txtHighFuel.Text = config.Read("HighFuel", "");
             txtLowFuel.Text = config.Read("LowFuel", "");
 
+            }
+            finally
+            {
             Program.g_bolHasModalForm = false;
 
             _readingdata = false;
+            }
 
             // Only after all controls are filled and _readingdata is cleared does the user get
             // asked whether to send the loaded settings to the device.
@@ -540,7 +546,7 @@ public partial class FrmMainMVT800Zalrotro : Form
     {
         byte onoff = Convert.ToByte(chkEngineCheck.Checked);
         checkAndSendCommand((ushort)0x2C8, new byte[] { onoff }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-        if (sendnow)
+        if (sendnow && Program.g_ClsDorriLiaCOM != null)
             Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
     }
 
@@ -617,7 +623,8 @@ public partial class FrmMainMVT800Zalrotro : Form
             sendWriteGPRSSettings(false);
             sendWriteGPRSAuth(false);
 
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null)
+                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
     }
 
