@@ -181,7 +181,7 @@ namespace DorriLia
                         var iGPRSTimeZone = BitConverter.ToInt32(data, 41);
                         byte iEngineCheck = data[45];
                         byte iEnableJamer = data[72];
-                        byte iUserTransferType = data[117];
+                        byte iUserTransferType = data.Length > 117 ? data[117] : (byte)0;
 
                         numSMSTimeZone.Value = iTimeZone;
                         numSMSDistanceInterval.Value = iUARTMessageOut;
@@ -207,13 +207,13 @@ namespace DorriLia
                         chkBuzzerOff.Checked = System.Convert.ToBoolean(iBuzzerOff);
 
                         numGPRSTimezone.Value = iGPRSTimeZone;
-                        chkEngineCheck.Checked = System.Convert.ToBoolean(iEnableJamer);
+                        chkEngineCheck.Checked = System.Convert.ToBoolean(iEngineCheck);
 
                         #region OBD adjust speedometer
 
                         // The speedometer source and transfer coefficient are read only for this
-                        // device type.
-                        if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro)
+                        // device type, and only when the reply reaches byte 88.
+                        if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro && data.Length > 88)
                         {
                             byte speedometer = data[88];
                             // Values above 1 are clamped to 1, so the selected index is always 0
@@ -498,8 +498,9 @@ namespace DorriLia
         }
         /// <summary>
         /// After a delete, the pending command list is dropped before all settings are queued for
-        /// reading again. The form then reflects the device state after the delete. The success
-        /// flag is not checked.
+        /// reading again. The form then reflects the device state after the delete. A failed
+        /// delete drops the list too, so it is not sent again, and only shows the failure in the
+        /// status bar.
         /// </summary>
         public void DeleteDataResponsed(bool success)
         {
@@ -507,8 +508,13 @@ namespace DorriLia
             if (InvokeRequired == false)
             {
                 Program.g_ClsDorriLiaCOM.clearCommandList();
-                Program.MessageBoxShow(Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                Program.readAllSettings();
+                if (success)
+                {
+                    Program.MessageBoxShow(Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    Program.readAllSettings();
+                }
+                else
+                    showInfoInStatus(Message.WriteDataFailed);
             }
             else
             {
@@ -532,8 +538,8 @@ namespace DorriLia
                 String CurrentVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 DorriLia.TalbeNiaService.Service1 iriss = new DorriLia.TalbeNiaService.Service1();
                 string LastedVersion = iriss.GetLastSoftwareVersion();
-                // The versions are compared as strings, not as Version objects.
-                if (LastedVersion.CompareTo(CurrentVersion) > 0)
+                // The versions are compared as Version objects, part by part.
+                if (new Version(LastedVersion).CompareTo(new Version(CurrentVersion)) > 0)
                 {
                     if (Program.MessageBoxShow(MSUpgradeResources.NewVersionComming + "(" + CurrentVersion + "---" + LastedVersion + ")" +
                        Program.g_strTitleName + MSUpgradeResources.ProcessClose, MSUpgradeResources.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
@@ -665,7 +671,7 @@ namespace DorriLia
             byte iLedOff = Convert.ToByte(chkLEDOff.Checked);
           
             checkAndSendCommand(678, new byte[1] { iLedOff }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void chkLEDOff_CheckedChanged(object sender, EventArgs e)
@@ -700,7 +706,7 @@ namespace DorriLia
             byte iBuzzerOff = Convert.ToByte(chkBuzzerOff.Checked);
           
             checkAndSendCommand(679, new byte[1] { iBuzzerOff }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void chkBuzzerOff_CheckedChanged(object sender, EventArgs e)
         {
@@ -749,7 +755,7 @@ namespace DorriLia
             {
                 checkAndSendCommand(676, new byte[1] { 2 }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             }
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
         /// <summary>
