@@ -29,7 +29,7 @@ namespace DorriLia
 
       // With sendnow false, the commands stay in the buffer so a caller can batch several groups
       // and send them together.
-      if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+      if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
     }
 
     private void btnWriteSMS_Click(object sender, EventArgs e)
@@ -109,7 +109,7 @@ namespace DorriLia
       Program.g_SMSAuth[4].Phone_Number = txtMonitorNO2.Text;
       checkAndSendSMSAuth(Program.g_SMSAuth[4], 4);
 
-      if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+      if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
     }
 
     private void btnWriteMonitor_Click(object sender, EventArgs e)
@@ -141,7 +141,7 @@ namespace DorriLia
       else Socket_Command_Data = System.BitConverter.GetBytes((UInt16)0);
       checkAndSendCommand(802, Socket_Command_Data, (ushort)Socket_Command_Data.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
-      if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+      if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
     }
 
     private void btnWriteSMSTrack_Click(object sender, EventArgs e)
@@ -256,7 +256,7 @@ namespace DorriLia
       checkAndSendCommand(712, Socket_Command_Command, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
       #endregion
 
-      if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+      if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
     }
 
     private void btnWriteGPRSBasic_Click(object sender, EventArgs e)
@@ -381,8 +381,8 @@ namespace DorriLia
         // [0] lookups fail.
         int index = Convert.ToInt32(ctlIndex[0].Text) - 1;
         uint radius = Convert.ToUInt32((ctlRadius[0] as NumericUpDown).Value);
-        double lat = Convert.ToDouble((ctlLat[0] as TextBox).Text);
-        double lon = Convert.ToDouble((ctlLon[0] as TextBox).Text);
+        double lat = Convert.ToDouble((ctlLat[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
+        double lon = Convert.ToDouble((ctlLon[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
         bool Enter = (ctlEnter[0] as CheckBox).Checked;
         bool Exit = (ctlExit[0] as CheckBox).Checked;
 
@@ -400,7 +400,7 @@ namespace DorriLia
 
       #endregion
 
-      if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+      if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
     }
 
     private void btnWriteGPRSAuth_Click(object sender, EventArgs e)
