@@ -136,10 +136,8 @@ namespace DorriLia
 			}
 		}
 		/// <summary>
-		/// Loads the photo channel permissions from the "PhotoAuth" section. This reader covers
-		/// fewer entries than writePhotoAuth saves. Fields with no read line here, such as
-		/// AutoAnswerCall, Heartbeat, TimeInterval or OilSteal, keep whatever value g_PhotoAuth
-		/// already held in memory. Does nothing when config is null.
+		/// Loads the photo channel permissions from the "PhotoAuth" section. This reader restores
+		/// every entry writePhotoAuth saves. Does nothing when config is null.
 		/// </summary>
 		private void readPhotoAuth(ClsConfig config)
 		{
@@ -181,10 +179,31 @@ namespace DorriLia
 				Program.g_PhotoAuth.SOS_Enable = Convert.ToBoolean(config.Read(ename, "Input1Active", "True"));
 				Program.g_PhotoAuth.Speeding_Enable = Convert.ToBoolean(config.Read(ename, "Speeding", "True"));
 				Program.g_PhotoAuth.Tow_Alarm_Enable = Convert.ToBoolean(config.Read(ename, "Tow", "True"));
+				Program.g_PhotoAuth.Auto_Answer_Incoming_Call_Enable = Convert.ToBoolean(config.Read(ename, "AutoAnswerCall", "False"));
+				Program.g_PhotoAuth.Call_to_Activate_GPRS = Convert.ToBoolean(config.Read(ename, "CallToActiveGPRS", "False"));
+				Program.g_PhotoAuth.Current_Location_Report_Enable = Convert.ToBoolean(config.Read(ename, "LocationReport", "False"));
+				Program.g_PhotoAuth.Enter_Sleep_Enable = Convert.ToBoolean(config.Read(ename, "EnterSleep", "False"));
+				Program.g_PhotoAuth.Exit_Sleep_Enable = Convert.ToBoolean(config.Read(ename, "ExitSleep", "False"));
+				Program.g_PhotoAuth.External_Power_Off_Enable = Convert.ToBoolean(config.Read(ename, "ExtPowerOff", "False"));
+				Program.g_PhotoAuth.FALL_DOWN_Enable = Convert.ToBoolean(config.Read(ename, "FallDown", "False"));
+				Program.g_PhotoAuth.Get_GPS_Signal_Enable = Convert.ToBoolean(config.Read(ename, "ExitGPSNoneArea", "False"));
+				Program.g_PhotoAuth.Heading_Change_Report_Enable = Convert.ToBoolean(config.Read(ename, "HeadingChange", "False"));
+				Program.g_PhotoAuth.Heartbeat_Report_Enable = Convert.ToBoolean(config.Read(ename, "Heartbeat", "True"));
+				Program.g_PhotoAuth.Listen_in_Enable = Convert.ToBoolean(config.Read(ename, "Listening", "False"));
+				Program.g_PhotoAuth.Low_Battery_Enable = Convert.ToBoolean(config.Read(ename, "LowBattery", "False"));
+				Program.g_PhotoAuth.Low_External_Power_Enable = Convert.ToBoolean(config.Read(ename, "LowExtPower", "False"));
+				Program.g_PhotoAuth.No_GPS_Signal_Enable = Convert.ToBoolean(config.Read(ename, "EnterGPSNoneArea", "False"));
+				Program.g_PhotoAuth.Reject_Incoming_Call_Enable = Convert.ToBoolean(config.Read(ename, "RejectCall", "False"));
+				Program.g_PhotoAuth.Report_Location_after_Calling_in_Enable = Convert.ToBoolean(config.Read(ename, "LocationAfterCall", "False"));
+				Program.g_PhotoAuth.Time_Interval_Report_Enable = Convert.ToBoolean(config.Read(ename, "TimeInterval", "True"));
+				Program.g_PhotoAuth.OilSteal = Convert.ToBoolean(config.Read(ename, "OilSteal", "True"));
+				Program.g_PhotoAuth.Arm = Convert.ToBoolean(config.Read(ename, "Arm", "True"));
+				Program.g_PhotoAuth.Disarm = Convert.ToBoolean(config.Read(ename, "Disarm", "True"));
+				Program.g_PhotoAuth.Stealing = Convert.ToBoolean(config.Read(ename, "Stealing", "True"));
 			}
 		}
 		/// <summary>
-		/// Loads the GPRS channel permissions from the fixed section "GPRSAuth". Unlike the photo
+		/// Loads the GPRS channel permissions from the fixed section "GPRSAuth". Like the photo
 		/// reader, this one restores every entry writeAuth saves, so no g_GPRSAuth field keeps a
 		/// stale value after a load without errors. Does nothing when config is null.
 		/// </summary>
@@ -214,8 +233,8 @@ namespace DorriLia
 				Program.g_GPRSAuth.Get_GPS_Signal_Enable = Convert.ToBoolean(config.Read(ename, "ExitGPSNoneArea", "False"));
 				Program.g_GPRSAuth.GPS_Antenna_Cut_Enable = Convert.ToBoolean(config.Read(ename, "AntennnaCut", "False"));
 				Program.g_GPRSAuth.Heading_Change_Report_Enable = Convert.ToBoolean(config.Read(ename, "HeadingChange", "False"));
-				// Heartbeat and time interval reports default to on here. For the photo channel,
-				// these fields are not read at all.
+				// Heartbeat and time interval reports default to on here. The photo reader uses
+				// the same defaults.
 				Program.g_GPRSAuth.Heartbeat_Report_Enable = Convert.ToBoolean(config.Read(ename, "Heartbeat", "True"));
 				Program.g_GPRSAuth.Impact_Enable = Convert.ToBoolean(config.Read(ename, "Impact", "True"));
 				Program.g_GPRSAuth.In1_Call_Enable = Convert.ToBoolean(config.Read(ename, "Input1Call", "False"));
