@@ -30,6 +30,8 @@ namespace DorriLia
                 // While _readingdata is true, writeAllData and btnWriteVIN_Click do nothing. This
                 // keeps control changes made during the load from being sent to the device.
                 _readingdata = true;
+                try
+                {
                 Program.g_bolHasModalForm = false;
                 ClsConfig _configdb = new ClsConfig(od.FileName);
                 //不睡眠，浅度，深度
@@ -228,10 +230,14 @@ namespace DorriLia
                 _txtStarting.Text = _configdb.Read("StartingHeader", "");
                 _txtStop.Text = _configdb.Read("StopHeader", "");
 
+                }
+                finally
+                {
                 Program.g_bolHasModalForm = false;
                 // This must be cleared before the prompt below, otherwise writeAllData at the end
                 // would do nothing.
                 _readingdata = false;
+                }
 
                 //是否直接写入设备
                 if (Program.MessageBoxShow(Resources.Message.WriteDataToDevice, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
@@ -314,7 +320,8 @@ namespace DorriLia
                 // The VIN is written to settings address 0x00001000. The command is queued first
                 // and sent by the next call.
                 checkAndSendCommand(0x00001000, bytes, (UInt16)bytes.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
         
@@ -695,7 +702,8 @@ namespace DorriLia
                 sendWriteGPRSSettings(false);
                 sendWriteGPRSAuth(false);
                 sendWriteBuzzerAuth(false);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
