@@ -109,7 +109,8 @@ namespace DorriLia
             // the fractional days and throws OverflowException outside 0..65535.
             sztmp = BitConverter.GetBytes(Convert.ToUInt16((datBuyCar.Value - new DateTime(2000, 1, 1)).TotalDays));
             checkAndSendCommand(0x116F, sztmp, (ushort)sztmp.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null)
+                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteOBDDiagnostic_Click(object sender, EventArgs e)
@@ -195,7 +196,8 @@ namespace DorriLia
             data[41] = (byte)(numVoltageLow.Value * 10);
 
             checkAndSendCommand(0x10ED, data, (ushort)data.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null)
+                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private Int32 getInt8ValueFromByte(byte data)
@@ -225,17 +227,17 @@ namespace DorriLia
             numMaxRPM.Value = (decimal)BitConverter.ToUInt16(data,3)> numMaxRPM.Maximum ? numMaxRPM.Maximum : (decimal)BitConverter.ToUInt16(data,3);
             numCoolantMaxTemperature.Value = (decimal)data[5] ;
 
-            // The device stores seconds and the control shows minutes, so the cap is applied to
-            // the seconds before dividing by 60; 300 becomes 5.
-            numParkingNotTurnOffTime.Value = (((decimal)BitConverter.ToUInt16(data, 6)) > numParkingNotTurnOffTime.Maximum?numParkingNotTurnOffTime.Maximum:((decimal)BitConverter.ToUInt16(data, 6))) / 60;
+            // The device stores seconds and the control shows minutes, so the seconds are divided
+            // by 60 before the cap is applied; 300 becomes 5.
+            numParkingNotTurnOffTime.Value = (((decimal)BitConverter.ToUInt16(data, 6)) / 60) > numParkingNotTurnOffTime.Maximum ? numParkingNotTurnOffTime.Maximum : (((decimal)BitConverter.ToUInt16(data, 6)) / 60);
 
             numFatigueDrivingTime.Value = ((decimal)BitConverter.ToUInt16(data, 8)) > numFatigueDrivingTime.Maximum ? numFatigueDrivingTime.Maximum : ((decimal)BitConverter.ToUInt16(data, 8));
             numFatigueDrivingParkingTime.Value = ((decimal)BitConverter.ToUInt16(data, 10)) > numFatigueDrivingParkingTime.Maximum ? numFatigueDrivingParkingTime.Maximum : ((decimal)BitConverter.ToUInt16(data, 10));
 
             // Stored value is the entered figure times 1000; 5000000 reads back as 5000.
-            numMaintenanceReminder.Value = (((decimal)BitConverter.ToUInt32(data, 12)) > numMaintenanceReminder.Maximum ? numMaintenanceReminder.Maximum : ((decimal)BitConverter.ToUInt32(data, 12))) / 1000;
+            numMaintenanceReminder.Value = (((decimal)BitConverter.ToUInt32(data, 12)) / 1000) > numMaintenanceReminder.Maximum ? numMaintenanceReminder.Maximum : (((decimal)BitConverter.ToUInt32(data, 12)) / 1000);
             // Stored as seconds; 86400 per day, so 2592000 reads back as 30.
-            numMaintenanceRuntime.Value = (((decimal)BitConverter.ToUInt32(data, 16)) > numMaintenanceRuntime.Maximum ? numMaintenanceRuntime.Maximum : ((decimal)BitConverter.ToUInt32(data, 16))) / 86400;
+            numMaintenanceRuntime.Value = (((decimal)BitConverter.ToUInt32(data, 16)) / 86400) > numMaintenanceRuntime.Maximum ? numMaintenanceRuntime.Maximum : (((decimal)BitConverter.ToUInt32(data, 16)) / 86400);
 
             numIdentificationsHigh.Value = (decimal)data[28] ;
             numIdentificationsLow.Value = (decimal)data[29] ;
@@ -317,9 +319,9 @@ namespace DorriLia
                 // Stored as the entered figure times 30, so 90 reads back as 3.
                 _numMaintanceTimes[i].Value = (decimal)(t / (30));
             }
-            // The date is only applied when these bytes pass the check; otherwise the picker keeps
-            // its current value.
-            if (data[66] <= 12 && data[67] <= 31)
+            // The date is only applied when it is not past the picker's MaxDate; otherwise the
+            // picker keeps its current value.
+            if (new DateTime(2000, 1, 1).AddDays(BitConverter.ToUInt16(data, 65)) <= datBuyCar.MaxDate)
             {
                 DateTime dtemp = new DateTime(2000,1,1);
                 // Day count since 2000-01-01; 366 gives 2001-01-01.
@@ -356,7 +358,10 @@ namespace DorriLia
             {
                 // Pending commands are dropped before every setting is read back from the device.
                 Program.g_ClsDorriLiaCOM.clearCommandList();
-                Program.MessageBoxShow(Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                if (success)
+                    Program.MessageBoxShow(Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                else
+                    Program.MessageBoxShow(Resources.Message.WriteDataFailed, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 Program.readAllSettings();
             }
             else
@@ -379,8 +384,8 @@ namespace DorriLia
                 string LastVersion = service1.GetLastSoftwareVersion();
 
 
-                // String comparison of the version texts, not a numeric comparison.
-                if (LastVersion.CompareTo(oldSoftVersion) > 0)
+                // Numeric comparison of the version components.
+                if (new Version(LastVersion).CompareTo(new Version(oldSoftVersion)) > 0)
                 {
                     if (Program.MessageBoxShow(MSUpgradeResources.NewVersionComming + "(" + oldSoftVersion + "---" + LastVersion + ")" + Program.g_strTitleName + MSUpgradeResources.ProcessClose, MSUpgradeResources.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -538,7 +543,7 @@ namespace DorriLia
 
             checkAndSendCommand(0x2A6, new byte[] { outdataLEDClose }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
@@ -584,7 +589,7 @@ namespace DorriLia
             checkAndSendCommand(0x2A7, new byte[] { outdataBuzzerClose }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
 
@@ -644,7 +649,7 @@ namespace DorriLia
                 checkAndSendCommand((UInt32)offset, data, (UInt16)1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             }
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -688,7 +693,7 @@ namespace DorriLia
 
             checkAndSendCommand(0x280, password, (ushort)password.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
@@ -766,7 +771,7 @@ namespace DorriLia
             Program.g_SMSAuth[4].Phone_Number = this.txtMonitorNO2.Text;
             this.checkAndSendSMSAuth(Program.g_SMSAuth[4], 4);
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
@@ -797,11 +802,15 @@ namespace DorriLia
             if (cmbSMSReportTimes.SelectedIndex == 0)
                 data = BitConverter.GetBytes((UInt16)0);
             else
-                data = BitConverter.GetBytes(Convert.ToUInt16(cmbSMSReportTimes.Text));
+            {
+                UInt16 _times;
+                UInt16.TryParse(cmbSMSReportTimes.Text, out _times);
+                data = BitConverter.GetBytes(_times);
+            }
             checkAndSendCommand(0x322, data, (ushort)data.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
