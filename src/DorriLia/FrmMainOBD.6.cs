@@ -160,12 +160,13 @@ namespace DorriLia
                 Control[] wl4 = pan.Controls.Find("chkEnter", true);
                 Control[] wl5 = pan.Controls.Find("chkExit", true);
                 // The label shows a 1-based fence number, so 1 maps to slot 0 of g_GeoFence. A
-                // label that is not a number, or latitude and longitude text that does not parse,
-                // throws here and stops the rest of the fences from being sent.
+                // label that is not a number throws here; a fence whose latitude or longitude text
+                // does not parse is skipped and keeps its stored values.
                 int _index = Convert.ToInt32(wl[0].Text) - 1;
                 uint _r = Convert.ToUInt32((wp[0] as NumericUpDown).Value);
-                double _la = Convert.ToDouble((wl2[0] as TextBox).Text);
-                double _lo = Convert.ToDouble((wl3[0] as TextBox).Text);
+                double _la, _lo;
+                if (!double.TryParse((wl2[0] as TextBox).Text, out _la) || !double.TryParse((wl3[0] as TextBox).Text, out _lo))
+                    continue;
                 bool _enter = (wl4[0] as CheckBox).Checked;
                 bool _exit = (wl5[0] as CheckBox).Checked;
 
@@ -185,7 +186,7 @@ namespace DorriLia
 
             // With sendnow false the commands stay in the buffer, so a caller can queue several
             // groups and send them in one batch.
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteAuth_Click(object sender, EventArgs e)
@@ -206,7 +207,7 @@ namespace DorriLia
             checkAndSendCommand(0x298, data, 2, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             data = new byte[1] { (byte)(this.numTowSeconds.Value) };
             checkAndSendCommand(0x29E, data, (UInt16)data.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteLog_Click(object sender, EventArgs e)
@@ -221,7 +222,8 @@ namespace DorriLia
             if (Program.MessageBoxShow(Resources.Message.SureClearData, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 checkAndSendCommand(0xC6, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -230,7 +232,8 @@ namespace DorriLia
             if (Program.MessageBoxShow(Resources.Message.SureClearData, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 checkAndSendCommand(0xC5, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -253,7 +256,8 @@ namespace DorriLia
             if (Program.MessageBoxShow(Resources.Message.SureClearData, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 checkAndSendCommand(0xC4, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }  
         }
 
@@ -261,9 +265,10 @@ namespace DorriLia
         {
             if (Program.MessageBoxShow(Resources.Message.SureClearData, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
-                // This clear is only queued here; nothing is sent until another action flushes the
-                // buffer.
+                // This clear is queued and then the buffer is sent at once.
                 checkAndSendCommand(0xC7, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }  
         }
 
