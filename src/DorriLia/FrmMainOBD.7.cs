@@ -156,7 +156,7 @@ namespace DorriLia
 
             // When sendnow is false, the two commands stay queued until some later caller flushes
             // the buffer.
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -309,9 +309,14 @@ namespace DorriLia
                 else  
                     smsgeoflag = 0;
 
-                // No check is made for -1 before indexing, so this relies on the row limit above
-                // staying within the number of free slots.
+                // -1 means no free slot; the user is told and nothing is added.
                 int findgeoindex = findFirstNoSetGeoFenceIndex(smsgeoflag!=0);
+                if (findgeoindex < 0)
+                {
+                    Program.MessageBoxShow(DorriLia.Resources.Message.MaxGeoFence, Program.g_strTitleName,
+                                   MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 if (btype == 0)
                     Program.g_GeoFence[findgeoindex].inSetSMS = true;
                 else 
@@ -683,8 +688,8 @@ namespace DorriLia
                                 try
                                 {
                                     // An existing file is deleted first so FileMode.Create starts
-                                    // clean. If the delete fails, the method returns early and
-                                    // skips ChangeComCheck(true) at the end.
+                                    // clean. If the delete fails, ChangeComCheck(true) is called
+                                    // before the method returns early.
                                     File.Delete(saveFileDialog.FileName);
                                 }
                                 catch (Exception ex)
@@ -693,6 +698,7 @@ namespace DorriLia
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow,
                                         DorriLia.Resources.Common.ProgramName,
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
@@ -745,6 +751,7 @@ namespace DorriLia
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow,
                                         DorriLia.Resources.Common.ProgramName,
                                          MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
