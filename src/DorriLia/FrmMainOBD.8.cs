@@ -50,7 +50,13 @@ namespace DorriLia
 
             foreach (ClsOBDProblemInfo p in proal)
             {
+                writer.WriteStartElement("Placemark");
+                writer.WriteStartElement("Point");
+                writer.WriteStartElement("coordinates");
                 writer.WriteString(p.Longitude.ToString("0.0000000000") + "," + p.Latitude.ToString("0.0000000000") + ",10\r\n");
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+                writer.WriteEndElement();
             }
 
             writer.WriteEndElement();
@@ -170,6 +176,7 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(e2.Message);
                                     Program.MessageBoxShow(DorriLia.Resources.WinFormResource.FileUsingNow, DorriLia.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
@@ -182,7 +189,7 @@ namespace DorriLia
                             if (excelsuntM > 0)
                                 excelsuntO += 1;
 
-                            for (int e1 = 0; e1 <= excelsuntO; e1++)
+                            for (int e1 = 0; e1 < excelsuntO; e1++)
                             {
 
                                 // Each chunk gets its own table name, "history0", "history1" and
@@ -289,6 +296,7 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(e1.Message);
                                     Program.MessageBoxShow(DorriLia.Resources.WinFormResource.FileUsingNow, DorriLia.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
@@ -307,7 +315,7 @@ namespace DorriLia
                                 datatable.Columns.Add(DorriLia.Resources.WinFormResource.AverageSpeed);
 
 
-                                for (int ne = e2 * 65534; ne < infoal.Count; ne++)
+                                for (int ne = e2 * 65534; ne < (((e2 + 1) * 65534) > infoal.Count ? infoal.Count : (e2 + 1) * 65534); ne++)
                                 {
                                     ClsTripInfo info = infoal[ne];
                                     datatable.Rows.Add(new string[] { info.IMEI,
@@ -364,6 +372,7 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(e1.Message);
                                     Program.MessageBoxShow(DorriLia.Resources.WinFormResource.FileUsingNow, DorriLia.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
@@ -461,6 +470,7 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(e1.Message);
                                     Program.MessageBoxShow(DorriLia.Resources.WinFormResource.FileUsingNow, DorriLia.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
@@ -479,7 +489,7 @@ namespace DorriLia
                                     info.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") + "," +
                                     info.EndTime.ToString("yyyy-MM-dd HH:mm:ss") + "," +
                                     (info.EndTime - info.BeginTime).ToString() + "," +
-                                    (info.EndOdometers - info.BeginOdometers).ToString() + "," +
+                                    ((float)(info.EndOdometers - info.BeginOdometers) / 1000).ToString() + "," +
                                      info.AverageSpeed.ToString("0.0")
                                     );
                                 if (e1 % 10 == 0) writer.Flush();
