@@ -236,12 +236,14 @@ namespace DorriLia
             // the main text.
             for (int i = 1; i > 0; i--)
             {
-                g.DrawString(drawString, font, new SolidBrush(Color.White), x - i, y + i);
+                g.DrawString(drawString, font, Brushes.White, x - i, y + i);
             }
 
             // _brush is the colour chosen in loadSkin.
             g.DrawString(drawString, font, _brush, x, y);
             g.Flush();
+            font.Dispose();
+            g.Dispose();
         }
 
         /// <summary>
@@ -259,11 +261,13 @@ namespace DorriLia
 
             for (int i = 1; i > 0; i--)
             {
-                g.DrawString(drawString, font, new SolidBrush(Color.White), x - i, y + i);
+                g.DrawString(drawString, font, Brushes.White, x - i, y + i);
             }
 
             g.DrawString(drawString, font, _brush, x, y);
             g.Flush();
+            font.Dispose();
+            g.Dispose();
         }
         /// <summary>
         /// readed is the count done and left is used as the total, so Maximum is reset on every
@@ -310,7 +314,7 @@ namespace DorriLia
             {
                 if (!InvokeRequired)
                 {
-                    _uintReadedDorriLiaIndex = (uint)readed;
+                    _uintReadedFaultIndex = (uint)readed;
                     proReadingFault.Maximum = Convert.ToInt32(left);
                     if (readed < proReadingFault.Maximum)
                     {
