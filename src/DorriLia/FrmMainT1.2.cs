@@ -90,6 +90,8 @@ namespace DorriLia
             System.Drawing.Drawing2D.GraphicsState state = grfx.Save();
             grfx.Restore(state);
             grfx.DrawString(strText, fntSegoe, brSolidBrush2, 0, -descent - 5);
+            grfx.Dispose();
+            fntSegoe.Dispose();
         }
 
         public void DeviceInfoResponsed(byte[] data)
