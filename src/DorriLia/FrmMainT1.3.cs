@@ -163,7 +163,7 @@ namespace DorriLia
 							int gprstimeZongB = BitConverter.ToInt32(data, 41);
 							byte Reserve3 = data[45];
 							byte ACCSet = data[72];
-							byte rfidcutout1 = data[117];
+							byte rfidcutout1 = data.Length > 117 ? data[117] : (byte)0;
 
                             numSMSTimeZone.Value = timeZongB;
 							numSMSDistanceInterval.Value = gpsdist;
@@ -184,9 +184,10 @@ namespace DorriLia
 							numGPRSTimezone.Value = gprstimeZongB;
 							chkEngineCheck.Checked = Convert.ToBoolean(ACCSet);
 
-							chkRFIDControlOut1.Checked = Convert.ToBoolean(rfidcutout1);
+							if (data.Length > 117)
+								chkRFIDControlOut1.Checked = Convert.ToBoolean(rfidcutout1);
 
-							if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro)
+							if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro && data.Length > 88)
 							{
 								byte speer = data[88];
 								// Values above 1 are clamped so the index stays within the
@@ -470,7 +471,10 @@ namespace DorriLia
 				// The queue is emptied before the re-read so stale commands are not sent after the
 				// data was cleared.
 				Program.g_ClsDorriLiaCOM.clearCommandList();
-				Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				if (success)
+					Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				else
+					Program.MessageBoxShow(DorriLia.Resources.Message.WriteDataFailed, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Program.readAllSettings();
 			}
 			else
@@ -489,8 +493,8 @@ namespace DorriLia
 
                 DorriLia.TalbeNiaService.Service1 upgradeservice = new DorriLia.TalbeNiaService.Service1();
                 string lastversion = upgradeservice.GetLastSoftwareVersion();
-                // The versions are compared as strings with CompareTo.
-                if (lastversion.CompareTo(currentversion) > 0)
+                // The versions are compared component by component as Version values.
+                if (new Version(lastversion).CompareTo(new Version(currentversion)) > 0)
                 {
                     if (Program.MessageBoxShow(MSUpgradeResources.NewVersionComming + "(" + currentversion + "---" + lastversion + ")" + Program.g_strTitleName + MSUpgradeResources.ProcessClose, MSUpgradeResources.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
