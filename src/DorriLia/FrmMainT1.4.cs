@@ -81,7 +81,7 @@ namespace DorriLia
             Program.g_SMSAuth[4].Listen_in_Enable = true;
             Program.g_SMSAuth[4].Phone_Number = txtMonitorNO2.Text;
             checkAndSendSMSAuth(Program.g_SMSAuth[4], 4);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -108,13 +108,17 @@ namespace DorriLia
             _b = BitConverter.GetBytes(System.Convert.ToUInt16(numSMSInterval.Value));
             checkAndSendCommand(800, _b, (ushort)_b.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS); //trackerInterval
             // Index 0 in the report-times list means unlimited and is sent as 0; any other entry's
-            // text must parse as a UInt16, otherwise Convert throws.
+            // text is parsed as a UInt16, and empty or non-numeric text is sent as 0.
             if (cmbSMSReportTimes.SelectedIndex == 0)
                 _b = BitConverter.GetBytes(System.Convert.ToUInt16(0));
             else
-                _b = BitConverter.GetBytes(System.Convert.ToUInt16(cmbSMSReportTimes.Text));
+            {
+                UInt16 _times;
+                UInt16.TryParse(cmbSMSReportTimes.Text, out _times);
+                _b = BitConverter.GetBytes(_times);
+            }
             checkAndSendCommand(802, _b, (ushort)_b.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS); //auth_par
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -227,7 +231,7 @@ namespace DorriLia
             }
 
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void btnWriteGPRSBasic_Click(object sender, EventArgs e)
@@ -377,7 +381,7 @@ namespace DorriLia
             // as the GPRS block at 816.
             byte[] _b = Program.AuthTo16Bytes(Program.g_PhotoAuth);
             checkAndSendCommand(1872, _b, (ushort)_b.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -418,11 +422,11 @@ namespace DorriLia
                 // g_GeoFence, so label "1" writes slot 0.
                 int _index = Convert.ToInt32(lblIndex[0].Text) - 1;
                 UInt32 _radius = Convert.ToUInt32((txtRadius[0] as NumericUpDown).Value);
-                // Latitude and longitude text is parsed with the current culture; an empty or
-                // non-numeric box throws here, after earlier fences in the loop have already been
-                // queued.
-                double _latitude = Convert.ToDouble((txtLati[0] as TextBox).Text);
-                double _longitude = Convert.ToDouble((txtLong[0] as TextBox).Text);
+                // Latitude and longitude text is parsed with the current culture; a fence whose
+                // box is empty or non-numeric is skipped and keeps its stored values.
+                double _latitude, _longitude;
+                if (!double.TryParse((txtLati[0] as TextBox).Text, out _latitude) || !double.TryParse((txtLong[0] as TextBox).Text, out _longitude))
+                    continue;
                 bool _enterbool = (chkEnter[0] as CheckBox).Checked;
                 bool _exitbool = (chkExit[0] as CheckBox).Checked;
 
@@ -437,7 +441,7 @@ namespace DorriLia
             // After the fences are queued, a read of all geofence settings is queued too, so the
             // form is refreshed from what the device actually stored.
             checkAndSendCommand(256, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_GEOFENCE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void btnWriteGPRSAuth_Click(object sender, EventArgs e)
