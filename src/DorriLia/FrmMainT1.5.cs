@@ -196,8 +196,11 @@ namespace DorriLia
                 // Program.g_GeoFence. For example, label "3" writes slot 2.
                 int nIndex = Convert.ToInt32(co1[0].Text) - 1;
                 UInt32 nRadius = Convert.ToUInt32((co[0] as NumericUpDown).Value);
-                double nLatidu = Convert.ToDouble((co2[0] as TextBox).Text);
-                double nLongtitu = Convert.ToDouble((co3[0] as TextBox).Text);
+                // A fence whose latitude or longitude box is empty or non-numeric is skipped and
+                // keeps its stored values.
+                double nLatidu, nLongtitu;
+                if (!double.TryParse((co2[0] as TextBox).Text, out nLatidu) || !double.TryParse((co3[0] as TextBox).Text, out nLongtitu))
+                    continue;
                 bool nInAlarm = (co4[0] as CheckBox).Checked;
                 bool nOutAlarm = (co5[0] as CheckBox).Checked;
                 Program.g_GeoFence[nIndex].Radius = nRadius;
@@ -217,7 +220,7 @@ namespace DorriLia
 
             // With sendnow false, commands stay in the buffer so a caller can batch several groups
             // into one send.
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -260,7 +263,7 @@ namespace DorriLia
                 checkAndSendCommand((uint)ASCIIStartAddress.TransferCoefficient, data, (ushort)(data.Length),
                                     EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             }
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -281,7 +284,8 @@ namespace DorriLia
             {
                 // A command with no data: an empty array and length 0.
                 checkAndSendCommand((uint)DataStructure.ASCII.ASCIIStartAddress.ClearFlash, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
         private void btnClearBuffer_Click(object sender, EventArgs e)
@@ -290,7 +294,8 @@ namespace DorriLia
                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
                 checkAndSendCommand((uint)DataStructure.ASCII.ASCIIStartAddress.ClearBuffer, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -319,7 +324,8 @@ namespace DorriLia
                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
                 checkAndSendCommand((uint)DataStructure.ASCII.ASCIIStartAddress.ClearSMS, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -568,7 +574,7 @@ namespace DorriLia
             byte[] data = Encoding.Unicode.GetBytes(txtTrackerName.Text);
             checkAndSendCommand((uint)DataStructure.ASCII.ASCIIStartAddress.TrackerName, data, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void btnWriteName_Click(object sender, EventArgs e)
@@ -707,6 +713,11 @@ namespace DorriLia
                 else 
                     nTmp = 1;    
                 int nIndex = findFirstNoSetGeoFenceIndex(nTmp!=0);
+                if (nIndex < 0)
+                {
+                    Program.MessageBoxShow(Message.MaxGeoFence, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // The slot is marked as used before its row is built, so the next click picks a
                 // different slot.
                 if (nTag == 0)
