@@ -587,7 +587,7 @@ namespace DorriLia
                                 dt.Columns.Add(WinFormResource.TimeSpan);
                                 dt.Columns.Add(WinFormResource.Odometers);
                                 dt.Columns.Add(WinFormResource.AverageSpeed);
-                                for (int i = j * 65534; i < tripal.Count; i++)
+                                for (int i = j * 65534; i < ((j + 1) * 65534 > tripal.Count ? tripal.Count : (j + 1) * 65534); i++)
                                 {
                                     ClsTripInfo tinfo = tripal[i];
                                     dt.Rows.Add(new object[] { tinfo.IMEI, 
@@ -736,7 +736,7 @@ namespace DorriLia
                                 sw.WriteLine(tinfo.IMEI + "," + tinfo.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") + "," + 
                                     tinfo.EndTime.ToString("yyyy-MM-dd HH:mm:ss") + ","+
                                     (tinfo.EndTime-tinfo.BeginTime).ToString()  + "," +
-                                    (tinfo.EndOdometers - tinfo.BeginOdometers).ToString() + "," +
+                                    ((float)(tinfo.EndOdometers - tinfo.BeginOdometers) / 1000f).ToString() + "," +
                                     tinfo.AverageSpeed.ToString("0.0")
                                   );
                                 if (i % 10 == 0) sw.Flush();
