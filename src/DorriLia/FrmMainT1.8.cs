@@ -306,6 +306,8 @@ namespace DorriLia
 				// handlers, for example for chkEngineCheck, would send each value to the device as
 				// it loads.
 				_readingdata= true;
+				try
+				{
 				Program.g_bolHasModalForm = false;
 				
 				int i;
@@ -429,9 +431,13 @@ namespace DorriLia
 				Program.g_bolHasModalForm = false;
 
                 
+				}
+				finally
+				{
 				// Has to be cleared before the prompt, because writeAllData returns without
 				// sending anything while the flag is set.
 				_readingdata = false;
+				}
                 
 				if (Program.MessageBoxShow(Resources.Message.WriteDataToDevice, 
 					Program.g_strTitleName,MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
@@ -492,7 +498,7 @@ namespace DorriLia
 			byte bytet = Convert.ToByte(chkEngineCheck.Checked);
 			bytedata = new byte[1]{bytet};
 			checkAndSendCommand(712, bytedata, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-			if(sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+			if(sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 		}
 		/// <summary>
 		/// Sends at once on a user change. Changes made during a load are held back by
@@ -515,7 +521,7 @@ namespace DorriLia
 			byte bytet = Convert.ToByte(chkRFIDControlOut1.Checked);
 			bytedata = new byte[1]{bytet};
 			checkAndSendCommand(757, bytedata, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-			if(sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+			if(sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 		}
 		void chkRFIDControlOut1_CheckedChanged(object sender, EventArgs e)
 		{
@@ -606,7 +612,8 @@ namespace DorriLia
 				sendWriteGPRSAuth(false);
 				sendWritePhotoAuth(false);
 				
-				Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+				if (Program.g_ClsDorriLiaCOM != null)
+					Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 			}
 		}
 		#endregion
