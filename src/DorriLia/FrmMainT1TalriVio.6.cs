@@ -478,13 +478,19 @@ namespace DorriLia
                 // tag is 1 only for the SMS panel, so the free-slot search checks the SMS flag for
                 // SMS and the GPRS flag otherwise.
                 int geofenceindex = findFirstNoSetGeoFenceIndex(tag == 1);
+                if (geofenceindex < 0)
+                {
+                    Program.MessageBoxShow(DorriLia.Resources.Message.MaxGeoFence, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 if (smsgprs == 0)
                     Program.g_GeoFence[geofenceindex].inSetSMS = true;
                 else
                     Program.g_GeoFence[geofenceindex].inSetGPRS = true;
-                // The row count is dropped by one so the new fence row takes the place of the "add
-                // new" button. The button is then added again below it, so it always stays in the
-                // last row.
+                // The clicked button is removed and the row count dropped by one so the new fence
+                // row takes the place of the "add new" button. A new button is then added below
+                // it, so it always stays in the last row.
+                tpanel.Controls.Remove(btn);
                 tpanel.RowCount = tpanel.RowCount - 1;
                 autoAddGeoFence(tpanel, Program.g_GeoFence[geofenceindex], geofenceindex);
                 addAddNewButtonToSMSTable(tpanel);
@@ -561,7 +567,7 @@ namespace DorriLia
             txtLat.Left = 200;
             txtLat.Top = 5;
             txtLat.Width = 80;
-            txtLat.Text = gfence.Latitude.ToString("#0.000000");
+            txtLat.Text = gfence.Latitude.ToString("#0.000000", System.Globalization.CultureInfo.InvariantCulture);
             txtLat.KeyPress += new KeyPressEventHandler(this.DecimalOnlyTextBox_KeyPress);
             txtLat.Name = "txtLatitude";
 
@@ -575,7 +581,7 @@ namespace DorriLia
             txtLong.Left = 200;
             txtLong.Top = 25;
             txtLong.Width = 80;
-            txtLong.Text = gfence.Longitude.ToString("##0.000000");
+            txtLong.Text = gfence.Longitude.ToString("##0.000000", System.Globalization.CultureInfo.InvariantCulture);
             txtLong.KeyPress += new KeyPressEventHandler(this.DecimalOnlyTextBox_KeyPress);
             txtLong.Name = "txtLongitude";
 
@@ -670,8 +676,8 @@ namespace DorriLia
                     int se = Convert.ToInt32((labIndexArray[0] as Label).Text);
                     if (se == _settingGeoFenceIndex)
                     {
-                        (txtLatitudeArray[0] as TextBox).Text = latitude.ToString("#0.000000");
-                        (txtLongitudeArray[0] as TextBox).Text = longitude.ToString("#0.000000");
+                        (txtLatitudeArray[0] as TextBox).Text = latitude.ToString("#0.000000", System.Globalization.CultureInfo.InvariantCulture);
+                        (txtLongitudeArray[0] as TextBox).Text = longitude.ToString("#0.000000", System.Globalization.CultureInfo.InvariantCulture);
                         (numRadiusArray[0] as NumericUpDown).Value = radius;
                     }
                 }
@@ -685,8 +691,8 @@ namespace DorriLia
                     int se = Convert.ToInt32((labIndexArray[0] as Label).Text);
                     if (se == _settingGeoFenceIndex)
                     {
-                        (txtLatitudeArray[0] as TextBox).Text = latitude.ToString("#0.000000");
-                        (txtLongitudeArray[0] as TextBox).Text = longitude.ToString("#0.000000"); ;
+                        (txtLatitudeArray[0] as TextBox).Text = latitude.ToString("#0.000000", System.Globalization.CultureInfo.InvariantCulture);
+                        (txtLongitudeArray[0] as TextBox).Text = longitude.ToString("#0.000000", System.Globalization.CultureInfo.InvariantCulture); ;
                         (numRadiusArray[0] as NumericUpDown).Value = radius;
                     }
                 }
