@@ -120,7 +120,7 @@ namespace DorriLia
                 // puts the track in the wrong place. Ten decimals keep full double precision, and
                 // each tuple ends with CRLF as the whitespace separator.
                 for (int j = 0; j < lst.Count; j++)
-                    Writer.WriteString(lst[j].GpsInfo.Longitude.ToString("0.0000000000") + "," + lst[j].GpsInfo.Latitude.ToString("0.0000000000") + ",10\r\n");
+                    Writer.WriteString(lst[j].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," + lst[j].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10\r\n");
 
                 // These three calls close coordinates, LineString and Placemark, in that order.
                 Writer.WriteEndElement();
@@ -208,7 +208,7 @@ namespace DorriLia
             // Longitude, latitude and a fixed altitude of 10, one tuple per line. For example,
             // 113.9,22.5 becomes "113.9000000000,22.5000000000,10".
             for (int i = 0; i < trackinfoal.Count; i++)
-                Writer.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000") + "," + trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000") + ",10\r\n");
+                Writer.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," + trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10\r\n");
 
             Writer.WriteEndElement();
             Writer.WriteEndElement();
@@ -283,7 +283,7 @@ namespace DorriLia
                             // The count is the number of 65534-row blocks, rounded up. For
                             // example, 70000 rows gives 2 and 65534 rows gives 1.
                             int intCnt = lst.Count % 65534 == 0 ? lst.Count / 65534 : lst.Count / 65534 + 1;
-                            for (int i = 0; i <= intCnt; i++)
+                            for (int i = 0; i < intCnt; i++)
                             {
                                 // Each block gets its own table name, history0, history1 and so
                                 // on. All blocks are written to the same file name.
@@ -367,7 +367,7 @@ namespace DorriLia
                                 dataTable.Columns.Add(Resources.WinFormResource.TimeSpan);
                                 dataTable.Columns.Add(Resources.WinFormResource.Odometers);
                                 dataTable.Columns.Add(Resources.WinFormResource.AverageSpeed);
-                                for (int j = i * 65534; j < tripal.Count; j++)
+                                for (int j = i * 65534; j < ((i + 1) * 65534 > tripal.Count ? tripal.Count : (i + 1) * 65534); j++)
                                 {
                                     DataStructure.ClsTripInfo t = tripal[j];
                                     // The duration is the TimeSpan text of EndTime minus
@@ -499,9 +499,9 @@ namespace DorriLia
                             for (int i = 0; i < tripal.Count; i++)
                             {
                                 DataStructure.ClsTripInfo t = tripal[i];
-                                // Unlike the Excel export, the distance is the raw odometer
-                                // difference, not divided by 1000.
-                                sw.WriteLine(t.IMEI + "," + t.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") + "," +t.EndTime.ToString("yyyy-MM-dd HH:mm:ss")+","+(t.EndTime-t.BeginTime).ToString() + "," + (t.EndOdometers-t.BeginOdometers).ToString() + "," + t.AverageSpeed.ToString("0.0"));
+                                // As in the Excel export, the distance is the odometer
+                                // difference divided by 1000.
+                                sw.WriteLine(t.IMEI + "," + t.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") + "," +t.EndTime.ToString("yyyy-MM-dd HH:mm:ss")+","+(t.EndTime-t.BeginTime).ToString() + "," + ((float)(t.EndOdometers-t.BeginOdometers)/1000.0f).ToString() + "," + t.AverageSpeed.ToString("0.0"));
                                 if (i % 10 == 0)
                                     sw.Flush();
                             }
