@@ -269,8 +269,8 @@ namespace DorriLia
         private void butExportExcelSpeedLog_Click(object sender, EventArgs e)
         {
             
-            // The port check is paused while the query runs and the file is written. It is only
-            // restarted if the method reaches its end.
+            // The port check is paused while the query runs and the file is written. It is
+            // restarted at the end of the method, or before returning early.
             if (Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.stopCheck();
 
@@ -319,6 +319,8 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    if (Program.g_ClsDorriLiaCOM != null)
+                                        Program.g_ClsDorriLiaCOM.startCheck();
                                     return;
                                 }
                             }
@@ -329,7 +331,7 @@ namespace DorriLia
                             // the blocks by rounding up. For example, 130000 rows gives 130000 /
                             // 65534 = 1 with a remainder, so the count is 2.
                             int dataTableCount = (SpeedLogList.Count % 65534 == 0) ? SpeedLogList.Count / 65534 : SpeedLogList.Count / 65534 + 1;
-                            for (int k = 0; k <= dataTableCount; k++)
+                            for (int k = 0; k < dataTableCount; k++)
                             {
                                 // Each block gets its own table name ending in the block index k.
                                 DataTable dataTable = new DataTable("history" + k.ToString());
@@ -445,6 +447,8 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    if (Program.g_ClsDorriLiaCOM != null)
+                                        Program.g_ClsDorriLiaCOM.startCheck();
                                     return;
                                 }
                             }
@@ -455,7 +459,7 @@ namespace DorriLia
                             // way as the speed logs, with the count rounded up when there is a
                             // remainder.
                             int dataTableCount = (dateSpeedLogList.Count % 65534 == 0) ? dateSpeedLogList.Count / 65534 : dateSpeedLogList.Count / 65534 + 1;
-                            for (int k = 0; k <= dataTableCount; k++)
+                            for (int k = 0; k < dataTableCount; k++)
                             {
                                 DataTable dataTable = new DataTable("DateReport" + k.ToString());
 
