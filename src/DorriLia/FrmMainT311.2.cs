@@ -323,10 +323,12 @@ namespace DorriLia
             // shadow under the skin-coloured text.
             for (int i = 1; i > 0; i--)
             {
-                g.DrawString(strData, fontTitle, new SolidBrush(Color.White), floatX - i, floatY + i);
+                g.DrawString(strData, fontTitle, Brushes.White, floatX - i, floatY + i);
             }
             g.DrawString(strData, fontTitle, _brush, floatX, floatY);
             g.Flush();
+            fontTitle.Dispose();
+            g.Dispose();
             
         }
 
@@ -1005,6 +1007,8 @@ namespace DorriLia
             GraphicsState original = g.Save();
             g.Restore(original);
             g.DrawString(strText, fontTitle, brushWhite, 0f, -ascentInPixel - 5);
+            g.Dispose();
+            fontTitle.Dispose();
         }
 
 
