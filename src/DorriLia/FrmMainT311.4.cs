@@ -189,11 +189,11 @@ namespace DorriLia
                                 int glang = BitConverter.ToInt32(data, i * 16 + 4);
                                 // Coordinates are stored in millionths of a degree, so 113123456
                                 // becomes 113.123456.
-                                double longitude = glong / 1000000.0;
-                                double latitude = glang / 1000000.0;
-                                // A coordinate outside the valid range is treated as 0. A fence at
-                                // 0,0 then counts as unused below, which also covers erased
-                                // memory.
+                                double longitude = glong == -1 ? 0 : glong / 1000000.0;
+                                double latitude = glang == -1 ? 0 : glang / 1000000.0;
+                                // A coordinate of erased memory (0xFFFFFFFF, read as -1) or outside
+                                // the valid range is treated as 0. A fence at 0,0 then counts as
+                                // unused below.
                                 if (longitude > 180 || longitude < -180)
                                     longitude = 0;
                                 if (latitude > 90 || latitude < -90)
@@ -627,7 +627,7 @@ namespace DorriLia
                     case EnumCommandType.EEP2_TRIGGER_MODE:
                         break;
                     case EnumCommandType.EEP2_RFID_CTROUT_EN:
-                        chkRFIDControlOut1.Visible = Convert.ToBoolean(data[0]);
+                        chkRFIDControlOut1.Checked = Convert.ToBoolean(data[0]);
                         break;
                     case EnumCommandType.EEP2_SMS_TIMEZONE:
                         // The timezone is accepted as int16 or int32 depending on response length.
