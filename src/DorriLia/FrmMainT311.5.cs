@@ -45,8 +45,13 @@ namespace DorriLia
                 // Pending commands are cleared first so that no stale queued writes run after the
                 // data is cleared and everything is read again.
                 Program.g_ClsDorriLiaCOM.clearCommandList();
-                Program.MessageBoxShow(Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                Program.readAllSettings();
+                if (success)
+                {
+                    Program.MessageBoxShow(Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    Program.readAllSettings();
+                }
+                else
+                    showInfoInStatus(Resources.Message.WriteDataFailed);
             }
             else
                 this.Invoke(new SerialPort.DeleDeleteDataResponsed(DeleteDataResponsed), new object[] { success });
@@ -213,7 +218,7 @@ namespace DorriLia
             byte[] config = new byte[] { Convert.ToByte(chkLEDOff.Checked) };
             checkAndSendCommand(0x2A6, config, 1, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             // With sendnow false the caller can queue several settings and flush them once.
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -251,7 +256,7 @@ namespace DorriLia
         {
             byte[] config = new byte[] { Convert.ToByte(chkBuzzerOff.Checked) };
             checkAndSendCommand(0x2A7, config, 1, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            if(sendnow)
+            if(sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -304,7 +309,7 @@ namespace DorriLia
                 byte[] config = new byte[] { 2 };
                 checkAndSendCommand((uint)sleep, config, 1, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             }
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void radNoSleep_CheckedChanged(object sender, EventArgs e)
@@ -429,8 +434,10 @@ namespace DorriLia
             // The first list entry is sent as 0 instead of being parsed as a number.
             if (cmbSMSReportTimes.SelectedIndex == 0)
                 config = BitConverter.GetBytes((ushort)0);
-            else
+            else if (cmbSMSReportTimes.Text.Length > 0)
                 config = BitConverter.GetBytes(Convert.ToUInt16(cmbSMSReportTimes.Text));
+            else
+                config = BitConverter.GetBytes((ushort)0);
 
             checkAndSendCommand(0x322, config, (ushort)config.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
 
