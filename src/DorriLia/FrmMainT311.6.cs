@@ -745,6 +745,12 @@ namespace DorriLia
             {
                 int isSMS = ismsgprs != 0 ? 0 : 1;
                 int curindex = findFirstNoSetGeoFenceIndex(isSMS != 0);
+                if (curindex < 0)
+                {
+                    Program.MessageBoxShow(Message.MaxGeoFence, Program.g_strTitleName,
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
 
                 // The slot is marked before the row is built, so a later click cannot pick the
                 // same slot.
@@ -754,6 +760,7 @@ namespace DorriLia
                     Program.g_GeoFence[curindex].inSetGPRS = true;
                 // Removes the add-button row so the new fence takes its place. The button is
                 // appended again afterwards, so it stays last.
+                tablepan.Controls.Remove(addbtn);
                 tablepan.RowCount -= 1;
                 autoAddGeoFence(tablepan, Program.g_GeoFence[curindex], curindex);
                 addAddNewButtonToSMSTable(tablepan);
