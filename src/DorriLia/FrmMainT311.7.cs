@@ -411,7 +411,7 @@ namespace DorriLia
 
                     // KML coordinates are longitude first, then latitude, then altitude. The fixed
                     // altitude of 10 is read relative to ground, as altitudeMode sets above.
-                    w.WriteString(trackinfoal[j].GpsInfo.Longitude.ToString("0.0000000000") + "," + trackinfoal[j].GpsInfo.Latitude.ToString("0.0000000000") + ",10\r\n");
+                    w.WriteString(trackinfoal[j].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," + trackinfoal[j].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10\r\n");
                 }
                 // These close coordinates, LineString and Placemark in that order. The nesting
                 // must stay balanced with the start calls.
@@ -488,7 +488,7 @@ namespace DorriLia
 
             for (int j = 0; j < trackinfoal.Count; j++)
             {
-                w.WriteString(trackinfoal[j].GpsInfo.Longitude.ToString("0.0000000000") + "," + trackinfoal[j].GpsInfo.Latitude.ToString("0.0000000000")+",10\r\n");
+                w.WriteString(trackinfoal[j].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," + trackinfoal[j].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture)+",10\r\n");
             }
             w.WriteEndElement();
             w.WriteEndElement();
@@ -641,10 +641,10 @@ namespace DorriLia
                                 dt.Columns.Add(Resources.WinFormResource.Odometers);
                                 dt.Columns.Add(Resources.WinFormResource.AverageSpeed);
                                 
-                                // This inner loop runs to the end of the list, not to the end of
-                                // the block. Each sheet therefore starts at i * 65534 and takes
-                                // every later trip.
-                                for (int j = i * 65534; j < tripList.Count; j++)
+                                // This inner loop runs to the end of the block or the end of the
+                                // list, whichever comes first. Each sheet therefore starts at
+                                // i * 65534 and takes at most 65534 trips.
+                                for (int j = i * 65534; j < ((i + 1) * 65534 > tripList.Count ? tripList.Count : (i + 1) * 65534); j++)
                                 {
                                     ClsTripInfo location = tripList[j];
                                     dt.Rows.Add(location.IMEI,  location.BeginTime.ToString("yyyy-MM-dd HH:mm:ss"), location.EndTime.ToString("yyyy-MM-dd HH:mm:ss"), (location.EndTime - location.BeginTime).ToString(),
