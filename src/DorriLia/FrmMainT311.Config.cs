@@ -81,6 +81,7 @@ namespace DorriLia
                 config.Write(section, "PhoneNumber", Program.g_SMSAuth[index].Phone_Number);
                 config.Write(section, "AutoAnswerCall", Program.g_SMSAuth[index].Auto_Answer_Incoming_Call_Enable.ToString());
                 config.Write(section, "CallToActiveGPRS", Program.g_SMSAuth[index].Call_to_Activate_GPRS.ToString());
+                config.Write(section, "LocationReport", Program.g_SMSAuth[index].Current_Location_Report_Enable.ToString());
                 config.Write(section, "Reboot", Program.g_SMSAuth[index].Device_Reboot_Enable.ToString());
                 config.Write(section, "DistanceInterval", Program.g_SMSAuth[index].Distance_Interval_Report_Enable.ToString());
                 config.Write(section, "EnterGeo", Program.g_SMSAuth[index].Enter_Geo_Fence_Enable.ToString());
@@ -93,6 +94,7 @@ namespace DorriLia
                 config.Write(section, "ExitGPSNoneArea", Program.g_SMSAuth[index].Get_GPS_Signal_Enable.ToString());
                 config.Write(section, "AntennnaCut", Program.g_SMSAuth[index].GPS_Antenna_Cut_Enable.ToString());
                 config.Write(section, "HeadingChange", Program.g_SMSAuth[index].Heading_Change_Report_Enable.ToString());
+                config.Write(section, "Heartbeat", Program.g_SMSAuth[index].Heartbeat_Report_Enable.ToString());
                 config.Write(section, "Impact", Program.g_SMSAuth[index].Impact_Enable.ToString());
                 config.Write(section, "Input1Call", Program.g_SMSAuth[index].In1_Call_Enable.ToString());
                 config.Write(section, "Input1Inactive", Program.g_SMSAuth[index].In1_Inac_Enable.ToString());
@@ -118,13 +120,13 @@ namespace DorriLia
                 // SOS_Enable is saved as "Input1Active" to match the readers.
                 config.Write(section, "Input1Active", Program.g_SMSAuth[index].SOS_Enable.ToString());
                 config.Write(section, "Speeding", Program.g_SMSAuth[index].Speeding_Enable.ToString());                
+                config.Write(section, "TimeInterval", Program.g_SMSAuth[index].Time_Interval_Report_Enable.ToString());
                 config.Write(section, "Tow", Program.g_SMSAuth[index].Tow_Alarm_Enable.ToString());
             }
         }
         /// <summary>
         /// Loads one phone's permissions from "SMSAuth" plus the index. Defaults apply to any key
-        /// that is absent, so a section written by writeSMSAuth gets defaults here for the keys
-        /// that method does not write.
+        /// that is absent.
         /// </summary>
         private void readSMSAuth(int index, ClsConfig config)
         {
