@@ -168,10 +168,13 @@ namespace DorriLia
                             int pos = i * 16;
                             // Coordinates are stored in millionths of a degree. For example,
                             // 114057865 becomes 114.057865.
-                            double longitude = System.BitConverter.ToInt32(data, pos) / 1000000.0;
-                            double latitude = System.BitConverter.ToInt32(data, pos + 4) / 1000000.0;
-                            // An out-of-range coordinate is forced to 0. This makes a blank or
-                            // 0xFF-filled record count as empty in the test below.
+                            int rawLongitude = System.BitConverter.ToInt32(data, pos);
+                            int rawLatitude = System.BitConverter.ToInt32(data, pos + 4);
+                            double longitude = rawLongitude == -1 ? 0 : rawLongitude / 1000000.0;
+                            double latitude = rawLatitude == -1 ? 0 : rawLatitude / 1000000.0;
+                            // A 0xFF-filled coordinate (read as -1) or an out-of-range one is
+                            // forced to 0. This makes a blank record count as empty in the test
+                            // below.
                             if (longitude > 180 || longitude < -180) longitude = 0;
                             if (latitude > 90 || latitude < -90) latitude = 0;
                             UInt32 radius = System.BitConverter.ToUInt32(data, pos + 8);
