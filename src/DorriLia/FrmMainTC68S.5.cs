@@ -66,14 +66,20 @@ namespace DorriLia
                 if (fenceType != 0) _sms = 0;
                 else _sms = 1;
                 int _index = findFirstNoSetGeoFenceIndex(_sms != 0);
+                if (_index < 0)
+                {
+                    Program.MessageBoxShow(DorriLia.Resources.Message.MaxGeoFence, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 // The slot is flagged before its row is built, so the next Add New click will not
                 // choose the same slot again.
                 if (fenceType == 0) Program.g_GeoFence[_index].inSetSMS = true;
                 else Program.g_GeoFence[_index].inSetGPRS = true;
-                // Drops the count back by the button's row. autoAddGeoFence then places the fence
-                // panel at that index, and addAddNewButtonToSMSTable appends a new last row for
-                // the button below it.
+                // Removes the clicked button and drops the count back by its row. autoAddGeoFence
+                // then places the fence panel at that index, and addAddNewButtonToSMSTable
+                // appends a new last row for the button below it.
+                _tp.Controls.Remove(_temp);
                 _tp.RowCount--;
                 autoAddGeoFence(_tp, Program.g_GeoFence[_index], _index);
                 addAddNewButtonToSMSTable(_tp);
@@ -418,7 +424,7 @@ namespace DorriLia
                 w.WriteStartElement("coordinates");
                 List<ClsLocationInfo> _al = Program.g_DataBase.getLocationInfoRecord(_tripinfo.BeginTime, _tripinfo.EndTime, 1, _tripinfo.IMEI, 3);
                 for (int i = 0; i < _al.Count; i++)
-                    w.WriteString(_al[i].GpsInfo.Longitude.ToString("0.0000000000") + "," + _al[i].GpsInfo.Latitude.ToString("0.0000000000") + ",10\r\n");
+                    w.WriteString(_al[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," + _al[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10\r\n");
 
                 w.WriteEndElement();
                 w.WriteEndElement();
@@ -474,7 +480,7 @@ namespace DorriLia
             w.WriteEndElement();
             w.WriteStartElement("coordinates");
             for (int i = 0; i < trackinfoal.Count; i++)
-                w.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000") + "," + trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000") + ",10\r\n");
+                w.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," + trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10\r\n");
             w.WriteEndElement();
             w.WriteEndElement();
             w.WriteEndElement();
@@ -609,7 +615,7 @@ namespace DorriLia
                                 _dtable.Columns.Add(WinFormResource.Odometers);
                                 _dtable.Columns.Add(WinFormResource.AverageSpeed);
 
-                                for (int i = j * 65534; i < _ar.Count; i++)
+                                for (int i = j * 65534; i < ((j + 1) * 65534 > _ar.Count ? _ar.Count : (j + 1) * 65534); i++)
                                 {
                                     ClsTripInfo _temp = _ar[i];
                                     _dtable.Rows.Add(new object[] { _temp.IMEI, _temp.BeginTime.ToString("yyyy-MM-dd HH:mm:ss"),
