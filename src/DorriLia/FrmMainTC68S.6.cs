@@ -71,6 +71,9 @@ namespace DorriLia
             config.Write(strSMSauthName, "Input1Active", Program.g_SMSAuth[index].SOS_Enable.ToString());
             config.Write(strSMSauthName, "Speeding", Program.g_SMSAuth[index].Speeding_Enable.ToString());
             config.Write(strSMSauthName, "Tow", Program.g_SMSAuth[index].Tow_Alarm_Enable.ToString());
+            config.Write(strSMSauthName, "LocationReport", Program.g_SMSAuth[index].Current_Location_Report_Enable.ToString());
+            config.Write(strSMSauthName, "Heartbeat", Program.g_SMSAuth[index].Heartbeat_Report_Enable.ToString());
+            config.Write(strSMSauthName, "TimeInterval", Program.g_SMSAuth[index].Time_Interval_Report_Enable.ToString());
         }
         /// <summary>
         /// Reads section "SMSAuth&lt;index&gt;" into Program.g_SMSAuth[index], using a per-key
@@ -87,9 +90,8 @@ namespace DorriLia
             Program.g_SMSAuth[index].Phone_Number = config.Read(strSMSauthName, "PhoneNumber", "");
             Program.g_SMSAuth[index].Auto_Answer_Incoming_Call_Enable = Convert.ToBoolean(config.Read(strSMSauthName, "AutoAnswerCall", "False"));
             Program.g_SMSAuth[index].Call_to_Activate_GPRS = Convert.ToBoolean(config.Read(strSMSauthName, "CallToActiveGPRS", "False"));
-            // "LocationReport", "Heartbeat" and "TimeInterval" are read here, but writeSMSAuth
-            // never writes them, so after a save and load these flags always come back as their
-            // defaults.
+            // "LocationReport", "Heartbeat" and "TimeInterval" are read here and written by
+            // writeSMSAuth under the same keys.
             Program.g_SMSAuth[index].Current_Location_Report_Enable = Convert.ToBoolean(config.Read(strSMSauthName, "LocationReport", "False"));
             Program.g_SMSAuth[index].Device_Reboot_Enable = Convert.ToBoolean(config.Read(strSMSauthName, "Reboot", "False"));
             Program.g_SMSAuth[index].Distance_Interval_Report_Enable = Convert.ToBoolean(config.Read(strSMSauthName, "DistanceInterval", "False"));
