@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace DorriLia {
     /// <summary>
@@ -75,16 +76,16 @@ namespace DorriLia {
             double parsed;
             // Text that fails to parse is left as it is. Only parsable values are clamped; for
             // example, 95 in a latitude box becomes "90".
-            if (ValidateNumber(this.Text) && double.TryParse(this.Text, out parsed)) {
+            if (ValidateNumber(this.Text) && double.TryParse(this.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out parsed)) {
                 if (IsLat) {
-                    if (Convert.ToDouble(this.Text) > 90)
+                    if (parsed > 90)
                         this.Text = "90";
-                    else if (Convert.ToDouble(this.Text) < -90)
+                    else if (parsed < -90)
                         this.Text = "-90";
                 } else {
-                    if (Convert.ToDouble(this.Text) > 180)
+                    if (parsed > 180)
                         this.Text = "180";
-                    else if (Convert.ToDouble(this.Text) < -180)
+                    else if (parsed < -180)
                         this.Text = "-180";
                 }
             }
