@@ -72,8 +72,13 @@ namespace DorriLia.Map
             if (_showLatLng)
             {
                 // A new timer is created on every DocumentCompleted, which also fires for frames
-                // and after refreshMap reloads the page; each one adds another one-second tick
-                // calling the same handler.
+                // and after refreshMap reloads the page; the previous timer is stopped and
+                // disposed first so only one tick calls the handler.
+                if (m_TimerShowXY != null)
+                {
+                    m_TimerShowXY.Stop();
+                    m_TimerShowXY.Dispose();
+                }
                 m_TimerShowXY = new Timer(); //定时器，创建
                 m_TimerShowXY.Interval = 1000; //定时器，时间元为１０００等于１秒
 
@@ -368,10 +373,9 @@ namespace DorriLia.Map
 
             if (trackinfoal != null)
             {
-                // Walks from the last element down to index 1, so the sequence sent to the script
-                // is in reverse list order and element 0 is never included; a list of one or zero
-                // items yields empty strings.
-                for (int i = trackinfoal.Count-1; i > 0; i--)
+                // Walks from the last element down to index 0, so the sequence sent to the script
+                // is in reverse list order; an empty list yields empty strings.
+                for (int i = trackinfoal.Count-1; i >= 0; i--)
                 {
                     // The first value written, which is the highest index, takes no leading
                     // separator; every later value is prefixed with "|" so all six strings keep
