@@ -865,47 +865,47 @@ namespace DorriLia
                         else
                         {
                             if (g_frmWaiting.Visible) g_frmWaiting.TestDeviceConnectCallback(false, false);
-                            else if (g_frmMainMT90 != null)
+                            else if (g_frmMainMT90 != null && g_frmMainMT90.Visible)
                             {
                                 if (g_frmMainMT90.Visible) g_frmMainMT90.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainMT90A != null)
+                            else if (g_frmMainMT90A != null && g_frmMainMT90A.Visible)
                             {
                                 if (g_frmMainMT90A.Visible) g_frmMainMT90A.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainMT90S != null)
+                            else if (g_frmMainMT90S != null && g_frmMainMT90S.Visible)
                             {
                                 if (g_frmMainMT90S.Visible) g_frmMainMT90S.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainT1 != null)
+                            else if (g_frmMainT1 != null && g_frmMainT1.Visible)
                             {
                                 if (g_frmMainT1.Visible) g_frmMainT1.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainMVT800Zalrotro != null)
+                            else if (g_frmMainMVT800Zalrotro != null && g_frmMainMVT800Zalrotro.Visible)
                             {
                                 if (g_frmMainMVT800Zalrotro.Visible) g_frmMainMVT800Zalrotro.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainOBD != null)
+                            else if (g_frmMainOBD != null && g_frmMainOBD.Visible)
                             {
                                 if (g_frmMainOBD.Visible) g_frmMainOBD.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainT1TalriVio != null)
+                            else if (g_frmMainT1TalriVio != null && g_frmMainT1TalriVio.Visible)
                             {
                                 if (g_frmMainT1TalriVio.Visible) g_frmMainT1TalriVio.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainMVT800Jalneria != null)
+                            else if (g_frmMainMVT800Jalneria != null && g_frmMainMVT800Jalneria.Visible)
                             {
                                 if (g_frmMainMVT800Jalneria.Visible) g_frmMainMVT800Jalneria.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainTC68S != null)
+                            else if (g_frmMainTC68S != null && g_frmMainTC68S.Visible)
                             {
                                 if (g_frmMainTC68S.Visible) g_frmMainTC68S.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainT311 != null)
+                            else if (g_frmMainT311 != null && g_frmMainT311.Visible)
                             {
                                 if (g_frmMainT311.Visible) g_frmMainT311.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainP66 != null)
+                            else if (g_frmMainP66 != null && g_frmMainP66.Visible)
                             {
                                 if (g_frmMainP66.Visible) g_frmMainP66.TestDeviceConnectCallback(false, false);
                             }
@@ -1423,9 +1423,17 @@ namespace DorriLia
         public static string bytesToStringEndWith0AndSharpByUniCode(byte[] data, int start, int len)
         {
             byte[] temp = subBytes(data, start, len);
-            // The end index is found by byte, so a 0x00 high byte of a UTF-16 character ends the
-            // text there; "A" is 00 41 and gives "".
-            int lindex = getBufferLastIndex(temp, temp.Length);
+            // The end index is found per two-byte UTF-16 character, so only a NUL or '#'
+            // character ends the text; "A" is 00 41 and gives "A".
+            int lindex = temp.Length;
+            for (int i = 0; i + 1 < temp.Length; i += 2)
+            {
+                if (temp[i] == 0x00 && (temp[i + 1] == 0x00 || temp[i + 1] == 0x23))
+                {
+                    lindex = i;
+                    break;
+                }
+            }
             return System.Text.Encoding.BigEndianUnicode.GetString(temp, 0, lindex);
         }
 
