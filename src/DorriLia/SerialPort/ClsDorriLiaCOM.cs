@@ -671,7 +671,7 @@ namespace DorriLia.SerialPort
                     }
                     else if (bytesIndexOf(m_PreviousCmd, 0xAB, 0xAB) == 0)//是发送的MVT600命令
                     {
-                        if (EvnMVT600Connect != null || EvnMVT600AConnect != null) EvnMVT600Connect(false, m_MSComm.BaudRate, m_logcmd);
+                        if (EvnMVT600Connect != null) EvnMVT600Connect(false, m_MSComm.BaudRate, m_logcmd);
                     }
                     else
                     {
@@ -840,7 +840,7 @@ namespace DorriLia.SerialPort
                         {
                             //去检查下一个参数，看看加上下一个参数后是否超过限制
                             ClsEEP2WriteStruct nexteep2id = (ClsEEP2WriteStruct)dataList[index + 1];
-                            if (counter + nexteep2id.EEP2Len >= buflen)
+                            if (counter + 4 + nexteep2id.EEP2Len >= buflen)
                             {
                                 //如果超过限制，那么进行分割
                                 splitIndexArray.Add(counter);
@@ -903,7 +903,7 @@ namespace DorriLia.SerialPort
                                 //增加对写DataFlash的支持
                                 if (ReadTableNo > 0)
                                 {
-                                    Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(eep2id.EEP2Len / 256) + (byte)(eep2id.EEP2Len % 256));
+                                    Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(eep2id.EEP2Len / 256) * 256 + (byte)(eep2id.EEP2Len % 256));
                                     byte[] DataFalsh = BitConverter.GetBytes(iDataFalsh);
                                     Array.Reverse(DataFalsh);
                                     Array.Copy(DataFalsh, 0, commandTobeSend, subIndex, 2);
@@ -930,7 +930,7 @@ namespace DorriLia.SerialPort
                                 //增加对写DataFlash的支持
                                 if (ReadTableNo > 0)
                                 {
-                                    Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(eep2Write.EEP2Len / 256) + (byte)(eep2Write.EEP2Len % 256));
+                                    Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(eep2Write.EEP2Len / 256) * 256 + (byte)(eep2Write.EEP2Len % 256));
                                     byte[] DataFalsh = BitConverter.GetBytes(iDataFalsh);
                                     Array.Reverse(DataFalsh);
                                     Array.Copy(DataFalsh, 0, commandTobeSend, subIndex, 2);
@@ -1148,7 +1148,7 @@ namespace DorriLia.SerialPort
                 byte[] DataFlash;
                 if (ReadTableNo > 0)
                 {
-                    Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(data.Length / 256) + (byte)(data.Length % 256));
+                    Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(data.Length / 256) * 256 + (byte)(data.Length % 256));
                     DataFlash = BitConverter.GetBytes(iDataFalsh);
                     Array.Reverse(DataFlash);
                 }
@@ -1230,7 +1230,7 @@ namespace DorriLia.SerialPort
             //增加对写DataFlash的支持
             if (ReadTableNo > 0)
             {
-                Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(readLen / 256) + (byte)(readLen % 256));
+                Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(readLen / 256) * 256 + (byte)(readLen % 256));
                 len = BitConverter.GetBytes(iDataFalsh);
                 Array.Reverse(len);
             }
@@ -1275,7 +1275,7 @@ namespace DorriLia.SerialPort
             //增加对写DataFlash的支持
             if (ReadTableNo > 0)
             {
-                Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(readLen / 256) + (byte)(readLen % 256));
+                Int16 iDataFalsh = Convert.ToInt16(0x1000 * ReadTableNo + (byte)(readLen / 256) * 256 + (byte)(readLen % 256));
                 byte[] len = BitConverter.GetBytes(iDataFalsh);
                 Array.Reverse(len);
                 byte[] output1 = bytesAdd(HEADREADWRITE, args);
@@ -1777,7 +1777,7 @@ namespace DorriLia.SerialPort
                     // The top bit of byte 13 is masked off before the 16-bit speed is formed.
                     byte[] speed = new byte[] { data[12], (byte)(data[13] & 0x7F) };
                     ushort shtSpeed = BitConverter.ToUInt16(speed, 0);
-                    bool isPulseSpeed = Convert.ToBoolean(data[12] & 0x7F);
+                    bool isPulseSpeed = Convert.ToBoolean(data[13] & 0x80);
 
                     double dlat = Convert.ToDouble(lat) / 1000000;
                     double dlon = Convert.ToDouble(lon) / 1000000;
@@ -2358,12 +2358,15 @@ namespace DorriLia.SerialPort
                                                                 filterList.Add(tmpeep2id);
                                                             }
                                                         }
-                                                        ClsEEP2Struct tmpeep = (ClsEEP2Struct)filterList[filterList.Count - 1];
-                                                        // The last ID is taken in reply order, before
-                                                        // addCommandListToBuffer sorts the list. When that
-                                                        // ID comes back, the one-time panel creation is
-                                                        // switched off.
-                                                        laseCommandID = tmpeep.EEP2ID;
+                                                        if (filterList.Count > 0)
+                                                        {
+                                                            ClsEEP2Struct tmpeep = (ClsEEP2Struct)filterList[filterList.Count - 1];
+                                                            // The last ID is taken in reply order, before
+                                                            // addCommandListToBuffer sorts the list. When that
+                                                            // ID comes back, the one-time panel creation is
+                                                            // switched off.
+                                                            laseCommandID = tmpeep.EEP2ID;
+                                                        }
                                                         addCommandListToBuffer(filterList, EnumReadWrite.Read, FrmCommon.maxBufferSize);
                                                         genGetDataEventV1(ar);
                                                     }
@@ -2748,15 +2751,15 @@ namespace DorriLia.SerialPort
                                 {
                                     // The search resumes past this header so an incomplete frame
                                     // cannot make the loop spin forever.
+                                    if (m_bufleft == null) m_bufleft = subBytes(rdata, idx, rdata.Length - idx);
                                     idx = bytesIndexOf(rdata, 0xAB, 0xAB, idx + bodylen + 1);//避免死循环
-                                    m_bufleft = rdata;
                                 }
                             }
                             else
                             {
                                 // Not even the 4 header bytes after the head are available yet.
-                                // The buffer is kept and parsing stops.
-                                m_bufleft = rdata;
+                                // The buffer from this head onward is kept and parsing stops.
+                                if (m_bufleft == null) m_bufleft = subBytes(rdata, idx, rdata.Length - idx);
                                 idx = -1;
                             }
                         }
