@@ -71,7 +71,7 @@ namespace DorriLia
                 return;
             }
             //保存文件
-            
+            bool copyFailed = false;
             for (int i = 0; i < m_Uri.Length; i++)
             {
                 string savaPath = Application.StartupPath + m_FilePath[i];
@@ -85,11 +85,24 @@ namespace DorriLia
                 catch(Exception ex)
                 {
                     Debug.WriteLine(ex.Message);
+                    copyFailed = true;
                 }
 
                
             }
-            Directory.Delete(Application.StartupPath + "\\temp", true);
+            if (!copyFailed)
+                Directory.Delete(Application.StartupPath + "\\temp", true);
+        }
+        private static int CompareVersion(string a, string b)
+        {
+            try
+            {
+                return new Version(a).CompareTo(new Version(b));
+            }
+            catch
+            {
+                return a.CompareTo(b);
+            }
         }
         private string getUseableName(string FileName)
         {
@@ -148,10 +161,12 @@ namespace DorriLia
             catch(IOException ex)
             {
                 Debug.WriteLine(ex.Message);
+                throw;
             }
             catch(Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                throw;
             }
         }
         #region 添加自动更新软件代码
@@ -170,7 +185,7 @@ namespace DorriLia
                     System.Diagnostics.FileVersionInfo myFileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\MMOnlineUpgrade.exe");
                     m_oldversion = myFileVersionInfo.FileVersion;
                 }
-                if (newVersion.CompareTo(m_oldversion) > 0)
+                if (CompareVersion(newVersion, m_oldversion) > 0)
                 {
                     //先关闭OnlineUpgrade
                     string nameOfProcess = "MMOnlineUpgrade";

@@ -42,18 +42,22 @@ namespace DorriLia.Tests
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "upgrade-a.txt"), "first file");
             File.WriteAllText(Path.Combine(folder, "upgrade-b.txt"), "second file");
-            Process service = StartService("9.9.9.9", folder);
+            // The installed upgrader is a copy of the program: file version 2.0.2.11, older than 10.0.0.0.
+            string upgrader = Path.Combine(Application.StartupPath, "MMOnlineUpgrade.exe");
+            File.Copy(typeof(Program).Assembly.Location, upgrader, true);
+            Process service = StartService("10.0.0.0", folder);
             try
             {
                 new UpgradeOnlineUpgrade().StartUpgrade();
                 Assert.Equal("first file", File.ReadAllText(Path.Combine(Application.StartupPath, "upgrade-a.txt")));
                 Assert.Equal("second file", File.ReadAllText(Path.Combine(Application.StartupPath, "upgrade-b.txt")));
                 Assert.False(Directory.Exists(Path.Combine(Application.StartupPath, "temp")));
-                Assert.Equal("9.9.9.9", new TalbeNiaService.Service1().GetLastSoftwareVersion());
+                Assert.Equal("10.0.0.0", new TalbeNiaService.Service1().GetLastSoftwareVersion());
             }
             finally
             {
                 service.Kill();
+                File.Delete(upgrader);
                 File.Delete(Path.Combine(Application.StartupPath, "upgrade-a.txt"));
                 File.Delete(Path.Combine(Application.StartupPath, "upgrade-b.txt"));
                 Directory.Delete(folder, true);
