@@ -117,11 +117,10 @@ namespace Galvovo
 						}
 					}
 
-					// The minutes fraction is appended as text after the degree digits, e.g. "116"
-					// + ".5" gives "116.5"; this relies on the "#.######" format having no leading
-					// zero.
-					string xNumber = xDu + ((Single.Parse(xFen)/60).ToString("#.######"));
-					string yNumber = yDu + ((Single.Parse(yFen)/60).ToString("#.######"));
+					// The minutes fraction is added to the degree value, e.g. 116 + 0.5 gives
+					// "116.5".
+					string xNumber = (Convert.ToDouble("0" + xDu) + Single.Parse(xFen)/60).ToString("0.######");
+					string yNumber = (Convert.ToDouble("0" + yDu) + Single.Parse(yFen)/60).ToString("0.######");
 
 					x = Convert.ToDouble(xNumber);
 					y = Convert.ToDouble(yNumber);
@@ -174,8 +173,7 @@ namespace Galvovo
 		/// </param>
 		public static DateTime TransGPSSentTime(string strGPSSentTime, string strGPSSentDate)
 		{
-			// Time must be hhmmss and date ddmmyy; shorter strings throw from Substring, which is
-			// outside the try.
+			// Time must be hhmmss and date ddmmyy; SplitGPRMC passes no shorter strings.
 			int hour = Convert.ToInt32(strGPSSentTime.Substring(0, 2));
 			int minute = Convert.ToInt32(strGPSSentTime.Substring(2, 2));
 			int second = Convert.ToInt32(strGPSSentTime.Substring(4, 2));
@@ -220,7 +218,7 @@ namespace Galvovo
 			// The sentence is expected without its leading tag, so field 0 is the time and field 8
 			// is the date.
 			string[] splitGPRMC = strGPRMC.Split(new char[] {','});
-			if (9 <= splitGPRMC.Length)
+			if (9 <= splitGPRMC.Length && splitGPRMC[0].Length >= 6 && splitGPRMC[8].Length >= 6)
 			{
 				string GPS_Sent_time = splitGPRMC[0];
 				string GPS_Valid = splitGPRMC[1];
@@ -279,7 +277,8 @@ namespace Galvovo
 				return true;
 			}
 			
-            // Sentences with fewer than nine fields leave pGpsInfo untouched.
+            // Sentences with fewer than nine fields, or without a full time and date (a no-fix
+            // sentence may leave them empty), leave pGpsInfo untouched.
             return false;
 		}
 
