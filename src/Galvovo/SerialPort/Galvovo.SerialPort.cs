@@ -142,9 +142,8 @@ namespace Galvovo.SerialPort
                 // no exception is raised.
                 if (m_TextBox.IsHandleCreated)
                 {
-                    // Clears the box once it passes 5120 characters so the log cannot grow without
-                    // bound. This happens on the calling thread, before the Invoke.
-                    if (m_TextBox.Text.Length > 5120) m_TextBox.Text = "";
+                    // AddText clears the box once it passes 5120 characters so the log cannot grow
+                    // without bound. This happens on the UI thread, inside the Invoke.
                     DeleAddInfoToText deleAddInfo = new DeleAddInfoToText(AddText);
                     // Invoke blocks until the UI thread has appended the text. A caller that holds
                     // the UI thread waiting on this one will deadlock.
@@ -159,6 +158,7 @@ namespace Galvovo.SerialPort
         /// 
         private void AddText(String str)
         {
+            if (m_TextBox.Text.Length > 5120) m_TextBox.Text = "";
             m_TextBox.AppendText(str);
         }
         /// <summary>
@@ -176,8 +176,8 @@ namespace Galvovo.SerialPort
                 if (!m_MSComm.IsOpen)
                 {
                     //串口初始化...etc。。
-                    m_MSComm.PortName = "COM" + m_settings.PortIndex;
-                    m_MSComm.BaudRate = Convert.ToInt32(m_settings.Bandrate);
+                    if (m_settings != null) m_MSComm.PortName = "COM" + m_settings.PortIndex;
+                    if (m_settings != null) m_MSComm.BaudRate = Convert.ToInt32(m_settings.Bandrate);
                     m_MSComm.Parity = Parity.None;
                     m_MSComm.DataBits = 8;
                     m_MSComm.StopBits = StopBits.One;
