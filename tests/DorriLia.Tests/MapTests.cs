@@ -58,6 +58,24 @@ namespace DorriLia.Tests
         }
 
         [Fact]
+        public void AFencePostedWithItsBodyAfterTheHeadersIsAnswered()
+        {
+            App.Start();
+            using (TcpClient client = new TcpClient("127.0.0.1", Program.g_intHttpPort))
+            {
+                NetworkStream stream = client.GetStream();
+                stream.ReadTimeout = 2000;
+                byte[] body = Encoding.ASCII.GetBytes("lat=22.549871&lng=114.064250&radius=399");
+                byte[] head = Encoding.ASCII.GetBytes("POST / HTTP/1.1\r\nHost: 127.0.0.1\r\nContent-Type: application/x-www-form-urlencoded\r\nContent-Length: " + body.Length + "\r\n\r\n");
+                stream.Write(head, 0, head.Length);
+                System.Threading.Thread.Sleep(500);
+                stream.Write(body, 0, body.Length);
+                byte[] answer = new byte[1024];
+                Assert.StartsWith("HTTP/1.1 200", Encoding.ASCII.GetString(answer, 0, stream.Read(answer, 0, answer.Length)));
+            }
+        }
+
+        [Fact]
         public void TheListenerServesItsPagesAndNothingOutsideThem()
         {
             App.Start();

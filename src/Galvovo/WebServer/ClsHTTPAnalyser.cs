@@ -50,20 +50,22 @@ namespace Galvovo.WebServer
             strValue = new string[count];
 
             string[] pairs = strParams.Split('&');
+            int position = 0;
             for (int index = 0; index < pairs.Length; index++)
             {
                 string[] parts = pairs[index].Split('=');
                 if (parts.Length == 2)
                 {
-                    strName[index] = parts[0];
+                    strName[position] = parts[0];
                     if (parts[0].ToUpper() != "__VIEWSTATE")
                     {
-                        strValue[index] = GetEncodingString(parts[1].Replace("+", " "));
+                        strValue[position] = GetEncodingString(parts[1].Replace("+", " "));
                     }
                     else
                     {
-                        strValue[index] = parts[1];
+                        strValue[position] = parts[1];
                     }
+                    position++;
                 }
             }
         }
@@ -298,7 +300,7 @@ namespace Galvovo.WebServer
                     header += "\r\nServer:Tracking System Server";
                     header += "\r\nConnection: close";
                     header += "\r\nDate: " + DateTime.Now.ToString("ddd, dd MMM yyyy HH:mm:ss") + " GMT";
-                    header += "\r\nWWW-autherticate: basic realm=\"Tracking System Server\"";
+                    header += "\r\nWWW-Authenticate: Basic realm=\"Tracking System Server\"";
                     header += "\r\nContent-Type: " + MimeType;
                     if (FileSize > 0)
                     {
@@ -416,7 +418,7 @@ namespace Galvovo.WebServer
                     Debug.Write(text);
 
                     int headEnd;
-                    if (m_strBuffer.ToUpper().IndexOf("GET") != -1)
+                    if (!m_bolWaitForPostEnd && m_strBuffer.TrimStart().StartsWith("GET "))
                     {
                         headEnd = m_strBuffer.IndexOf("\r\n\r\n");
                         if (headEnd != -1)
@@ -435,7 +437,7 @@ namespace Galvovo.WebServer
                             }
                         }
                     }
-                    else if (m_strBuffer.IndexOf("POST") != -1)
+                    else if (!m_bolWaitForPostEnd && m_strBuffer.IndexOf("POST") != -1)
                     {
                         m_ClsRequestInfo = new RequestInfo();
                         headEnd = m_strBuffer.IndexOf("\r\n\r\n");
@@ -470,9 +472,9 @@ namespace Galvovo.WebServer
                                 {
                                     ResponseUrl(m_ClsRequestInfo.RequestUri);
                                 }
+                                m_bolWaitForPostEnd = false;
+                                m_strBuffer = "";
                             }
-                            m_bolWaitForPostEnd = false;
-                            m_strBuffer = "";
                         }
                         else
                         {
@@ -480,7 +482,7 @@ namespace Galvovo.WebServer
                         }
                     }
                 }
-                catch (SocketException err)
+                catch (Exception err)
                 {
                     Debug.WriteLine(err.Message);
                     m_socket.Close();
@@ -595,7 +597,7 @@ namespace Galvovo.WebServer
             if (start != -1)
             {
                 int end = strHead.IndexOf("\r\n", start + 1);
-                string[] parts = strHead.Substring(start, end - start).Split(':');
+                string[] parts = strHead.Substring(start, end - start).Split(new char[] { ':' }, 2);
                 if (parts.Length == 2)
                 {
                     result = parts[1].TrimStart();
