@@ -105,8 +105,8 @@ namespace System.Configuration.MyConfig
 			}
 			else
 			{
-				XmlNode root=doc.CreateNode(XmlNodeType.Element,key,"");
-				doc.DocumentElement.AppendChild(root);
+				Write(key);
+				XmlNode root=doc.DocumentElement.SelectSingleNode(key);
 				xn=doc.CreateNode(XmlNodeType.Element,childkey,"");
 				xn.InnerText=defaultvalue;
 				root.AppendChild(xn);
@@ -214,9 +214,8 @@ namespace System.Configuration.MyConfig
 			XmlNode xn;
 			if(root==null)
 			{
-				xn=doc.CreateNode(XmlNodeType.Element,key,"");
-				doc.DocumentElement.AppendChild(xn);
-				root=xn;
+				Write(key);
+				root=doc.DocumentElement.SelectSingleNode(key);
 			}
 			// RemoveAll also drops attributes and other children, so the list is replaced, not
 			// merged.
