@@ -25,6 +25,8 @@ namespace DorriLia
 				// While _readingdata is true the CheckedChanged handlers skip sending, so filling
 				// the checkboxes below does not push single settings to the device one by one.
 				this._readingdata = true;
+				try
+				{
 				Program.g_bolHasModalForm = false;
 				// Each Read takes a key and a default that is used when the key is absent. A file
 				// with no entries therefore selects "no sleep", "GPRS closed" and zero for the
@@ -136,10 +138,14 @@ namespace DorriLia
 				this.txtReboot.Text = myconfig.Read("RebootHeader","");
 				this.txtEnterGeoFence.Text = myconfig.Read("EnterGeoFenceHeader","");
 				this.txtExitGeoFence.Text = myconfig.Read("ExitGeoFenceHeader","");
+				}
+				finally
+				{
 				Program.g_bolHasModalForm = false;
 				// _readingdata must be cleared before writeAllData, because that method does
 				// nothing while the flag is set.
 				this._readingdata = false;
+				}
 				if(Program.MessageBoxShow(DorriLia.Resources.Message.WriteDataToDevice,Program.g_strTitleName,MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					writeAllData();
@@ -200,7 +206,8 @@ namespace DorriLia
 			byte dataValue = Convert.ToByte(this.chkGPRSButton.Checked);
 			this.checkAndSendCommand(703,new byte[]{dataValue},1,EnumReadWrite.Write,EnumCommandType.WRITE_SETTINGS);
 			// The button handlers send the queued command at once.
-			Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+			if(Program.g_ClsDorriLiaCOM != null)
+				Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 		}
 		private void chkGPRSButton_CheckedChanged(object sender, EventArgs e)
 		{
@@ -214,7 +221,8 @@ namespace DorriLia
 		{
 			byte dataValue = Convert.ToByte(this.chkDorriLiaButton.Checked);
 			this.checkAndSendCommand(702,new byte[]{dataValue},1,EnumReadWrite.Write,EnumCommandType.WRITE_SETTINGS);
-			Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+			if(Program.g_ClsDorriLiaCOM != null)
+				Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 		}
 		
 		//3DWakeUp Buttont
@@ -222,7 +230,7 @@ namespace DorriLia
 		{
 			byte dataValue = Convert.ToByte(this.chk3DWakeUp.Checked);
 			this.checkAndSendCommand(756,new byte[]{dataValue},1,EnumReadWrite.Write,EnumCommandType.WRITE_SETTINGS);
-			if(sendnow)
+			if(sendnow && Program.g_ClsDorriLiaCOM != null)
 			Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 		}
 		
@@ -273,7 +281,8 @@ namespace DorriLia
 				this.sendWriteSMSSettings(false);
 				this.sendWriteGPRSSettings(false);
 				this.sendWriteGPRSAuth(false);
-				Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+				if(Program.g_ClsDorriLiaCOM != null)
+					Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 			}
 		}
 		

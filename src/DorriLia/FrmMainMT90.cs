@@ -604,10 +604,12 @@ namespace DorriLia
             // one pixel down. The main text is then drawn over it with _brush.
             for (int i = 1; i > 0; i--)
             {
-                g.DrawString(str, f, new SolidBrush(Color.White), x - i, y + i);
+                g.DrawString(str, f, Brushes.White, x - i, y + i);
             }
             g.DrawString(str, f, _brush, x, y);
             g.Flush();
+            f.Dispose();
+            g.Dispose();
         }
 
         /// <summary>

@@ -217,10 +217,12 @@ namespace DorriLia
             float y = proReadingData.Height / 2 - 6;
             for (int i = 1; i > 0; i--)
             {
-                g.DrawString(str, _font, new SolidBrush(Color.White), x - i, y + i); 
+                g.DrawString(str, _font, Brushes.White, x - i, y + i); 
             }
             g.DrawString(str, _font, _brush, x, y);
             g.Flush();
+            _font.Dispose();
+            g.Dispose();
         }
 
         #endregion
@@ -306,6 +308,7 @@ namespace DorriLia
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                 }
                                 backToWaitingForm();
+                                return;
                             }
                             else
                                 Program.g_intTestingIndex = 0;
@@ -660,6 +663,8 @@ namespace DorriLia
             int fontHeight = Convert.ToInt16(fontTitle.GetHeight(g));
             int ascentInPixel = (fontHeight * ascent) / emHeight;
             g.DrawString(Program.g_strTitleName, fontTitle, Brushes.White, 0f, -ascentInPixel - 5);
+            g.Dispose();
+            fontTitle.Dispose();
         }
 
         public void showInfoInStatus(string info)

@@ -193,8 +193,8 @@ namespace DorriLia
                 // an index out of range, throws and stops the rest of the queue.
                 int index = Convert.ToInt32(controlsIndex[0].Text) - 1;
                 uint radius = Convert.ToUInt32(((NumericUpDown)controlsOut[0]).Value);
-                double lat = Convert.ToDouble(((TextBox)controlsLat[0]).Text);
-                double log = Convert.ToDouble(((TextBox)controlsLong[0]).Text);
+                double lat = Convert.ToDouble(((TextBox)controlsLat[0]).Text, System.Globalization.CultureInfo.InvariantCulture);
+                double log = Convert.ToDouble(((TextBox)controlsLong[0]).Text, System.Globalization.CultureInfo.InvariantCulture);
                 bool bIn = ((CheckBox)controlsIn[0]).Checked;
                 bool bOut = ((CheckBox)controlsO[0]).Checked;
 
@@ -214,7 +214,7 @@ namespace DorriLia
 
             // With sendnow false, the commands stay in the buffer. A caller can then add more
             // commands and send them all in one go.
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace DorriLia
 
             // Unlike sendWriteSMSAuth, this is not blocked while _readingdata is set. The button
             // handler below calls it without checking.
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer(); 
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer(); 
         }
 
         /// <summary>
@@ -301,7 +301,8 @@ namespace DorriLia
             {
                 // A command with no data, so the length is 0 and the buffer is empty.
                 checkAndSendCommand(0xc6, new byte[] { }, 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -314,7 +315,8 @@ namespace DorriLia
                 MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 checkAndSendCommand(0xc5, new byte[] { }, 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -328,7 +330,8 @@ namespace DorriLia
                 MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 checkAndSendCommand(0xc4, new byte[] { }, 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -571,7 +574,7 @@ namespace DorriLia
             // which fits 16 characters.
             byte[] databuf = Encoding.Unicode.GetBytes(this.txtTrackerName.Text);
             this.checkAndSendCommand(0xb09, databuf, 32, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer(); 
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer(); 
         }
 
         /// <summary>
@@ -702,7 +705,7 @@ namespace DorriLia
                         return i;
                 }
             }
-            // -1 means no free slot. The caller uses this as an array index without checking it.
+            // -1 means no free slot. The caller then adds no fence.
             return -1;
         }
 
@@ -726,6 +729,12 @@ namespace DorriLia
             {
                 //找到现在第一个为0的行
                 int index = findFirstNoSetGeoFenceIndex(((isSMSMode == 0)));
+                if (index < 0)
+                {
+                    Program.MessageBoxShow(Message.MaxGeoFence, Program.g_strTitleName, MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning);
+                    return;
+                }
                 if (isSMSMode == 0)
                     Program.g_GeoFence[index].inSetSMS = true;
                 else

@@ -319,8 +319,8 @@ namespace DorriLia
                 w.WriteStartElement("coordinates");
                 List < ClsLocationInfo >locAL = Program.g_DataBase.getLocationInfoRecord(trip.BeginTime,trip.EndTime, 1, trip.IMEI, 3);
                 for (int i = 0; i < locAL.Count; i++)
-                    w.WriteString(locAL[i].GpsInfo.Longitude.ToString("0.0000000000") + "," +
-                       locAL[i].GpsInfo.Latitude.ToString("0.0000000000") + ",10\r\n");
+                    w.WriteString(locAL[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + "," +
+                       locAL[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) + ",10\r\n");
                 w.WriteEndElement();
                 w.WriteEndElement();
                 w.WriteEndElement();
@@ -376,8 +376,8 @@ namespace DorriLia
             w.WriteEndElement();
             w.WriteStartElement("coordinates");
             for (int i = 0; i < trackinfoal.Count; i++)
-                w.WriteString( trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000") +","+
-                   trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000")+",10\r\n");
+                w.WriteString( trackinfoal[i].GpsInfo.Longitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture) +","+
+                   trackinfoal[i].GpsInfo.Latitude.ToString("0.0000000000", System.Globalization.CultureInfo.InvariantCulture)+",10\r\n");
             w.WriteEndElement();
             w.WriteEndElement();
             w.WriteEndElement();
