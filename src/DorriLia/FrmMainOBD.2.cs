@@ -388,6 +388,8 @@ namespace DorriLia
             GraphicsState gs = g.Save();   //保存这个状态
             g.Restore(gs);   //恢复这个状态
             g.DrawString(s, f, shbr, 0, -AddedSpace - 5);
+            g.Dispose();
+            f.Dispose();
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace DorriLia
 
             // When sendnow is false the commands stay queued, so a caller can chain several
             // writers and flush once.
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
 
@@ -212,7 +212,7 @@ namespace DorriLia
             byte[] buff = Program.AuthToOBD32Bytes(Program.g_BuzzerAuth);
             checkAndSendCommand(0x10B0, buff, (ushort)buff.Length, EnumReadWrite.Write, DorriLia.SerialPort.EnumCommandType.WRITE_SETTINGS);
 
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         /// <summary>
@@ -268,10 +268,11 @@ namespace DorriLia
                 int index = Convert.ToInt32(f2[0].Text) - 1;
                 UInt32 radius = Convert.ToUInt32((f1[0] as NumericUpDown).Value);
                 // The text is parsed with the current culture, so the decimal separator must match
-                // the user's locale. Empty or non-numeric text throws before this zone or any
-                // later one is sent.
-                double lat = Convert.ToDouble((f3[0] as TextBox).Text);
-                double lon = Convert.ToDouble((f4[0] as TextBox).Text);
+                // the user's locale. A zone whose box is empty or non-numeric is skipped and keeps
+                // its stored values.
+                double lat, lon;
+                if (!double.TryParse((f3[0] as TextBox).Text, out lat) || !double.TryParse((f4[0] as TextBox).Text, out lon))
+                    continue;
                 bool inalarm = (f5[0] as CheckBox).Checked;
                 bool outalarm = (f6[0] as CheckBox).Checked;
 
@@ -299,7 +300,7 @@ namespace DorriLia
             // This is queued after the geofence writes and their read-back, so the phone
             // authorities reach the device after the geo authorities.
             checkAndSendCommand(0x1020, all16, (ushort)all16.Length, EnumReadWrite.Write, DorriLia.SerialPort.EnumCommandType.WRITE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteGPRSAuth_Click(object sender, EventArgs e)
