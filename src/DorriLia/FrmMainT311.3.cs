@@ -270,10 +270,10 @@ namespace DorriLia
             Int32 latitudeInt = BitConverter.ToInt32(data, 4);
             Int32 longitudeInt = BitConverter.ToInt32(data, 0);
             // Example: a raw value of 22543210 divided by 1000000 gives 22.543210 degrees.
-            double latitude = latitudeInt / 1000000d;
-            double longitude = longitudeInt / 1000000d;
-            // An out-of-range coordinate is zeroed. If both end up 0, the slot is treated as empty
-            // below.
+            double latitude = latitudeInt == -1 ? 0 : latitudeInt / 1000000d;
+            double longitude = longitudeInt == -1 ? 0 : longitudeInt / 1000000d;
+            // An erased (0xFFFFFFFF, read as -1) or out-of-range coordinate is zeroed. If both end
+            // up 0, the slot is treated as empty below.
             if (longitude > 180 || longitude < -180) longitude = 0;
             if (latitude > 90 || latitude < -90) latitude = 0;
             string lgo = longitude.ToString("##0.000000");

@@ -146,7 +146,7 @@ namespace DorriLia
                                 ClsTripInfo trip = trips[i];
                                     sw.WriteLine(trip.IMEI
                                         + "," + trip.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") + "," + trip.EndTime.ToString("yyyy-MM-dd HH:mm:ss") + ","
-                                        + (trip.EndTime - trip.BeginTime).ToString() + "," + (trip.EndOdometers-trip.BeginOdometers).ToString() + "," +
+                                        + (trip.EndTime - trip.BeginTime).ToString() + "," + ((float)(trip.EndOdometers-trip.BeginOdometers) / 1000f).ToString() + "," +
                                         trip.AverageSpeed.ToString("0.0"));
                                 if (i % 10 == 0)
                                     sw.Flush();

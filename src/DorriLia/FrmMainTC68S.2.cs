@@ -193,11 +193,11 @@ namespace DorriLia
             int y = BitConverter.ToInt32(data, 4);
 
             // Example: 121473700 becomes 121.473700 degrees.
-            double _x = x / 1000000.0;
-            double _y = y / 1000000.0;
+            double _x = x == -1 ? 0 : x / 1000000.0;
+            double _y = y == -1 ? 0 : y / 1000000.0;
 
-            // An out-of-range coordinate is set to zero, so both zero marks the slot as empty
-            // below.
+            // An erased (0xFFFFFFFF, read as -1) or out-of-range coordinate is set to zero, so
+            // both zero marks the slot as empty below.
             if (_x > 180 || _x < -180)
                 _x = 0;
             if (_y > 90 || _y < -90)
@@ -349,6 +349,8 @@ namespace DorriLia
             int Fontsize = Convert.ToInt16(f.GetHeight(g));
             int AddedSpace = Fontsize * Ascent / LineSpace;
             g.DrawString(s, f, shbr, 0, -AddedSpace - 5);
+            g.Dispose();
+            f.Dispose();
         }
 
         /// <summary>

@@ -202,7 +202,7 @@ namespace DorriLia
                                     + info.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") + ","
                                     + info.EndTime.ToString("yyyy-MM-dd HH:mm:ss") + ","
                                     + (info.EndTime - info.BeginTime).ToString() + ","
-                                    + (info.EndOdometers - info.BeginOdometers).ToString() + ","
+                                    + ((float)(info.EndOdometers - info.BeginOdometers) / 1000).ToString() + ","
                                     + info.AverageSpeed.ToString("0.0")
                                     );
 

@@ -44,11 +44,15 @@ namespace DorriLia
             if (!this.InvokeRequired)
             {
                 // Any pending commands are discarded before all settings are queued to be read
-                // again, so the queue only holds the read-back. This runs whatever the value of
-                // success.
+                // again, so the queue only holds the read-back.
                 Program.g_ClsDorriLiaCOM.clearCommandList();
-                Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                Program.readAllSettings();
+                if (success)
+                {
+                    Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    Program.readAllSettings();
+                }
+                else
+                    showInfoInStatus(DorriLia.Resources.Message.WriteDataFailed);
             }
             else
             {
@@ -75,9 +79,8 @@ namespace DorriLia
                 string oldversion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 Service1 service = new Service1();
                 string newversion = service.GetLastSoftwareVersion();
-                // This is a string comparison of the version texts, not a numeric Version
-                // comparison.
-                if (newversion.CompareTo(oldversion) > 0)
+                // The versions are compared component by component as Version values.
+                if (new Version(newversion).CompareTo(new Version(oldversion)) > 0)
                 {
                     if (Program.MessageBoxShow(MSUpgradeResources.NewVersionComming + "(" + oldversion + "---" + newversion + ")" + Program.g_strTitleName + MSUpgradeResources.ProcessClose, MSUpgradeResources.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -226,7 +229,7 @@ namespace DorriLia
             {
                 checkAndSendCommand((ushort)678, new byte[] { b }, 1, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             }
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         #region sendWirte DevicePowerSet
@@ -262,7 +265,7 @@ namespace DorriLia
         {
             byte b = Convert.ToByte(chkBuzzerOff.Checked);
             checkAndSendCommand((ushort)12306, new byte[] { b }, 1, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -305,7 +308,7 @@ namespace DorriLia
             {
                 checkAndSendCommand((ushort)12304, new byte[] { 0x02 }, 1, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             }
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
@@ -315,7 +318,8 @@ namespace DorriLia
             if (!_readingdata)
             {
                 sendWriteSleep(true);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
         private void radNormalSleep_CheckedChanged(object sender, EventArgs e)
@@ -323,7 +327,8 @@ namespace DorriLia
             if (!_readingdata)
             {
                 sendWriteSleep(true);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -332,7 +337,8 @@ namespace DorriLia
             if (!_readingdata)
             {
                 sendWriteSleep(true);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null)
+                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
         #endregion
@@ -360,12 +366,14 @@ namespace DorriLia
             checkAndSendCommand((ushort)12312, d, (ushort)16, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             d = BitConverter.GetBytes(Convert.ToUInt16(numSMSInterval.Value));//2 bytes
             checkAndSendCommand((ushort)12313, d, (ushort)d.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            // The first entry in the list stands for zero report times. Every other entry's text
-            // is parsed as the count.
+            // The first entry in the list stands for zero report times, as does an empty box.
+            // Every other entry's text is parsed as the count.
             if (cmbSMSReportTimes.SelectedIndex == 0)
                 d = BitConverter.GetBytes((UInt16)0);
-            else
+            else if (cmbSMSReportTimes.Text.Length > 0)
                 d = BitConverter.GetBytes(Convert.ToUInt16(cmbSMSReportTimes.Text));//2 bytes
+            else
+                d = BitConverter.GetBytes((UInt16)0);
             checkAndSendCommand((ushort)57348, d, (ushort)d.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
 
             if (sendnow)
