@@ -351,6 +351,9 @@ namespace DorriLia
 
             g.DrawString(str1, drawFont, b2, 20, -flast - 5);
             g.DrawString(str2, drawFont2, b2, 50, -flast + 20);
+            g.Dispose();
+            drawFont.Dispose();
+            drawFont2.Dispose();
         }
         private void showInfoInStatus(string str)
         {
