@@ -143,7 +143,7 @@ namespace DorriLia
             byte[] barray = Program.AuthToOBD32Bytes(Program.g_BuzzerAuth);      // BUZZER 32 bytes
             checkAndSendCommand(4272u, barray, (ushort)barray.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             // sendCommandInBuffer flushes everything queued so far, not only this command.
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace DorriLia
 
             byte[] barray = Program.AuthTo16Bytes(Program.g_PhotoAuth);    // PHOTO 16 bytes
             checkAndSendCommand(1872u, barray, (ushort)barray.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         
         /// <summary>
@@ -183,7 +183,7 @@ namespace DorriLia
             Array.Copy(barray2, 16, barray, 0, 16);
             checkAndSendCommand(4128u, barray, (ushort)barray.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteGPRSAuth_Click(object sender, System.EventArgs e)

@@ -684,7 +684,7 @@ namespace DorriLia
 
                 // This flushes the queued EEP writes only when asked. Otherwise they stay in the
                 // buffer for a later send.
-                if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
             else
             {

@@ -25,6 +25,8 @@ namespace DorriLia
             {
                 //防止事件执行时被内容变更事件影响。
                 _readingdata = true;
+                try
+                {
                 Program.g_bolHasModalForm = false;
 
                 // Every value below is read by key from this one settings file. A missing key
@@ -610,9 +612,14 @@ namespace DorriLia
 
                 //开启事件响应
                 Program.g_bolHasModalForm = false;
-                // Change events are turned back on only after every field is filled. Until then
-                // they would react to each value as it is loaded.
+                }
+                finally
+                {
+                // Change events are turned back on only after every field is filled, or when a
+                // bad value stops the load. Until then they would react to each value as it is
+                // loaded.
                 _readingdata = false;
+                }
                 //写入数据
                 if (Program.MessageBoxShow(DorriLia.Resources.Message.WriteDataToDevice, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {

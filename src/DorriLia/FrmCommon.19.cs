@@ -39,7 +39,7 @@ namespace DorriLia
                     // The command is only queued here. sendCommandInBuffer on the next line sends
                     // it.
                     checkAndSendCommand(4096u, 20492u, TwentyData, (ushort)TwentyData.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-                    Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                    if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
                 }
             }
         }
@@ -431,7 +431,7 @@ namespace DorriLia
             if (!_readingdata)
             {
                 // Only the MVT800Zalrotro sets its device-specific timer before the batch.
-                if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro)
+                if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro && Program.g_ClsDorriLiaCOM != null)
                 {
                     Program.g_ClsDorriLiaCOM.SetTimerByDeviceType(Program.g_devicetype);
                 }
@@ -462,7 +462,7 @@ namespace DorriLia
                     SendWriteOBDDiagnostic(false);
 
                 }
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
             }
         }
@@ -479,7 +479,7 @@ namespace DorriLia
             // data byte.
             byte EngineCheckdata = System.Convert.ToByte(chkEngineCheck.Checked);
             checkAndSendCommand(712u, 20480u, new byte[] { EngineCheckdata }, (ushort)1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void chkEngineCheck_CheckedChanged(object sender, EventArgs e)
@@ -490,7 +490,7 @@ namespace DorriLia
         {
             byte RFIDControlOut1data = System.Convert.ToByte(chkRFIDControlOut1.Checked);
             checkAndSendCommand(757u, 24578u, new byte[] { RFIDControlOut1data }, (ushort)1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -501,7 +501,7 @@ namespace DorriLia
         {
             byte GPRSButtondata = System.Convert.ToByte(chkGPRSButton.Checked);
             checkAndSendCommand(703u, 12337u, new byte[] { GPRSButtondata }, (ushort)1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void chkGPRSButton_CheckedChanged(object sender, EventArgs e)
@@ -511,7 +511,7 @@ namespace DorriLia
         {
             byte DorriLiaButtondata = System.Convert.ToByte(chkDorriLiaButton.Checked);
             checkAndSendCommand(702u, 12336u, new byte[] { DorriLiaButtondata }, (ushort)1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void chkDorriLiaButton_CheckedChanged(object sender, EventArgs e)
@@ -522,7 +522,7 @@ namespace DorriLia
         {
             byte W3DWakeUpdata = System.Convert.ToByte(chk3DWakeUp.Checked);
             checkAndSendCommand(756u, 12310u, new byte[] { W3DWakeUpdata }, (ushort)1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
 
         }
@@ -538,7 +538,7 @@ namespace DorriLia
         {
             byte AGPSOffdata = System.Convert.ToByte(chkAGPSOff.Checked);
             checkAndSendCommand(756u, 12340u, new byte[] { AGPSOffdata }, (ushort)1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         private void chkAGPSOff_CheckedChanged(object sender, EventArgs e)

@@ -37,8 +37,8 @@ namespace DorriLia
                 ArrayItemValue = new SerialPort.ClsEEP2WriteStruct(0x3039, Convert.ToUInt16(settingArray.Length), settingArray);
                 arrayList.Add(ArrayItemValue);
             }
-            Program.g_ClsDorriLiaCOM.addCommandListToBuffer(arrayList, SerialPort.EnumReadWrite.Write, maxBufferSize);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.addCommandListToBuffer(arrayList, SerialPort.EnumReadWrite.Write, maxBufferSize);
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnParaTableEn_Click(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace DorriLia
             bytelist.AddRange(new byte[] {tableno, SwitchAndTableInfo});
             lstCommandList = bytelist.ToArray();
             checkAndSendCommand(0x3037, 0x3037, lstCommandList, (ushort)lstCommandList.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void cmbParTable_SelectedIndexChanged(object sender, EventArgs e)
@@ -129,7 +129,7 @@ namespace DorriLia
             lstCommandList = bytelist.ToArray();
 
             checkAndSendCommand(0xffff, 0x600A, lstCommandList, (ushort)lstCommandList.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnAccDecAlarm_Click(object sender, EventArgs e)
@@ -150,7 +150,7 @@ namespace DorriLia
             bytelist.AddRange(new byte[2]);
             byte[] lstCommandList = bytelist.ToArray();
             checkAndSendCommand(0xffff, 0x303E, lstCommandList, (ushort)lstCommandList.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -215,7 +215,7 @@ namespace DorriLia
 
 
             checkAndSendCommand(0xFFFF, 0x3052, lstCommandList, (ushort)lstCommandList.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             // This reads the clock again, so it can differ slightly from the time packed into the
             // command above.
             LastBackupTime = DateTime.Now;
@@ -242,7 +242,7 @@ namespace DorriLia
             lstCommandList = bytelist.ToArray();
 
             checkAndSendCommand(0xFFFF, 0x3052, lstCommandList, (ushort)lstCommandList.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         protected override void Dispose(bool disposing)

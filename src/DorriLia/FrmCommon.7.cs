@@ -165,7 +165,7 @@ namespace DorriLia
                 Program.g_ClsDorriLiaCOM.addCommandListToBuffer(array, EnumReadWrite.Write, maxBufferSize);
             }
 
-            if (isSendNow)Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (isSendNow && Program.g_ClsDorriLiaCOM != null)Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteOBDAlarm_Click(object sender, EventArgs e)
@@ -365,7 +365,7 @@ namespace DorriLia
 
                 Program.g_ClsDorriLiaCOM.addCommandListToBuffer(array, EnumReadWrite.Write, maxBufferSize);
             }
-            if (isSendNow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (isSendNow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteOBDDiagnostic_Click(object sender, EventArgs e)
@@ -403,12 +403,11 @@ namespace DorriLia
             numParkingNotTurnOffTime.Value = (BitConverter.ToUInt16(data, 6) > numParkingNotTurnOffTime.Maximum * 60 ? numParkingNotTurnOffTime.Maximum * 60 : BitConverter.ToUInt16(data, 6)) / 60;
             numFatigueDrivingTime.Value = BitConverter.ToUInt16(data, 8) > numFatigueDrivingTime.Maximum ? numFatigueDrivingTime.Maximum : BitConverter.ToUInt16(data, 8);
             numFatigueDrivingParkingTime.Value = BitConverter.ToUInt16(data, 10) > numFatigueDrivingParkingTime.Maximum ? numFatigueDrivingParkingTime.Maximum : BitConverter.ToUInt16(data, 10);
-            // The raw value is in metres and is clamped against Maximum before dividing by 1000,
-            // so the clamp bound is compared with metres, not kilometres.
-            numMaintenanceReminder.Value = (BitConverter.ToUInt32(data, 12) > numMaintenanceReminder.Maximum ? numMaintenanceReminder.Maximum : BitConverter.ToUInt32(data, 12)) / 1000;
-            // The raw value is in seconds, 86400 per day. As above, the clamp is applied before
-            // the division.
-            numMaintenanceRuntime.Value = (BitConverter.ToUInt32(data, 16) > numMaintenanceRuntime.Maximum ? numMaintenanceRuntime.Maximum : BitConverter.ToUInt32(data, 16)) / 86400;
+            // The raw value is in metres. As for the parking time, the clamp is Maximum*1000,
+            // in metres, applied before dividing by 1000.
+            numMaintenanceReminder.Value = (BitConverter.ToUInt32(data, 12) > numMaintenanceReminder.Maximum * 1000 ? numMaintenanceReminder.Maximum * 1000 : BitConverter.ToUInt32(data, 12)) / 1000;
+            // The raw value is in seconds, 86400 per day, so the clamp is Maximum*86400.
+            numMaintenanceRuntime.Value = (BitConverter.ToUInt32(data, 16) > numMaintenanceRuntime.Maximum * 86400 ? numMaintenanceRuntime.Maximum * 86400 : BitConverter.ToUInt32(data, 16)) / 86400;
             numIdentificationsHigh.Value = data[28];
             numIdentificationsLow.Value = data[29];
             numCoolantTemperatureHigh.Value = data[30];
@@ -552,8 +551,13 @@ namespace DorriLia
             if (this.InvokeRequired == false)
             {
                 Program.g_ClsDorriLiaCOM.clearCommandList();
-                Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Program.readAllSettings();
+                if (success)
+                {
+                    Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Program.readAllSettings();
+                }
+                else
+                    showInfoInStatus(DorriLia.Resources.Message.WriteDataFailed);
             }
             else
             {

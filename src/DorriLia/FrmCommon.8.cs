@@ -182,7 +182,7 @@ namespace DorriLia
 
             // Commands only sit in the buffer until sendCommandInBuffer is called. Passing false
             // lets several writers queue their commands and send them once.
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void chkLEDOff_CheckedChanged(object sender, EventArgs e)
@@ -211,7 +211,7 @@ namespace DorriLia
             checkAndSendCommand(679, 0x3012, new Byte[] { value }, 1,
                 EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void chkBuzzerOff_CheckedChanged(object sender, EventArgs e)
@@ -279,7 +279,7 @@ namespace DorriLia
                     EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             }
 
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void radNoSleep_CheckedChanged(object sender, EventArgs e)
@@ -444,7 +444,7 @@ namespace DorriLia
                 Program.g_SMSAuth[4].Phone_Number = txtMonitorNO2.Text;
                 checkAndSendSMSAuth(Program.g_SMSAuth[4], 4);
             }
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
         private void btnWriteMonitor_Click(object sender, EventArgs e)

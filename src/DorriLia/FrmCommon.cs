@@ -320,12 +320,14 @@ namespace DorriLia
             // down, underneath the main text drawn with _brush.
             for (k = 1; k > 0; k--)
             {
-                g.DrawString(s, font, new SolidBrush(Color.White), px - k, py + k);
+                g.DrawString(s, font, Brushes.White, px - k, py + k);
             }
             // This draws straight onto the control's surface, so the next time the bar repaints
             // itself the text is wiped. The text reappears only when this method is called again.
             g.DrawString(s, font, _brush, px, py);
             g.Flush();
+            font.Dispose();
+            g.Dispose();
         }
 
         /// <summary>
@@ -393,10 +395,12 @@ namespace DorriLia
             int k;
             for (k = 1; k > 0; k--)
             {
-                g.DrawString(s, font, new SolidBrush(Color.White), px - k, py + k);
+                g.DrawString(s, font, Brushes.White, px - k, py + k);
             }
             g.DrawString(s, font, _brush, px, py);
             g.Flush();
+            font.Dispose();
+            g.Dispose();
         }
 
         /// <param name="readed">已读</param>

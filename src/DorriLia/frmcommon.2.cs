@@ -15,9 +15,9 @@ namespace DorriLia
         /// <summary>
         /// Result of one connection probe on the port at Program.g_intTestingIndex. It may arrive
         /// from a worker thread, so the body runs only on the UI thread and any other caller is
-        /// marshalled through Invoke. On failure the index always moves on and a new
-        /// autoCheckDevice thread starts, so probing keeps cycling through the port list until one
-        /// answers.
+        /// marshalled through Invoke. On failure the index moves on and a new autoCheckDevice
+        /// thread starts (or the waiting form takes over), so probing keeps cycling through the
+        /// port list until one answers.
         /// </summary>
         public void TestDeviceConnectCallback(bool success, bool isIntervalTest)
         {
@@ -74,14 +74,16 @@ namespace DorriLia
                                     Debug.WriteLine(ex.Message);
                                 }
                                 // In every case in this branch the form falls back to the waiting
-                                // state.
+                                // state, whose own detection thread takes over.
                                 backToWaitingForm();
+                                return;
                             }
                             else if (Program.g_strAllCOMNames.Length == 0)
                             {
                                 notifyIcon1.Text = WinFormResource.Disconnected;
                                 notifyIcon1.Icon = DorriLia.Properties.Resources.disconnected;
                                 backToWaitingForm();
+                                return;
                             }
                             else
                             {
