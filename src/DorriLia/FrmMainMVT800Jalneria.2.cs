@@ -244,6 +244,7 @@ namespace DorriLia
                                 }
                                 
                                 backToWaitingForm();
+                                return;
                             }
                             else
                                 Program.g_intTestingIndex = 0;
@@ -256,7 +257,7 @@ namespace DorriLia
                     }
 
                     // The index advances in a ring. With 3 ports it goes 0, 1, 2, 0, so after each
-                    // failure a new probe thread tries the next port.
+                    // other failure a new probe thread tries the next port.
                     if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length - 1)
                     {
                         Program.g_intTestingIndex++;
@@ -592,6 +593,8 @@ namespace DorriLia
             GraphicsState gstate = g.Save();
             g.Restore(gstate);
             g.DrawString(t, f1, brush, 0, -nShift - 5);
+            g.Dispose();
+            f1.Dispose();
         }
 
         private delegate void DeleShowInfoInStatus(string info);

@@ -315,11 +315,16 @@ namespace DorriLia
                 // The pending command queue is emptied before the re-read, so stale commands are
                 // not replayed after the device data is cleared.
                 Program.g_ClsDorriLiaCOM.clearCommandList();
-                Program.MessageBoxShow(Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK
-                    , MessageBoxIcon.Information);
+                if (success)
+                {
+                    Program.MessageBoxShow(Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK
+                        , MessageBoxIcon.Information);
 
-                // Re-reads every setting so the form shows what the device holds after the clear.
-                Program.readAllSettings();
+                    // Re-reads every setting so the form shows what the device holds after the clear.
+                    Program.readAllSettings();
+                }
+                else
+                    showInfoInStatus(Message.WriteDataFailed);
             }
             else
                 this.Invoke(new DeleDeleteDataResponsed(DeleteDataResponsed), new object[] { success });

@@ -194,10 +194,12 @@ namespace DorriLia
             // and down as a shadow under the main text.
             for (int i = 1; i > 0; i--)
             {
-                g.DrawString(strData, FontDraw, new SolidBrush(System.Drawing.Color.White), poX - i, poY + i);
+                g.DrawString(strData, FontDraw, System.Drawing.Brushes.White, poX - i, poY + i);
             }
             g.DrawString(strData, FontDraw, _brush, poX, poY);
             g.Flush();
+            FontDraw.Dispose();
+            g.Dispose();
         }
         /// <summary>
         /// Same as drawDataPro, but for the speed-log bar, with _speedlogbuffer as the total.
@@ -215,10 +217,12 @@ namespace DorriLia
 
             for (int i = 1; i > 0; i--)
             {
-                g.DrawString(strData, FontDraw, new SolidBrush(System.Drawing.Color.White), poX - i, poY + i);
+                g.DrawString(strData, FontDraw, System.Drawing.Brushes.White, poX - i, poY + i);
             }
             g.DrawString(strData, FontDraw, _brush, poX, poY);
             g.Flush();
+            FontDraw.Dispose();
+            g.Dispose();
         }
         /// <summary>
         /// Progress callback for the GPS log read. It may be called from the serial-port thread, so
@@ -347,6 +351,7 @@ namespace DorriLia
                                 }
 
                                 backToWaitingForm();
+                                return;
                             }
                             else
                             {
@@ -362,9 +367,9 @@ namespace DorriLia
                         }
                     }
 
-                    // After any failure the search moves to the next port, or back to 0 after the
-                    // last one, and starts a new probe thread. This continues until some port
-                    // answers.
+                    // After any other failure the search moves to the next port, or back to 0
+                    // after the last one, and starts a new probe thread. This continues until some
+                    // port answers.
                     if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length - 1)
                     {
                         Program.g_intTestingIndex++;

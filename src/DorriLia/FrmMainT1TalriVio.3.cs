@@ -304,6 +304,8 @@ namespace DorriLia
 			System.Drawing.Drawing2D.GraphicsState nest = ReturnedGraph.Save();
             ReturnedGraph.Restore(nest);
             ReturnedGraph.DrawString(s, myFont1, LabelBrush, 0, -yOffset - 5);
+            ReturnedGraph.Dispose();
+            myFont1.Dispose();
         }
         public void showInfoInStatus(string info)
         {

@@ -420,11 +420,14 @@ namespace DorriLia {
 		public void DeleteDataResponsed(bool success) {
 			if (! this.InvokeRequired) {
 				// The pending queue is cleared before every setting is read again, so stale
-				// commands cannot follow the wipe. A success message is shown whatever the value
-				// of success.
+				// commands cannot follow the wipe. The success message and the re-read come only
+				// when the device reports success.
 				Program.g_ClsDorriLiaCOM.clearCommandList();
-				Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-				Program.readAllSettings();
+				if (success) {
+					Program.MessageBoxShow(DorriLia.Resources.Message.ClearDataSuccess, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					Program.readAllSettings();
+				} else
+					showInfoInStatus(DorriLia.Resources.Message.WriteDataFailed);
 
 			} else {
 				this.Invoke(new DorriLia.SerialPort.DeleDeleteDataResponsed(DeleteDataResponsed), new object[] { success });

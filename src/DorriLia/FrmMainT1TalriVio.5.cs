@@ -275,8 +275,8 @@ namespace DorriLia
                 // label "3" maps to g_GeoFence[2].
                 int geoindex = Convert.ToInt32(indexcontrol[0].Text) - 1;
                 uint radius = Convert.ToUInt32((radiuscontrol[0] as NumericUpDown).Value);
-                double lat = Convert.ToDouble((latitudecontrol[0] as TextBox).Text);
-                double lng = Convert.ToDouble((longitudecontrol[0] as TextBox).Text);
+                double lat = Convert.ToDouble((latitudecontrol[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
+                double lng = Convert.ToDouble((longitudecontrol[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
                 bool enterchk = (enterchkcontrol[0] as CheckBox).Checked;
                 bool exitchk = (exitchkcontrol[0] as CheckBox).Checked;
 
@@ -514,8 +514,8 @@ namespace DorriLia
 
                 int geoindex = Convert.ToInt32(indexcontrol[0].Text) - 1;
                 uint radius = Convert.ToUInt32((radiuscontrol[0] as NumericUpDown).Value);
-                double lat = Convert.ToDouble((latitudecontrol[0] as TextBox).Text);
-                double lng = Convert.ToDouble((longitudecontrol[0] as TextBox).Text);
+                double lat = Convert.ToDouble((latitudecontrol[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
+                double lng = Convert.ToDouble((longitudecontrol[0] as TextBox).Text, System.Globalization.CultureInfo.InvariantCulture);
                 bool enterchk = (enterchkcontrol[0] as CheckBox).Checked;
                 bool exitchk = (exitchkcontrol[0] as CheckBox).Checked;
 

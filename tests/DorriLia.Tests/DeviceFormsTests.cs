@@ -368,6 +368,7 @@ namespace DorriLia.Tests
             TableLayoutPanel sms = App.Field<TableLayoutPanel>(form, "tabpanelSMSMain");
             Button add = App.On(() => (Button)sms.Controls.Find("btnAddNew", true)[0]);
             App.Call(form, "butAddNewGeoFence_click", add, EventArgs.Empty);
+            Assert.Single(App.On(() => sms.Controls.Find("btnAddNew", true)));
             Control row = App.On(() => sms.Controls.Find("panGeoContainer", true).Last());
             Button map = App.On(() => row.Controls.OfType<Button>().First());
             App.Call(form, "ButtonGeoMap_click", map, EventArgs.Empty);
@@ -396,6 +397,23 @@ namespace DorriLia.Tests
             Assert.Equal("114.057800", App.On(() => fence.Controls.Find("txtLongitude", true)[0].Text));
             Assert.Equal(300m, App.On(() => ((NumericUpDown)fence.Controls.Find("numRadius", true)[0]).Value));
             Assert.True(App.On(() => ((CheckBox)fence.Controls.Find("chkEnter", true)[0]).Checked));
+            // A latitude typed with a dot (the only decimal mark the box takes) under the form's vi-VN.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("vi-VN");
+            try
+            {
+                App.On(() => fence.Controls.Find("txtLatitude", true)[0].Text = "22.5");
+                Press(form, "btnWriteAuth");
+                Drain();
+                Sync(form);
+                fence = App.On(() => sms.Controls.Find("panGeoContainer", true).Last());
+                Assert.Equal("22.500000", App.On(() => fence.Controls.Find("txtLatitude", true)[0].Text));
+                Assert.Equal("114.057800", App.On(() => fence.Controls.Find("txtLongitude", true)[0].Text));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -427,7 +445,17 @@ namespace DorriLia.Tests
             Press(form, "butSearch");
             int rows = App.On(() => App.Field<DataGridView>(form, "grvDataInfo").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             Assert.True(rows >= 42, rows + " log rows");
-            Assert.Contains("114.0578000000,22.5432100000", Export(form, "butExportToKML", "talrivio.kml"));
+            // The form sets vi-VN (comma decimal) on the UI thread; the test thread's culture flows into the calls.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("vi-VN");
+            try
+            {
+                Assert.Contains("114.0578000000,22.5432100000,10", Export(form, "butExportToKML", "talrivio.kml"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Equal(rows + 1, Export(form, "butExportToCSV", "talrivio.csv").Split('\n').Count(l => l.Trim().Length > 0));
             Assert.True(Export(form, "butExportToExcel", "talrivio.xls").Length > 0);
             Press(form, "butSearchSpeedLog");
