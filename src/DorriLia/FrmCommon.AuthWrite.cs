@@ -29,7 +29,7 @@ namespace DorriLia
         {
             // Validation runs before any flag collection or queuing, so a rejected input leaves
             // the command buffer untouched.
-            if (!VaildAllTextInput())
+            if (!ValidAllTextInput())
             {
                 MessageBox.Show(Message.SMSHeaderMustNotCH);
                 return;

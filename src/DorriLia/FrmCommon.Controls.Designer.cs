@@ -674,7 +674,7 @@ namespace DorriLia
         private MyComboBox cmbProtocol;
         private MyComboBox cmbGPRSReportTimes;
 
-        // Created at run time: the event rows (addEventToPanel/dymanicAddEvent) and the date hosts of FrmCommon_Load.
+        // Created at run time: the event rows (addEventToPanel/dynamicAddEvent) and the date hosts of FrmCommon_Load.
         private System.Windows.Forms.TextBox _txtSOSAlarm;
         private System.Windows.Forms.TextBox _txtInput2Active;
         private System.Windows.Forms.TextBox _txtInput3Active;

@@ -14,14 +14,14 @@ namespace DorriLia
         /// the message text box. It can be called from any thread; values that are not EnumOffset
         /// members are ignored without error.
         /// </summary>
-        public void dymanicAddEvent(ushort eep2id, AuthEventStatus authEventStatus, int maxLength)
+        public void dynamicAddEvent(ushort eep2id, AuthEventStatus authEventStatus, int maxLength)
         {
             // Controls may only be touched on the thread that created the form. A call from
             // another thread is marshalled back through Invoke, which blocks until the UI thread
             // has finished, so the caller sees the row built when the call returns.
             if (this.InvokeRequired)
             {
-                DeleDymanicAddEvent del = new DeleDymanicAddEvent(dymanicAddEvent);
+                DeleDymanicAddEvent del = new DeleDymanicAddEvent(dynamicAddEvent);
                 // The same three arguments are passed again, so the re-entered call takes the else
                 // branch and does the real work on the UI thread.
                 Invoke(del, eep2id, authEventStatus, maxLength);

@@ -177,7 +177,7 @@ namespace DorriLia
                                 return;
                             }
                         }
-                        writeProbleKML(sfd.FileName, lstProblem);
+                        writeProblemKML(sfd.FileName, lstProblem);
                     }
                     Program.g_bolHasModalForm = false;
                 }
@@ -435,7 +435,7 @@ namespace DorriLia
                 {
                     Program.g_ClsDorriLiaCOM.SetTimerByDeviceType(Program.g_devicetype);
                 }
-                SendWreteGeoFence(false);
+                SendWriteGeoFence(false);
                 sendWriteName(false);
                 sendWriteLED(false);
                 sendWrite3DWakeUp(false);

@@ -391,7 +391,7 @@ namespace DorriLia
         /// "99999" passes and is written as five ASCII digits. A single message is shown if either
         /// field fails.
         /// </summary>
-        private bool VildPortNumber()
+        private bool ValidPortNumber()
         {
             bool vildSuccess = true;
             if (!string.IsNullOrEmpty(numPort1.Text.Trim()))
@@ -424,7 +424,7 @@ namespace DorriLia
         /// Unlike the port check, an empty or null number fails here. The value must be one or more
         /// ASCII digits, with no length check.
         /// </summary>
-        private bool VildIMEINumber(string imei)
+        private bool ValidIMEINumber(string imei)
         {
             bool vildSuccess = true;
             if (!string.IsNullOrEmpty(imei))
@@ -457,7 +457,7 @@ namespace DorriLia
                 // warning and the port message is not shown.
                 if (this.ValidateIPDomain())
                 {
-                    if (this.VildPortNumber())
+                    if (this.ValidPortNumber())
                     {
                         this.sendWriteGPRSSettings(true);
                     }

@@ -404,7 +404,7 @@ namespace DorriLia
             // before this point leaves the file open.
             xmlwriter.Close();
         }
-        private void writeProbleKML(string filename, List<ClsOBDProblemInfo> proal)
+        private void writeProblemKML(string filename, List<ClsOBDProblemInfo> proal)
         {
             FileStream fsgpslogkmlfile = new FileStream(filename, FileMode.Create);
             XmlTextWriter xmlwriter = new XmlTextWriter(fsgpslogkmlfile, Encoding.UTF8);

@@ -236,7 +236,7 @@ namespace DorriLia
                 this.Invoke(d, new object[] {});
             }
         }
-        private void grvAddLocatioInfo(DataGridView grv, ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, ClsLocationInfo linfo)
         {
             DataGridViewRow dgvr = new DataGridViewRow();
             dgvr.CreateCells(grv);
@@ -325,7 +325,7 @@ namespace DorriLia
                     if (iIndex < this.linfolist.Count)
                     {
                         ClsLocationInfo lInfo = this.linfolist[iIndex];
-                        grvAddLocatioInfo(this.grvDataInfo, lInfo);
+                        grvAddLocationInfo(this.grvDataInfo, lInfo);
                         // The strict comparison keeps the earliest record when several share the
                         // top speed. Index 0 stays the default when no speed on the page is above
                         // 0.
@@ -346,8 +346,8 @@ namespace DorriLia
                 }
                 this.grvMaxSpeed.Rows.Clear();
                 this.grvMaxHigh.Rows.Clear();
-                grvAddLocatioInfo(this.grvMaxSpeed, this.linfolist[almixpos]);
-                grvAddLocatioInfo(this.grvMaxHigh, this.linfolist[aliminpos]);
+                grvAddLocationInfo(this.grvMaxSpeed, this.linfolist[almixpos]);
+                grvAddLocationInfo(this.grvMaxHigh, this.linfolist[aliminpos]);
                 this.txtTotal.Text = this.linfolist.Count.ToString();
                 // Distance is the first record's odometer minus the last record's, divided by
                 // 1000. For example, 125000 - 100000 = 25000 gives 25.000. The result is positive
@@ -439,7 +439,7 @@ namespace DorriLia
             {
                 // The ID is saved and sent only when it passes the check. An invalid ID is skipped
                 // without a message.
-                if (VildIMEINumber(this.txtIMEI.Text.Trim()))
+                if (ValidIMEINumber(this.txtIMEI.Text.Trim()))
                 {
                     IMEIRecord = this.txtIMEI.Text.Trim();
                     byte[] temp = GetDataByText(this.txtIMEI.Text.Trim());

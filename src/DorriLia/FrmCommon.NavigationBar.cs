@@ -20,7 +20,7 @@ namespace DorriLia
         /// digits, space, '-' and '_'. For device types outside the list below no check is made and
         /// the result is always true.
         /// </summary>
-        private bool VaildAllTextInput(){
+        private bool ValidAllTextInput(){
             bool canSet = true;
             if (Program.g_devicetype == EnumDeviceTypeForMM.MVT600
                || Program.g_devicetype == EnumDeviceTypeForMM.MVT600A

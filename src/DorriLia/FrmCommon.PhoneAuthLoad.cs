@@ -110,7 +110,7 @@ namespace DorriLia
         /// <summary>
         /// 考虑到导入、导出fence区域较多，设置函数到此修改
         /// </summary>
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
             //remove动态创建的panel
             var panGeo = tpan.Controls.Find("panGeoContainer", true);

@@ -190,7 +190,7 @@ namespace DorriLia
 
 		private void btnWriteGeoFence_Click(object sender, EventArgs e)
 		{
-			this.SendWreteGeoFence(true);
+			this.SendWriteGeoFence(true);
 		}
 
 		/// <summary>
@@ -198,7 +198,7 @@ namespace DorriLia
 		/// and queue it, limited by maxBufferSize. When sendNow is false the commands stay queued
 		/// for a later flush.
 		/// </summary>
-		private void SendWreteGeoFence(bool sendNow)
+		private void SendWriteGeoFence(bool sendNow)
 		{
 			if (Program.g_deviceEEPtype == EnumEEPType.EEP)
 			{

@@ -52,8 +52,8 @@ namespace DorriLia
                             // Any geofence rows added by an earlier read are removed, and the row
                             // count is reset to the fixed part, so a second read does not show the
                             // same fences twice.
-                            removeDymanicPan(tabpanelSMSMain);      //remove former
-                            removeDymanicPan(tabpanGPRSAuth);
+                            removeDynamicPan(tabpanelSMSMain);      //remove former
+                            removeDynamicPan(tabpanGPRSAuth);
                             tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
                             tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;
                             for (int i = 0; i < 8; i++)

@@ -450,7 +450,7 @@ namespace DorriLia
         /// Removes every control named "panGeoContainer" or "btnAddNew", searched recursively, so
         /// the fixed rows of the table remain.
         /// </summary>
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
            
             Control[] pans = tpan.Controls.Find("panGeoContainer", true);
@@ -476,8 +476,8 @@ namespace DorriLia
         private void reloadGeoFence()
         { 
 
-            removeDymanicPan(tabpanelSMSMain);
-            removeDymanicPan(tabpanGPRSAuth);
+            removeDynamicPan(tabpanelSMSMain);
+            removeDynamicPan(tabpanGPRSAuth);
 
             // Without this reset, RowCount would keep growing by one row per fence on each reload.
             tabpanelSMSMain.RowCount = _fixSMSTableRowCount;

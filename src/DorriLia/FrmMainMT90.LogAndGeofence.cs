@@ -101,7 +101,7 @@ namespace DorriLia
             }
         }
 
-        private void grvAddLocatioInfo(DataGridView grv, DataStructure.ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, DataStructure.ClsLocationInfo linfo)
         {
             DataGridViewRow drow = new DataGridViewRow();
             drow.CreateCells(grv);
@@ -167,7 +167,7 @@ namespace DorriLia
                     for (int i = 0; i < linfoAL.Count; i++)
                     {
                         DataStructure.ClsLocationInfo linfo = linfoAL[i];
-                        grvAddLocatioInfo(grvDataInfo, linfo);
+                        grvAddLocationInfo(grvDataInfo, linfo);
                         if (linfo.GpsInfo.Speed > maxspeed)
                         {
                             maxspeed = linfo.GpsInfo.Speed;
@@ -183,8 +183,8 @@ namespace DorriLia
 
                     // The max indexes start at 0, so when every speed or altitude is zero or
                     // below, the first record fills these rows.
-                    grvAddLocatioInfo(grvMaxSpeed, linfoAL[maxspeedindex]);
-                    grvAddLocatioInfo(grvMaxHigh, linfoAL[maxAlitititudeIndex]);
+                    grvAddLocationInfo(grvMaxSpeed, linfoAL[maxspeedindex]);
+                    grvAddLocationInfo(grvMaxHigh, linfoAL[maxAlitititudeIndex]);
                     txtTotal.Text = linfoAL.Count.ToString();
 
                     // The list is taken as newest first, so distance and time are first minus
@@ -248,7 +248,7 @@ namespace DorriLia
 
         /// <summary>
         /// Only selected rows are rebuilt, parsed back from the displayed cell text. Columns must
-        /// keep the order set in grvAddLocatioInfo, and every row is marked GPS-valid.
+        /// keep the order set in grvAddLocationInfo, and every row is marked GPS-valid.
         /// </summary>
         private List<DataStructure.ClsLocationInfo> getTrackerInfoFromDataGridView(DataGridView drv)
         {

@@ -19,7 +19,7 @@ namespace DorriLia
         /// numbers in slots 0 to 2, so a change to either range must keep them apart. Listen-in is
         /// forced on because these slots exist only for listening in.
         /// </summary>
-        private void sendWirteSMSMonitorNO(bool sendnow)
+        private void sendWriteSMSMonitorNO(bool sendnow)
         {
             Program.g_SMSAuth[3].Listen_in_Enable = true;
             Program.g_SMSAuth[3].Phone_Number = txtMonitorNO1.Text;
@@ -40,7 +40,7 @@ namespace DorriLia
             // interleave on the serial link.
             if (!_readingdata)
             {
-                sendWirteSMSMonitorNO(true);
+                sendWriteSMSMonitorNO(true);
             }
         }
 

@@ -276,7 +276,7 @@ namespace DorriLia
 				this.sendWriteLog(false);
 				this.sendWrite3DWakeUp(false);
 				this.sendWriteSMSAuth(false);
-				this.sendWirteSMSMonitorNO(false);
+				this.sendWriteSMSMonitorNO(false);
 				this.sendWriteSMSTrack(false);
 				this.sendWriteSMSSettings(false);
 				this.sendWriteGPRSSettings(false);

@@ -686,7 +686,7 @@ namespace DorriLia
             }
         }
 
-        private void grvAddLocatioInfo(DataGridView grv, ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, ClsLocationInfo linfo)
         {
             DataGridViewRow newrow = new DataGridViewRow();
             newrow.CreateCells(grv);
@@ -748,7 +748,7 @@ namespace DorriLia
                 for (int i = 0; i < locinfo.Count; i++)
                 {
                     ClsLocationInfo linfo = locinfo[i];
-                    grvAddLocatioInfo(grvDataInfo, linfo);
+                    grvAddLocationInfo(grvDataInfo, linfo);
                     if (linfo.GpsInfo.Speed > maxSpeed)
                     {
                         maxSpeed = linfo.GpsInfo.Speed;
@@ -764,8 +764,8 @@ namespace DorriLia
 
                 }
 
-                grvAddLocatioInfo(grvMaxSpeed, locinfo[maxSpeedIndex]);
-                grvAddLocatioInfo(grvMaxHigh, locinfo[maxHighIndex]);
+                grvAddLocationInfo(grvMaxSpeed, locinfo[maxSpeedIndex]);
+                grvAddLocationInfo(grvMaxHigh, locinfo[maxHighIndex]);
 
                 txtTotal.Text = locinfo.Count.ToString();
                 txtOdometers.Text = ((float)(locinfo[0].Odometers - locinfo[locinfo.Count - 1].Odometers) / 1000.0f).ToString("0.000");

@@ -198,7 +198,7 @@ namespace DorriLia
         /// <summary>
         /// Empty call numbers are allowed; any non-empty one must contain only digits, '+' and '-'.
         /// </summary>
-        private bool VildPhoneNumber()
+        private bool ValidPhoneNumber()
         {
             bool bl = true;
             Match ma;
@@ -234,7 +234,7 @@ namespace DorriLia
         /// <summary>
         /// Applies the same rule to the SMS numbers.
         /// </summary>
-        private bool VildSMSPhoneNumber()
+        private bool ValidSMSPhoneNumber()
         {
             bool bl = true;
             Match ma;
@@ -271,7 +271,7 @@ namespace DorriLia
         {
             if (!_readingdata)
             {
-                if (VildPhoneNumber() && VildSMSPhoneNumber())
+                if (ValidPhoneNumber() && ValidSMSPhoneNumber())
                 {
                     sendWriteInputSettings(true);
                 }

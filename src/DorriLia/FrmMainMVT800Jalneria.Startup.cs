@@ -728,7 +728,7 @@ namespace DorriLia
             }
         }
 
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
             // The search is recursive, but Remove acts only on the direct children of tpan, so
             // nested matches stay where they are.

@@ -440,7 +440,7 @@ namespace DorriLia
         /// <param name="grv"></param>
         /// <param name="linfo"></param>
         /// <remarks></remarks>
-        private void grvAddLocatioInfo(DataGridView grv, ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, ClsLocationInfo linfo)
         {
             DataGridViewRow row = new DataGridViewRow();
             row.CreateCells(grv);
@@ -524,7 +524,7 @@ namespace DorriLia
                 for (int i = 0; i < LocationLst.Count; i++)
                 {
                     ClsLocationInfo LInfo = LocationLst[i];
-                    this.grvAddLocatioInfo(grvDataInfo, LInfo);
+                    this.grvAddLocationInfo(grvDataInfo, LInfo);
 
                     // Strict greater-than keeps the first record when values tie. If every speed
                     // is 0 or less, the record at index 0 is shown.
@@ -543,8 +543,8 @@ namespace DorriLia
                 }
 
                 //grv_MaxSpeed_Height
-                this.grvAddLocatioInfo(grvMaxSpeed, LocationLst[indexmaxspeed]);
-                this.grvAddLocatioInfo(grvMaxHigh, LocationLst[indexmaxheight]);
+                this.grvAddLocationInfo(grvMaxSpeed, LocationLst[indexmaxspeed]);
+                this.grvAddLocationInfo(grvMaxHigh, LocationLst[indexmaxheight]);
 
                 this.txtTotal.Text = LocationLst.Count.ToString();
                 // The first record minus the last record assumes the list comes back newest first.

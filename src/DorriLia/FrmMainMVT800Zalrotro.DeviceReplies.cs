@@ -55,8 +55,8 @@ namespace DorriLia
                         // Dynamic rows are removed and the row count is reset to the fixed part
                         // first, so a repeated read does not stack a second copy of the geofence
                         // rows.
-                        removeDymanicPan(tabpanelSMSMain);
-                        removeDymanicPan(tabpanGPRSAuth);
+                        removeDynamicPan(tabpanelSMSMain);
+                        removeDynamicPan(tabpanGPRSAuth);
                         tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
                         tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;
 

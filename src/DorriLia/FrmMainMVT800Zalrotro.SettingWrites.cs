@@ -97,7 +97,7 @@ namespace DorriLia
       }
     }
 
-    private void sendWirteSMSMonitorNO(bool sendnow)
+    private void sendWriteSMSMonitorNO(bool sendnow)
     {
       // Slots 3 and 4 of g_SMSAuth hold the two listen-in numbers. doSMSAuth only fills slots 0 to
       // 2, so the two sets never overlap.
@@ -116,7 +116,7 @@ namespace DorriLia
     {
       if (!_readingdata)
       {
-        sendWirteSMSMonitorNO(true);
+        sendWriteSMSMonitorNO(true);
       }
     }
 

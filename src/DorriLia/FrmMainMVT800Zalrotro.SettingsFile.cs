@@ -617,7 +617,7 @@ public partial class FrmMainMVT800Zalrotro : Form
             sendWriteEngineCheck(false);
             sendWriteMainParam(false);
             sendWriteSMSAuth(false);
-            sendWirteSMSMonitorNO(false);
+            sendWriteSMSMonitorNO(false);
             sendWriteSMSTrack(false);
             sendWriteSMSSettings(false);
             sendWriteGPRSSettings(false);

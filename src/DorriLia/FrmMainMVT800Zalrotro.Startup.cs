@@ -687,7 +687,7 @@ namespace DorriLia
         /// <summary>
         /// Removes the geofence rows and "Add new" buttons added at run time; the designer rows stay.
         /// </summary>
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
             foreach (Control c in tpan.Controls.Find("panGeoContainer", true))
                 tpan.Controls.Remove(c);
@@ -701,8 +701,8 @@ namespace DorriLia
         /// </summary>
         private void reloadGeoFence()
         {
-            removeDymanicPan(tabpanelSMSMain);
-            removeDymanicPan(tabpanGPRSAuth);
+            removeDynamicPan(tabpanelSMSMain);
+            removeDynamicPan(tabpanGPRSAuth);
             tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
             tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;
             for (int i = 0; i < 8; i++)

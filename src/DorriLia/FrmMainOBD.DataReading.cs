@@ -390,7 +390,7 @@ namespace DorriLia
             }
         }
 
-        private void grvAddLocatioInfo(DataGridView grv, ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, ClsLocationInfo linfo)
         {
             DataGridViewRow _row = new DataGridViewRow();
             _row.CreateCells(grv);

@@ -20,7 +20,7 @@ namespace DorriLia
         /// Writes fault points as a KML document. Each point is written as "longitude,latitude,10"
         /// with ten decimal places, and the altitude is fixed at 10.
         /// </summary>
-        private void writeProbleKML(string filename,List<ClsOBDProblemInfo> proal)
+        private void writeProblemKML(string filename,List<ClsOBDProblemInfo> proal)
         {
             FileStream ofile = new FileStream(filename, FileMode.Create);
             XmlTextWriter writer = new XmlTextWriter(ofile, Encoding.UTF8);

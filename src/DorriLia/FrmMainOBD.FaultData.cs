@@ -444,7 +444,7 @@ namespace DorriLia
                                 return;
                             }
                         }
-                        writeProbleKML(od.FileName, records);
+                        writeProblemKML(od.FileName, records);
                     }
                     Program.g_bolHasModalForm = false;
                 }
@@ -696,7 +696,7 @@ namespace DorriLia
                 sendWriteSleep(false);
                 sendWriteLog(false);
                 sendWriteSMSAuth(false);
-                sendWirteSMSMonitorNO(false);
+                sendWriteSMSMonitorNO(false);
                 sendWriteSMSTrack(false);
                 sendWriteSMSSettings(false);
                 sendWriteGPRSSettings(false);

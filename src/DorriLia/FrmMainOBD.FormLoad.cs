@@ -528,7 +528,7 @@ namespace DorriLia
         /// Controls are matched by name, searching nested children too. This removes every row
         /// container and "add new" button, however many were added.
         /// </summary>
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
             Control[] pancts = tpan.Controls.Find("panGeoContainer", true);
             for (int i = 0; i < pancts.Length; i++)
@@ -549,8 +549,8 @@ namespace DorriLia
         /// </summary>
         private void reloadGeoFence()
         {
-            removeDymanicPan(tabpanelSMSMain);
-            removeDymanicPan(tabpanGPRSAuth);
+            removeDynamicPan(tabpanelSMSMain);
+            removeDynamicPan(tabpanGPRSAuth);
             tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
             tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;
             // There are eight geofence slots. A slot whose coordinate is zero counts as empty and

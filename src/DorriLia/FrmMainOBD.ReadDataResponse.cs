@@ -113,8 +113,8 @@ namespace DorriLia
                             // Dynamic rows are removed and the row counts reset to their fixed
                             // sizes first, so a repeated read rebuilds the tables instead of
                             // stacking extra rows.
-                            removeDymanicPan(tabpanelSMSMain);
-                            removeDymanicPan(tabpanGPRSAuth);
+                            removeDynamicPan(tabpanelSMSMain);
+                            removeDynamicPan(tabpanGPRSAuth);
 
                             tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
                             tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;

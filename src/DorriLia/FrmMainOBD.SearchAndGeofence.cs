@@ -61,7 +61,7 @@ namespace DorriLia
                     for (int i=0;i<trackerInfoAL.Count;i++)
                     {
                         ClsLocationInfo li = trackerInfoAL[i];
-                        grvAddLocatioInfo(grvDataInfo, li);
+                        grvAddLocationInfo(grvDataInfo, li);
 
                         // 统计最大速度和高度
                         if(li.GpsInfo.Speed>maxSpeed)
@@ -79,8 +79,8 @@ namespace DorriLia
                     }
 
                     // 显示最大速度和高度
-                    grvAddLocatioInfo(grvMaxSpeed, trackerInfoAL[maxSpeedIndex]);
-                    grvAddLocatioInfo(grvMaxHigh, trackerInfoAL[maxAltitudeIndex]);
+                    grvAddLocationInfo(grvMaxSpeed, trackerInfoAL[maxSpeedIndex]);
+                    grvAddLocationInfo(grvMaxHigh, trackerInfoAL[maxAltitudeIndex]);
 
                     txtTotal.Text = trackerInfoAL.Count.ToString();
                     // Odometers and times are taken as first minus last, so a positive distance
@@ -188,7 +188,7 @@ namespace DorriLia
                 {
                     ClsLocationInfo li = new ClsLocationInfo();
                     li.GpsInfo = new ClsGPSInfo();
-                    // Cell order must match the grid columns filled by grvAddLocatioInfo: time,
+                    // Cell order must match the grid columns filled by grvAddLocationInfo: time,
                     // IMEI, latitude, longitude, speed, altitude, direction. An empty cell makes
                     // the conversions throw.
                     li.GpsInfo.GPSTime = Convert.ToDateTime(datarow.Cells[0].Value);

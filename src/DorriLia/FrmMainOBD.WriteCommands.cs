@@ -760,7 +760,7 @@ namespace DorriLia
         }
 
         //写入监听号码和设防号码
-        private void sendWirteSMSMonitorNO(bool sendnow)
+        private void sendWriteSMSMonitorNO(bool sendnow)
         {
             //短信的电话本和权限
             Program.g_SMSAuth[3].Listen_in_Enable = true;
@@ -780,7 +780,7 @@ namespace DorriLia
         {
             if (!_readingdata)
             {
-                sendWirteSMSMonitorNO(true);
+                sendWriteSMSMonitorNO(true);
             }
         }
 

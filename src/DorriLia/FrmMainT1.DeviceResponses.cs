@@ -37,8 +37,8 @@ namespace DorriLia
                             // The dynamic fence rows are removed and the row counts reset before
                             // rows are re-added, so a second read does not duplicate rows in
                             // either table.
-                            removeDymanicPan(tabpanelSMSMain);
-                            removeDymanicPan(tabpanGPRSAuth);
+                            removeDynamicPan(tabpanelSMSMain);
+                            removeDynamicPan(tabpanGPRSAuth);
 
                             tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
                             tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;

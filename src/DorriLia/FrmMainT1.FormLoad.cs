@@ -195,7 +195,7 @@ namespace DorriLia
         /// Removes the geofence containers and the "add new" button that are built at runtime,
         /// leaving only the designer-made rows.
         /// </summary>
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
             // Find searches recursively, but Remove is called on tpan itself. Controls that are
             // nested deeper are therefore not removed by this call.
@@ -212,8 +212,8 @@ namespace DorriLia
         }
         private void reloadGeoFence()
         {
-            removeDymanicPan(tabpanelSMSMain);
-            removeDymanicPan(tabpanGPRSAuth);
+            removeDynamicPan(tabpanelSMSMain);
+            removeDynamicPan(tabpanGPRSAuth);
             // Row counts are reset to the number of fixed rows saved earlier. Otherwise the
             // removed controls' rows stay reserved and new rows would be added below empty space.
             tabpanelSMSMain.RowCount = _fixSMSTableRowCount; //强行删除返回的控件在表格内的占位

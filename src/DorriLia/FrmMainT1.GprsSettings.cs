@@ -70,7 +70,7 @@ namespace DorriLia
         #region Monitor NO
 
 
-        private void sendWirteSMSMonitorNO(bool sendnow)
+        private void sendWriteSMSMonitorNO(bool sendnow)
         {
             // Slots 3 and 4 of g_SMSAuth are reserved for the two listen-in numbers; slots 0 to 2
             // are the authorised phones filled by doSMSAuth.
@@ -91,7 +91,7 @@ namespace DorriLia
             // device are not sent back.
             if (!_readingdata)
             {
-                sendWirteSMSMonitorNO(true);
+                sendWriteSMSMonitorNO(true);
             }
         }
         #endregion
@@ -199,7 +199,7 @@ namespace DorriLia
 
             _b = System.Text.Encoding.ASCII.GetBytes(numPort1.Text);
             // Ports are sent as ASCII digits in a 5-byte field, so 65535 fits exactly; a longer
-            // value passes VildPortNumber but does not fit in the field.
+            // value passes ValidPortNumber but does not fit in the field.
             checkAndSendCommand(167, _b, 5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS); //serverPort
 
             _b = System.Text.Encoding.ASCII.GetBytes(txtIPDomain2.Text);
@@ -240,7 +240,7 @@ namespace DorriLia
             {
                 if (ValidateIPDomain())
                 {
-                    if (VildPortNumber())
+                    if (ValidPortNumber())
                     {
                         sendWriteGPRSSettings(true);
                     }
@@ -254,7 +254,7 @@ namespace DorriLia
         /// Each port may be blank; if it is not, it must be digits only. Range is not checked, so
         /// "99999" passes.
         /// </summary>
-        private bool VildPortNumber()
+        private bool ValidPortNumber()
         {
             bool ret = true;
             Match match;
@@ -455,7 +455,7 @@ namespace DorriLia
         private void doSMSAuth()
         {
             // Only the three authorised-number slots are rebuilt here; the listen-in slots 3 and 4
-            // are left to sendWirteSMSMonitorNO.
+            // are left to sendWriteSMSMonitorNO.
             for (int i = 0; i < 3; i++)
             {
                 Program.g_SMSAuth[i].Phone_Number = _txtAuthPhone[i].Text;

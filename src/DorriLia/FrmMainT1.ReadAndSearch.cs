@@ -422,7 +422,7 @@ namespace DorriLia
 
         #region TabControl.TabPage:SearchDialog
 
-        private void grvAddLocatioInfo(DataGridView grv, ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, ClsLocationInfo linfo)
         {
             DataGridViewRow row = new DataGridViewRow();
             row.CreateCells(grv);
@@ -497,7 +497,7 @@ namespace DorriLia
                     for (int i = 0; i < result.Count; i++)
                     {
                         ClsLocationInfo linfo = result[i];
-                        grvAddLocatioInfo(grvDataInfo, linfo);
+                        grvAddLocationInfo(grvDataInfo, linfo);
                         if (linfo.GpsInfo.Speed > dblMaxspeed)
                         {
                             dblMaxspeed = linfo.GpsInfo.Speed;
@@ -513,8 +513,8 @@ namespace DorriLia
 
                     // Only the first record reaching each maximum is kept, because the comparison
                     // is strict.
-                    grvAddLocatioInfo(grvMaxSpeed, result[nMaxSInd]);
-                    grvAddLocatioInfo(grvMaxHigh, result[nMaxHInd]);
+                    grvAddLocationInfo(grvMaxSpeed, result[nMaxSInd]);
+                    grvAddLocationInfo(grvMaxHigh, result[nMaxHInd]);
                     #endregion
                     txtTotal.Text = result.Count.ToString();
 
@@ -596,7 +596,7 @@ namespace DorriLia
                     linfo = new ClsLocationInfo();
                     linfo.GpsInfo = new ClsGPSInfo();
                     // Values are parsed back from the grid text with the current culture. This
-                    // relies on the formats used in grvAddLocatioInfo.
+                    // relies on the formats used in grvAddLocationInfo.
                     linfo.GpsInfo.GPSTime = Convert.ToDateTime(row.Cells[0].Value);
                     linfo.IMEIID = row.Cells[1].Value.ToString();
                     // Rows are marked valid because only stored records are shown in the grid.

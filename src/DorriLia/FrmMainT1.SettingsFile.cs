@@ -604,7 +604,7 @@ namespace DorriLia
 				
 				sendWriteMainParam(false);
 				sendWriteSMSAuth(false);
-				sendWirteSMSMonitorNO(false);
+				sendWriteSMSMonitorNO(false);
 				sendWriteSMSTrack(false);
 				sendWriteSMSSettings(false);
 				

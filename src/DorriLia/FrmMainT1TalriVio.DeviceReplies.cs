@@ -26,8 +26,8 @@ namespace DorriLia {
 						if (data.Length >= 8 * 16) {
 							// The dynamic rows are removed and the row count reset before
 							// rebuilding, so rereading does not pile up duplicate geofence rows.
-							removeDymanicPan(tabpanelSMSMain);
-							removeDymanicPan(tabpanGPRSAuth);
+							removeDynamicPan(tabpanelSMSMain);
+							removeDynamicPan(tabpanGPRSAuth);
 
 							tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
 							tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;

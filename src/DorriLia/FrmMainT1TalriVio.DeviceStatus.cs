@@ -403,7 +403,7 @@ namespace DorriLia
         /// Removes every generated geofence panel and "add new" button by control name. The search
         /// is recursive, but Remove only acts on direct children of tpan.
         /// </summary>
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
             Control[] ctrGeoContainer = tpan.Controls.Find("panGeoContainer", true);
             for (int i = 0; i < ctrGeoContainer.Length; i++)
@@ -418,8 +418,8 @@ namespace DorriLia
         }
         private void reloadGeoFence()
         {
-            removeDymanicPan(this.tabpanelSMSMain);
-            removeDymanicPan(this.tabpanGPRSAuth);
+            removeDynamicPan(this.tabpanelSMSMain);
+            removeDynamicPan(this.tabpanGPRSAuth);
             // Row counts go back to the fixed designer layout before rows are regenerated, so
             // repeated reloads do not keep growing the table.
             this.tabpanelSMSMain.RowCount = _fixSMSTableRowCount;

@@ -192,7 +192,7 @@ namespace DorriLia
             }
         }
 
-        private void grvAddLocatioInfo(DataGridView grv, ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, ClsLocationInfo linfo)
         {
             DataGridViewRow dr = new DataGridViewRow();
             dr.CreateCells(grv);
@@ -271,7 +271,7 @@ namespace DorriLia
                     for (int i = 0; i < recordAL.Count; i++)
                     {
                         ClsLocationInfo linfo = recordAL[i];
-                        grvAddLocatioInfo(grvDataInfo, linfo);
+                        grvAddLocationInfo(grvDataInfo, linfo);
 
                         if (linfo.GpsInfo.Speed > maxSpeed)
                         {
@@ -288,8 +288,8 @@ namespace DorriLia
                     // The max indexes start at 0, and the comparisons are strict. If every speed
                     // or altitude is 0 or below, the first record is shown. On ties, the earliest
                     // record is kept.
-                    grvAddLocatioInfo(grvMaxSpeed, recordAL[indexMaxSpeedIndex]);
-                    grvAddLocatioInfo(grvMaxHigh, recordAL[indexMaxAlitudeIndex]);
+                    grvAddLocationInfo(grvMaxSpeed, recordAL[indexMaxSpeedIndex]);
+                    grvAddLocationInfo(grvMaxHigh, recordAL[indexMaxAlitudeIndex]);
 
                     txtTotal.Text = recordAL.Count.ToString();
                     // The distance is the first record's odometer minus the last one's, divided by
@@ -362,7 +362,7 @@ namespace DorriLia
                     DataStructure.ClsLocationInfo ti1 = new DataStructure.ClsLocationInfo();
                     ti1.GpsInfo = new DataStructure.ClsGPSInfo();
                     // This rebuilds records from the cell text, so it depends on the column order
-                    // written by grvAddLocatioInfo. Values keep only their displayed precision,
+                    // written by grvAddLocationInfo. Values keep only their displayed precision,
                     // for example six decimals for coordinates. Alarm and odometer values are not
                     // restored, and every record is marked valid.
                     ti1.GpsInfo.GPSTime = Convert.ToDateTime(dr.Cells[0].Value);
@@ -421,7 +421,7 @@ namespace DorriLia
 
         private void grv_DoubleClick(object sender, EventArgs e)
         {
-            // The sender must be a DataGridView whose columns follow the grvAddLocatioInfo layout.
+            // The sender must be a DataGridView whose columns follow the grvAddLocationInfo layout.
             showHistoryOnMap(sender as DataGridView);
         }
 

@@ -47,7 +47,7 @@ namespace DorriLia
         }
 
         // 给2个监听号码发认证和激活信息
-        private void sendWirteSMSMonitorNO()
+        private void sendWriteSMSMonitorNO()
         {
             // Slots 0 to 2 of g_SMSAuth are filled by doSMSAuth. Slots 3 and 4 carry the two
             // monitor numbers, which always have listen-in enabled.
@@ -66,7 +66,7 @@ namespace DorriLia
             // read is filling the form.
             if (!_readingdata)
             {
-                sendWirteSMSMonitorNO();
+                sendWriteSMSMonitorNO();
 
             }
         }

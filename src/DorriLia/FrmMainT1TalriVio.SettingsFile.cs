@@ -547,7 +547,7 @@ namespace DorriLia
                 this.sendWriteLog();
                 this.sendWriteSMSSettings();
                 this.sendWriteSMSAuth();
-                this.sendWirteSMSMonitorNO();
+                this.sendWriteSMSMonitorNO();
                 this.sendWriteSMSTrack();
                 this.sendWriteGPRSSettings();
                 this.sendWriteGPRSAuth();

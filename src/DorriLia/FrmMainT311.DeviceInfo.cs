@@ -122,7 +122,7 @@ namespace DorriLia
         /// defined in the designer are kept. Find searches nested controls, so it also matches
         /// controls that sit inside child containers.
         /// </summary>
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
             Control[] geocontrols = tpan.Controls.Find("panGeoContainer", true);
             for (int i = 0; i < geocontrols.Length; i++)
@@ -143,8 +143,8 @@ namespace DorriLia
         /// </summary>
         private void reloadGeoFence()
         {
-            removeDymanicPan(tabpanelSMSMain);
-            removeDymanicPan(tabpanGPRSAuth);
+            removeDynamicPan(tabpanelSMSMain);
+            removeDynamicPan(tabpanGPRSAuth);
 
             tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
             tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;

@@ -126,7 +126,7 @@ namespace DorriLia
                 sendWriteEngineCheck(false);
                 sendWriteMainParam(false);
                 sendWriteSMSAuth(false);
-                sendWirteSMSMonitorNO(false);
+                sendWriteSMSMonitorNO(false);
 
                 sendWriteSMSTrack(false);
                 sendWriteSMSSettings(false);

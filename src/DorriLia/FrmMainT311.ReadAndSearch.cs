@@ -467,7 +467,7 @@ namespace DorriLia
 		}
 
         #region 数据库查询
-        private void grvAddLocatioInfo(DataGridView grv, DataStructure.ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, DataStructure.ClsLocationInfo linfo)
         {
             DataGridViewRow row = new DataGridViewRow();
             row.CreateCells(grv);
@@ -535,7 +535,7 @@ namespace DorriLia
                     for (int i = 0; i < locinfos.Count; i++)
                     {
                         DataStructure.ClsLocationInfo tmpinfo = locinfos[i];
-                        grvAddLocatioInfo(grvDataInfo, tmpinfo);
+                        grvAddLocationInfo(grvDataInfo, tmpinfo);
                         if (tmpinfo.GpsInfo.Speed > maxspeed)
                         {
                             maxspeed = tmpinfo.GpsInfo.Speed;
@@ -550,8 +550,8 @@ namespace DorriLia
                         totalspeed += tmpinfo.GpsInfo.Speed;
                     }
 
-                    grvAddLocatioInfo(grvMaxSpeed, locinfos[maxspeedindex]);
-                    grvAddLocatioInfo(grvMaxHigh, locinfos[maxhighindex]);
+                    grvAddLocationInfo(grvMaxSpeed, locinfos[maxspeedindex]);
+                    grvAddLocationInfo(grvMaxHigh, locinfos[maxhighindex]);
                     txtTotal.Text = locinfos.Count.ToString();
 
                     // Index 0 is treated as the latest record, so the list is taken to be newest
@@ -636,7 +636,7 @@ namespace DorriLia
                     DataStructure.ClsLocationInfo locinfo = new DataStructure.ClsLocationInfo();
                     locinfo.GpsInfo = new DataStructure.ClsGPSInfo();
                     // Parses the cells back with the current culture. This relies on the text
-                    // written by grvAddLocatioInfo in the same culture, and on cell 0 holding a
+                    // written by grvAddLocationInfo in the same culture, and on cell 0 holding a
                     // time.
                     locinfo.GpsInfo.GPSTime = Convert.ToDateTime(row.Cells[0].Value);
                     locinfo.IMEIID = row.Cells[1].Value.ToString();

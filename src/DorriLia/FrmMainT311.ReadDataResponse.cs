@@ -179,8 +179,8 @@ namespace DorriLia
                             // Rows added dynamically by an earlier load are removed and the row
                             // counts are reset to the fixed layout. Without this, a second read
                             // would append a duplicate set of fence rows.
-                            removeDymanicPan(tabpanelSMSMain);
-                            removeDymanicPan(tabpanGPRSAuth);
+                            removeDynamicPan(tabpanelSMSMain);
+                            removeDynamicPan(tabpanGPRSAuth);
                             tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
                             tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;
                             for (int i = 0; i < 8; i++)
@@ -451,8 +451,8 @@ namespace DorriLia
                     // READ_EEP2_ALLID starts an item-by-item read. It clears the dynamic geofence
                     // rows so that the EEP2_GEO_FENCE_01..08 responses rebuild them from empty.
                     case EnumCommandType.READ_EEP2_ALLID:
-                        removeDymanicPan(tabpanelSMSMain);
-                        removeDymanicPan(tabpanGPRSAuth);
+                        removeDynamicPan(tabpanelSMSMain);
+                        removeDynamicPan(tabpanGPRSAuth);
                         tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
                         tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;
                         break;

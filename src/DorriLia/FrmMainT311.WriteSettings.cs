@@ -393,7 +393,7 @@ namespace DorriLia
         }
         #endregion
         #region 直听参数设置
-        private void sendWirteSMSMonitorNO(bool sendnow)
+        private void sendWriteSMSMonitorNO(bool sendnow)
         {
             // Listen-in numbers always use authorisation slots 3 and 4, with listen-in forced on
             // for both.
@@ -415,7 +415,7 @@ namespace DorriLia
         {
             if (!_readingdata)
             {
-                sendWirteSMSMonitorNO(true);
+                sendWriteSMSMonitorNO(true);
             }
         }
         #region 短信追踪设置

@@ -99,7 +99,7 @@ namespace DorriLia
         /// Removes the geofence rows and the add button added at run time; Find searches nested
         /// children, so a match not directly owned by tpan is not removed by Remove.
         /// </summary>
-        public void removeDymanicPan(System.Windows.Forms.TableLayoutPanel tpan)
+        public void removeDynamicPan(System.Windows.Forms.TableLayoutPanel tpan)
         {
             //查找动态增加的查询条件输入框
             Control[] cols = tpan.Controls.Find("panGeoContainer", true);
@@ -120,8 +120,8 @@ namespace DorriLia
         /// </summary>
         private void reloadGeoFence()
         {
-            removeDymanicPan(this.tabpanelSMSMain);
-            removeDymanicPan(this.tabpanGPRSAuth);
+            removeDynamicPan(this.tabpanelSMSMain);
+            removeDynamicPan(this.tabpanGPRSAuth);
             tabpanelSMSMain.RowCount = this._fixSMSTableRowCount;
             tabpanGPRSAuth.RowCount = this._fixGPRSTableRowCount;
 

@@ -322,7 +322,7 @@ namespace DorriLia
 			}
 		}
 
-		private void grvAddLocatioInfo(DataGridView grv,ClsLocationInfo linfo)
+		private void grvAddLocationInfo(DataGridView grv,ClsLocationInfo linfo)
 		{
 			DataGridViewRow dr = new DataGridViewRow();
 			dr.CreateCells(grv );
@@ -391,7 +391,7 @@ namespace DorriLia
 						int i = 0;
 						foreach(ClsLocationInfo _li in li)
 						{
-							grvAddLocatioInfo(grvDataInfo,_li);
+							grvAddLocationInfo(grvDataInfo,_li);
 							if(_li.GpsInfo.Speed > maxspeed)
 							{
 								maxspeed = _li.GpsInfo.Speed;
@@ -405,8 +405,8 @@ namespace DorriLia
 							averagespeed += _li.GpsInfo.Speed;
 							i++;
 						}
-						grvAddLocatioInfo(grvMaxSpeed,li[maxspeedpoi]);
-						grvAddLocatioInfo(grvMaxHigh,li[maxaltitudepoi]);
+						grvAddLocationInfo(grvMaxSpeed,li[maxspeedpoi]);
+						grvAddLocationInfo(grvMaxHigh,li[maxaltitudepoi]);
 						txtTotal.Text	= li.Count.ToString();
 						// Distance and time are the first record minus the last, so their sign
 						// follows the order the database returns.

@@ -155,8 +155,8 @@ namespace DorriLia
                         // The dynamic fence rows are removed and the row counts reset before
                         // fences are added again. Without this, each read would append a duplicate
                         // set of rows.
-                        removeDymanicPan(tabpanelSMSMain);
-                        removeDymanicPan(tabpanGPRSAuth);
+                        removeDynamicPan(tabpanelSMSMain);
+                        removeDynamicPan(tabpanGPRSAuth);
 
                         tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
                         tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;
@@ -534,8 +534,8 @@ namespace DorriLia
                     {
                         // This clears the fence rows that the per-fence EEP2_GEO_FENCE replies
                         // rebuild. It relies on the ID reply arriving before EEP2_GEO_FENCE_01.
-                        removeDymanicPan(tabpanelSMSMain);
-                        removeDymanicPan(tabpanGPRSAuth);
+                        removeDynamicPan(tabpanelSMSMain);
+                        removeDynamicPan(tabpanGPRSAuth);
 
                         tabpanelSMSMain.RowCount = _fixSMSTableRowCount;
                         tabpanGPRSAuth.RowCount = _fixGPRSTableRowCount;

@@ -504,7 +504,7 @@ namespace DorriLia
                 sendWriteLog(false);
                 sendWrite3DWakeUp(false);
                 sendWriteAuth(false);
-                sendWirteSMSMonitorNO(false);
+                sendWriteSMSMonitorNO(false);
                 sendWriteSMSTrack(false);
                 sendWriteSMSSettings(false);
                 sendWriteGPRSSettings(false);

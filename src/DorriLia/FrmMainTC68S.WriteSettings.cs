@@ -381,7 +381,7 @@ namespace DorriLia
         }
         #endregion
         #region sendWrite SMS Monitor NO
-        private void sendWirteSMSMonitorNO(bool sendnow)
+        private void sendWriteSMSMonitorNO(bool sendnow)
         {
             byte[] d = ASCIIEncoding.ASCII.GetBytes(txtMonitorNO1.Text);//16 bytes
             checkAndSendCommand((ushort)28676, d, (ushort)16, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
@@ -686,7 +686,7 @@ namespace DorriLia
         {
             if (!_readingdata)
             {
-                sendWirteSMSMonitorNO(true);
+                sendWriteSMSMonitorNO(true);
             }
         }
         #endregion

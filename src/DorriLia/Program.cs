@@ -589,7 +589,7 @@ namespace DorriLia
                     g_ClsDorriLiaCOM.EvnCommandStatus += new DeleCommandStatus(g_frmCommon.CommandStatus);
                     g_ClsDorriLiaCOM.EvnDeviceInfoResponsed += new DeleDeviceInfoResponsed(g_frmCommon.DeviceInfoResponsed);
                     g_ClsDorriLiaCOM.EvnSwitchProtocol += new DeleSwitchProtocol(g_frmCommon.SwitchProtocolResponsed);
-                    g_ClsDorriLiaCOM.EvnDymanicAddEvent += new DeleDymanicAddEvent(g_frmCommon.dymanicAddEvent);
+                    g_ClsDorriLiaCOM.EvnDymanicAddEvent += new DeleDymanicAddEvent(g_frmCommon.dynamicAddEvent);
                     g_ClsDorriLiaCOM.EvnOBDFaultReceived += new DeleDataReceived(g_frmCommon.showFaultProgress);
                     g_ClsDorriLiaCOM.EvnOBDFaultPaused += new DeleReadPaused(g_frmCommon.dataOBDPaused);
                     g_ClsDorriLiaCOM.EvnOBDFaultCompleted += new DeleReadDataCompleted(g_frmCommon.readOBDCompleted);
