@@ -119,8 +119,8 @@ namespace DorriLia
         private System.Windows.Forms.CheckBox chkRFIDControlOut1;
         private System.Windows.Forms.CheckBox chkEngineCheck;
         private System.Windows.Forms.GroupBox gboxDeviceInfo;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnEncrypt;
+        private System.Windows.Forms.Button btnDecrypt;
         private System.Windows.Forms.Button btnSwitchProtocol;
         private System.Windows.Forms.ProgressBar proPower;
         private System.Windows.Forms.Label lblTrackerName;

@@ -134,8 +134,8 @@ namespace DorriLia
 			this.chkRFIDControlOut1 = new System.Windows.Forms.CheckBox();
 			this.chkEngineCheck = new System.Windows.Forms.CheckBox();
 			this.gboxDeviceInfo = new System.Windows.Forms.GroupBox();
-			this.button2 = new System.Windows.Forms.Button();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnEncrypt = new System.Windows.Forms.Button();
+			this.btnDecrypt = new System.Windows.Forms.Button();
 			this.btnSwitchProtocol = new System.Windows.Forms.Button();
 			this.proPower = new System.Windows.Forms.ProgressBar();
 			this.lblTrackerName = new System.Windows.Forms.Label();

@@ -99,7 +99,7 @@ namespace DorriLia
             this.btnSystemOutput.TabIndex = 33;
             this.btnSystemOutput.Text = "Write";
             this.btnSystemOutput.UseVisualStyleBackColor = true;
-            this.btnSystemOutput.Click += new System.EventHandler(this.button1_Click);
+            this.btnSystemOutput.Click += new System.EventHandler(this.btnSystemOutput_Click);
             //
             // gboxOutput2
             //

@@ -178,7 +178,7 @@ namespace DorriLia
                 }
             }
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSystemOutput_Click(object sender, EventArgs e)
         {
             System.Collections.Generic.List<byte> data = new System.Collections.Generic.List<byte>();
             data.Add(Convert.ToByte(Program.sys_output_number));
@@ -224,7 +224,7 @@ namespace DorriLia
             }
             if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btnWriteFlash_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show(DorriLia.Resources.Message.BufferChange, DorriLia.Resources.Common.ProgramName
                    , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)

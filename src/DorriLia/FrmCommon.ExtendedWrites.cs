@@ -153,7 +153,7 @@ namespace DorriLia
             if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnEncrypt_Click(object sender, EventArgs e)
         {
             string strPath = Application.StartupPath + "\\cusset.mxml";
             if (File.Exists(strPath))
@@ -170,7 +170,7 @@ namespace DorriLia
             }
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void btnDecrypt_Click(object sender, EventArgs e)
         {
             string strPath = Application.StartupPath + "\\cusset.mxml";
             if (File.Exists(strPath))

@@ -202,11 +202,11 @@ namespace DorriLia
 			this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.Name = "FrmMainT1TalriVio";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMainT1_FormClosing);
-			this.Load += new System.EventHandler(this.FrmMainT1_Load);
-			this.VisibleChanged += new System.EventHandler(this.FrmMainT1_VisibleChanged);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmMainT1_KeyDown);
-			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FrmMainT1_KeyPress);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMainT1TalriVio_FormClosing);
+			this.Load += new System.EventHandler(this.FrmMainT1TalriVio_Load);
+			this.VisibleChanged += new System.EventHandler(this.FrmMainT1TalriVio_VisibleChanged);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmMainT1TalriVio_KeyDown);
+			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FrmMainT1TalriVio_KeyPress);
 			this.panMain.ResumeLayout(false);
 			this.panMain.PerformLayout();
 			this.tabMain.ResumeLayout(false);

@@ -15,7 +15,7 @@ namespace DorriLia
     {
         #region 載入窗體
 
-        private void FrmMainT1_Load(object sender, EventArgs e)
+        private void FrmMainT1TalriVio_Load(object sender, EventArgs e)
         {
 
             // The culture is set before any resource string is read or SetLang runs, so every

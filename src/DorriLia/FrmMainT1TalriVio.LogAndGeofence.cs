@@ -32,7 +32,7 @@ namespace DorriLia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmMainT1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmMainT1TalriVio_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Program.MessageBoxShow(DorriLia.Resources.Message.SureToQuit, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {

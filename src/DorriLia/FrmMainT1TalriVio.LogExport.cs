@@ -523,12 +523,12 @@ namespace DorriLia
             showTripOnMap();
         }
 
-        private void FrmMainT1_KeyPress(object sender, KeyPressEventArgs e)
+        private void FrmMainT1TalriVio_KeyPress(object sender, KeyPressEventArgs e)
         {
 
         }
 
-        private void FrmMainT1_KeyDown(object sender, KeyEventArgs e)
+        private void FrmMainT1TalriVio_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl or Alt with L toggles the language. Any value other than en-US becomes en-US.
             if ((e.Control || e.Alt) && e.KeyCode == Keys.L)

@@ -18,7 +18,7 @@ namespace DorriLia
     public partial class FrmMainT1TalriVio : Form
     {
         #region 界面事件处理
-        private void FrmMainT1_VisibleChanged(object sender, EventArgs e)
+        private void FrmMainT1TalriVio_VisibleChanged(object sender, EventArgs e)
         {
             // The tray icon is shown only while the form is visible.
             this.notifyIcon1.Visible = this.Visible;

@@ -435,7 +435,7 @@ namespace DorriLia.Tests
             try
             {
                 System.IO.File.WriteAllText(cusset, xml);
-                App.Call(form, "button2_Click", null, EventArgs.Empty);
+                App.Call(form, "btnEncrypt_Click", null, EventArgs.Empty);
                 string encrypted = System.IO.File.ReadAllText(cusset);
                 Assert.DoesNotContain("Fleet", encrypted);
                 Assert.Equal(xml, MyCryptography.AES.AESDecrypt(encrypted));
@@ -447,7 +447,7 @@ namespace DorriLia.Tests
                 Program.GetCustomSettings();
                 Assert.Equal(new object[] { "Fleet Manager", "Tracker 90", false, true },
                     new object[] { Program.g_strTitleName, Program.g_strMT90Name, Program.g_bolShowT1, Program.g_bolShowMT90 });
-                App.Call(form, "button1_Click_2", null, EventArgs.Empty);
+                App.Call(form, "btnDecrypt_Click", null, EventArgs.Empty);
                 Assert.Equal(xml, System.IO.File.ReadAllText(cusset));
             }
             finally
@@ -533,7 +533,7 @@ namespace DorriLia.Tests
 
             ShowTab(form, "btnWriteFlash");
             App.On(() => Value.Set(Ctl<Control>(form, "takStorSp"), 70));
-            Press(form, "button1_Click_1");
+            Press(form, "btnWriteFlash_Click");
             Answer(null, "Yes");
             Drain();
             App.On(() => Value.Set(Ctl<Control>(form, "takStorSp"), 50));
