@@ -305,7 +305,7 @@ namespace DorriLia
         private void drawDataPro()
         {
             Graphics g = proReadingData.ProgressBar.CreateGraphics();
-            Font font = new Font("Tahoma", Convert.ToSingle(8), FontStyle.Regular);
+            Font font = new Font("Tahoma", 8, FontStyle.Regular);
             string s;
             s = proReadingData.Value.ToString() + " / " + _logbuffer.ToString();
             SizeF sizef = g.MeasureString(s, font);
@@ -362,7 +362,7 @@ namespace DorriLia
                 dataleft = obdfaultbuffer;
                 total = obdfaultmax;
             }
-            Font font = new Font("Tahoma", Convert.ToSingle(8), FontStyle.Regular);
+            Font font = new Font("Tahoma", 8, FontStyle.Regular);
             string s;
             s = dataleft.ToString() + " / " + total.ToString();
             SizeF sizef = g.MeasureString(s, font);
@@ -385,7 +385,7 @@ namespace DorriLia
         private void drawOBDDataPro()
         {
             Graphics g = proReadingFault.ProgressBar.CreateGraphics();
-            Font font = new Font("Tahoma", Convert.ToSingle(8), FontStyle.Regular);
+            Font font = new Font("Tahoma", 8, FontStyle.Regular);
             string s;
             s = proReadingFault.Value.ToString() + " / " + _faultbuffer.ToString();
             SizeF sizef = g.MeasureString(s, font);

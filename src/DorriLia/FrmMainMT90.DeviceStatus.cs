@@ -273,7 +273,7 @@ namespace DorriLia
             brush1 = Brushes.DimGray;
             brush2 = Brushes.White;
 
-            Font fnt = new Font("Tahoma", Convert.ToInt16(16), FontStyle.Bold);
+            Font fnt = new Font("Tahoma", 16, FontStyle.Bold);
 
             Graphics g = panTopLeft.CreateGraphics();
 

@@ -592,7 +592,7 @@ namespace DorriLia
             // Drawing goes through CreateGraphics, so the text is not kept. Any repaint of the bar
             // erases it until the next progress update draws it again.
             Graphics g = proReadingData.ProgressBar.CreateGraphics();
-            Font f = new Font("Tahoma", Convert.ToSingle(8), FontStyle.Regular);
+            Font f = new Font("Tahoma", 8, FontStyle.Regular);
             string str = proReadingData.Value.ToString() + " / " + _logbuffer.ToString();
             SizeF sf = g.MeasureString(str, f);
             // The text is placed 40 px left and 6 px above the bar's centre, rather than centred

@@ -572,7 +572,7 @@ namespace DorriLia
         {
             Brush brShadow = System.Drawing.Brushes.DimGray;
             Brush brush = System.Drawing.Brushes.White;
-            Font f1 = new Font("Tahoma", Convert.ToInt16(16), FontStyle.Bold);
+            Font f1 = new Font("Tahoma", 16, FontStyle.Bold);
             Graphics g = panTopLeft.CreateGraphics();
             string t = Program.g_strTitleName;
             SizeF sizef = g.MeasureString(t, f1);

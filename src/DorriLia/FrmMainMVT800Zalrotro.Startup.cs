@@ -210,7 +210,7 @@ namespace DorriLia
         private void drawDataPro()
         {
             Graphics g = proReadingData.ProgressBar.CreateGraphics();
-            System.Drawing.Font _font = new Font("Tahoma", Convert.ToSingle(8), FontStyle.Regular);
+            System.Drawing.Font _font = new Font("Tahoma", 8, FontStyle.Regular);
             string str = proReadingData.Value.ToString() + " / " + _logbuffer.ToString();
             SizeF sizef = g.MeasureString(str, _font);
             float x = proReadingData.Width / 2 - 40;
@@ -653,7 +653,7 @@ namespace DorriLia
 
         private void panTopLeft_Paint(object sender, PaintEventArgs e)
         {
-            Font fontTitle = new Font("Tahoma", (float)Convert.ToInt16(16), FontStyle.Bold);
+            Font fontTitle = new Font("Tahoma", 16, FontStyle.Bold);
             Graphics g = panTopLeft.CreateGraphics();
             int offx = Program.g_bolShowLogo ? 50 : 10;
             g.TranslateTransform(offx, 45);

@@ -363,7 +363,7 @@ namespace DorriLia
         {
             Brush b = Brushes.DimGray;
             Brush shbr = Brushes.White;
-            Font f = new Font("Tahoma", Convert.ToInt16(16), FontStyle.Bold);
+            Font f = new Font("Tahoma", 16, FontStyle.Bold);
             Graphics g = this.panTopLeft.CreateGraphics();
             String s = Program.g_strTitleName;
             SizeF size = g.MeasureString(s, f);

@@ -82,7 +82,7 @@ namespace DorriLia
             //server user key. if Primary ip is server ip, set user key to zero
             if (Program.isLORLAVOServer(this.txtIPDomain1.Text))
             {
-                buff = System.BitConverter.GetBytes(Convert.ToInt32(0));
+                buff = System.BitConverter.GetBytes(0);
                 checkAndSendCommand(0x2A9, buff, 4, EnumReadWrite.Write, DorriLia.SerialPort.EnumCommandType.WRITE_SETTINGS);
             }
             else

@@ -226,7 +226,7 @@ namespace DorriLia
         private void drawDataPro()
         {
             Graphics g = proReadingData.ProgressBar.CreateGraphics();
-            Font font = new Font("Tahoma", Convert.ToSingle(8), FontStyle.Regular);
+            Font font = new Font("Tahoma", 8, FontStyle.Regular);
             string drawString = proReadingData.Value.ToString() + " / " + _logbuffer.ToString();
             SizeF sizef = g.MeasureString(drawString, font);
             float x = proReadingData.Width / 2 - 40;
@@ -253,7 +253,7 @@ namespace DorriLia
         private void drawOBDDataPro()
         {
             Graphics g = proReadingFault.ProgressBar.CreateGraphics();
-            Font font = new Font("Tahoma", Convert.ToSingle(8), FontStyle.Regular);
+            Font font = new Font("Tahoma", 8, FontStyle.Regular);
             string drawString = proReadingFault.Value.ToString() + " / " + _faultbuffer.ToString();
             SizeF sizef = g.MeasureString(drawString, font);
             float x = proReadingFault.Width / 2 - 40;

@@ -63,7 +63,7 @@ namespace DorriLia
         {
             Brush brSolidBrush1 = Brushes.DimGray;
             System.Drawing.Brush brSolidBrush2 = Brushes.White;
-            Font fntSegoe = new Font("Tahoma", Convert.ToInt16(16), System.Drawing.FontStyle.Bold);
+            Font fntSegoe = new Font("Tahoma", 16, System.Drawing.FontStyle.Bold);
             // The drawing uses a new Graphics from CreateGraphics rather than e.Graphics, so the
             // text is drawn outside the clip that the paint event provides.
             Graphics grfx = panTopLeft.CreateGraphics();

@@ -110,7 +110,7 @@ namespace DorriLia
             // Index 0 in the report-times list means unlimited and is sent as 0; any other entry's
             // text is parsed as a UInt16, and empty or non-numeric text is sent as 0.
             if (cmbSMSReportTimes.SelectedIndex == 0)
-                _b = BitConverter.GetBytes(System.Convert.ToUInt16(0));
+                _b = BitConverter.GetBytes((ushort)0);
             else
             {
                 UInt16 _times;
@@ -167,7 +167,7 @@ namespace DorriLia
             Byte[] _b;
             if (cmbGPRSReportTimes.SelectedIndex == 0)
             {
-                _b = BitConverter.GetBytes(System.Convert.ToUInt16(0));
+                _b = BitConverter.GetBytes((ushort)0);
             }
             else
             {
@@ -176,7 +176,7 @@ namespace DorriLia
                 if (cmbGPRSReportTimes.Text.Length > 0)
                     _b = BitConverter.GetBytes(Convert.ToUInt16(cmbGPRSReportTimes.Text));
                 else
-                    _b = BitConverter.GetBytes(Convert.ToUInt16(0));
+                    _b = BitConverter.GetBytes((ushort)0);
             }
             checkAndSendCommand(1, _b, (ushort)_b.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS); //reportTimes
             _b = BitConverter.GetBytes(System.Convert.ToUInt16(numGPRSInterval.Value));

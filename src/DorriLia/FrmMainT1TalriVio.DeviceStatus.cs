@@ -279,7 +279,7 @@ namespace DorriLia
         {
 			System.Drawing.Brush myBrush = System.Drawing.Brushes.DimGray;
 			System.Drawing.Brush LabelBrush = System.Drawing.Brushes.White;
-            System.Drawing.Font myFont1 = new Font("Tahoma", Convert.ToInt16(16), System.Drawing.FontStyle.Bold);
+            System.Drawing.Font myFont1 = new Font("Tahoma", 16, System.Drawing.FontStyle.Bold);
             System.Drawing.Graphics ReturnedGraph = this.panTopLeft.CreateGraphics();
             string s = Program.g_strTitleName;
             System.Drawing.SizeF stringSize = new System.Drawing.SizeF();

@@ -179,7 +179,7 @@ namespace DorriLia
         private void drawDataPro()
         {
             System.Drawing.Graphics g = proReadingData.ProgressBar.CreateGraphics();
-            System.Drawing.Font FontDraw = new System.Drawing.Font("Tahoma", System.Convert.ToSingle(8), FontStyle.Regular);
+            System.Drawing.Font FontDraw = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular);
             string strData = proReadingData.Value.ToString() + " / " + _logbuffer.ToString();
 
             SizeF si = g.MeasureString(strData, FontDraw);
@@ -207,7 +207,7 @@ namespace DorriLia
         private void drawDataProSpeedLog()
         {
             System.Drawing.Graphics g = proReadingSpeedLog.ProgressBar.CreateGraphics();
-            System.Drawing.Font FontDraw = new System.Drawing.Font("Tahoma", System.Convert.ToSingle(8), FontStyle.Regular);
+            System.Drawing.Font FontDraw = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular);
             string strData = proReadingSpeedLog.Value.ToString() + " / " + _speedlogbuffer.ToString();
 
             SizeF si = g.MeasureString(strData, FontDraw);

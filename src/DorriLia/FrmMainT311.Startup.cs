@@ -308,7 +308,7 @@ namespace DorriLia
             // Text is drawn straight onto the progress bar surface and is not kept. Any repaint of
             // the bar erases it until the next progress update draws it again.
             Graphics g = proReadingData.ProgressBar.CreateGraphics();
-            Font fontTitle = new Font("Tahoma", Convert.ToSingle(8), FontStyle.Regular);
+            Font fontTitle = new Font("Tahoma", 8, FontStyle.Regular);
 
             // Shows "read / total", for example "120 / 500", where the total is _logbuffer.
             String strData = proReadingData.Value.ToString() + " / " + _logbuffer.ToString();
@@ -981,7 +981,7 @@ namespace DorriLia
             b = Brushes.DimGray;
 
 
-            Font fontTitle = new Font("Tahoma", (float)Convert.ToInt16(16), FontStyle.Bold);
+            Font fontTitle = new Font("Tahoma", 16, FontStyle.Bold);
             // Drawing goes onto a new Graphics instead of e.Graphics, so the title is painted over
             // the panel after the normal paint.
             Graphics g = panTopLeft.CreateGraphics();

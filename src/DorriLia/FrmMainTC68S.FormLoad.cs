@@ -333,7 +333,7 @@ namespace DorriLia
         private void panTopLeft_Paint(object sender, PaintEventArgs e)
         {
             Brush shbr = Brushes.White;
-            Font f = new Font("Tahoma", Convert.ToInt16(16), FontStyle.Bold);
+            Font f = new Font("Tahoma", 16, FontStyle.Bold);
             Graphics g = this.panTopLeft.CreateGraphics();
             String s = Program.g_strTitleName;
             int cx = 50;

@@ -319,8 +319,8 @@ namespace DorriLia
         {
             System.Drawing.Brush b = System.Drawing.Brushes.DimGray;
             System.Drawing.Brush b2 = System.Drawing.Brushes.White;
-            Font drawFont = new Font("Tahoma", System.Convert.ToInt16(15), FontStyle.Bold);
-            Font drawFont2 = new Font("Tahoma", System.Convert.ToInt16(8), FontStyle.Regular);
+            Font drawFont = new Font("Tahoma", 15, FontStyle.Bold);
+            Font drawFont2 = new Font("Tahoma", 8, FontStyle.Regular);
             Graphics g = panTopLeft.CreateGraphics();
 
 
