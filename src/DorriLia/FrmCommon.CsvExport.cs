@@ -76,12 +76,7 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(DorriLia.Resources.WinFormResource.FileUsingNow , DorriLia.Resources.Common.ProgramName , System.Windows.Forms.MessageBoxButtons.OK , System.Windows.Forms.MessageBoxIcon.Error);
-                                    Program.ChangeComCheck(true);
-                                    if (Program.g_ClsDorriLiaCOM != null)
-                                    {
-                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
-                                        Program.g_ClsDorriLiaCOM.startCheck();
-                                    }
+                                    restartComChecks();
                                     return;
                                 }
                             }
@@ -276,12 +271,7 @@ namespace DorriLia
                                 {
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(DorriLia.Resources.WinFormResource.FileUsingNow, DorriLia.Resources.Common.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                                    Program.ChangeComCheck(true);
-                                    if (Program.g_ClsDorriLiaCOM != null)
-                                    {
-                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
-                                        Program.g_ClsDorriLiaCOM.startCheck();
-                                    }
+                                    restartComChecks();
                                     return;
                                 }
                             }
@@ -329,12 +319,7 @@ namespace DorriLia
                     Program.MessageBoxShow(DorriLia.Resources.Message.MustSelectOne, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            Program.ChangeComCheck(true);
-            if (Program.g_ClsDorriLiaCOM != null)
-            {
-                Program.g_ClsDorriLiaCOM.StartNoCommand();
-                Program.g_ClsDorriLiaCOM.startCheck();
-            }
+            restartComChecks();
         }
 
 

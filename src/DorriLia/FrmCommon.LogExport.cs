@@ -203,6 +203,20 @@ namespace DorriLia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+        /// <summary>
+        /// Restarts the serial polling and checking that an export pauses at its start; called
+        /// at the end of an export and before an early return.
+        /// </summary>
+        private void restartComChecks()
+        {
+            Program.ChangeComCheck(true);
+            if (Program.g_ClsDorriLiaCOM != null)
+            {
+                Program.g_ClsDorriLiaCOM.StartNoCommand();
+                Program.g_ClsDorriLiaCOM.startCheck();
+            }
+        }
+
         private void butExportToKML_Click(object sender, EventArgs e)
         {
             // The serial polling and checking are paused for the whole export and restarted at the
@@ -253,12 +267,7 @@ namespace DorriLia
                                 {
                                     Debug.WriteLine(exp.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    Program.ChangeComCheck(true);
-                                    if (Program.g_ClsDorriLiaCOM != null)
-                                    {
-                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
-                                        Program.g_ClsDorriLiaCOM.startCheck();
-                                    }
+                                    restartComChecks();
                                     return;
                                 }
 
@@ -307,12 +316,7 @@ namespace DorriLia
                                 {
                                     Debug.WriteLine(exp.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    Program.ChangeComCheck(true);
-                                    if (Program.g_ClsDorriLiaCOM != null)
-                                    {
-                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
-                                        Program.g_ClsDorriLiaCOM.startCheck();
-                                    }
+                                    restartComChecks();
                                     return;
                                 }
 
@@ -326,12 +330,7 @@ namespace DorriLia
                 else
                     Program.MessageBoxShow(Resources.Message.MustSelectOne, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            Program.ChangeComCheck(true);
-            if (Program.g_ClsDorriLiaCOM != null)
-            {
-                Program.g_ClsDorriLiaCOM.StartNoCommand();
-                Program.g_ClsDorriLiaCOM.startCheck();
-            }
+            restartComChecks();
         }
 
 
@@ -554,12 +553,7 @@ namespace DorriLia
                                 {
                                     Debug.WriteLine(exp.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    Program.ChangeComCheck(true);
-                                    if (Program.g_ClsDorriLiaCOM != null)
-                                    {
-                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
-                                        Program.g_ClsDorriLiaCOM.startCheck();
-                                    }
+                                    restartComChecks();
                                     return;
                                 }
                             }//end if (File.Exists(f.FileName))
@@ -711,12 +705,7 @@ namespace DorriLia
                                 {
                                     Debug.WriteLine(exp.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    Program.ChangeComCheck(true);
-                                    if (Program.g_ClsDorriLiaCOM != null)
-                                    {
-                                        Program.g_ClsDorriLiaCOM.StartNoCommand();
-                                        Program.g_ClsDorriLiaCOM.startCheck();
-                                    }
+                                    restartComChecks();
                                     return;
                                 }
                             }//end if (File.Exists(f.FileName))
@@ -756,12 +745,7 @@ namespace DorriLia
                     Program.MessageBoxShow(Resources.Message.MustSelectOne, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             }
-            Program.ChangeComCheck(true);
-            if (Program.g_ClsDorriLiaCOM != null)
-            {
-                Program.g_ClsDorriLiaCOM.StartNoCommand();
-                Program.g_ClsDorriLiaCOM.startCheck();
-            }
+            restartComChecks();
         }
         #endregion
     }
