@@ -97,7 +97,7 @@ namespace DorriLia
                         maintanceTimeHour = Convert.ToUInt32(_numMaintanceTimes[i].Value);
                     // Hours are multiplied by 30 before storing. setOBDPart2 divides by 30 to get
                     // back to the form value.
-                    byte[] tempMaintenanceTime = BitConverter.GetBytes(maintanceTimeHour * 30);
+                    byte[] tempMaintenanceTime = BitConverter.GetBytes(maintanceTimeHour == UInt32.MaxValue ? maintanceTimeHour : maintanceTimeHour * 30);
                     Array.Copy(tempMaintenanceTime, 0, data, (8 * 4) + i * 4, 4);
                 }
                 checkAndSendCommand(0x112F, data, (UInt16)data.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
@@ -245,7 +245,7 @@ namespace DorriLia
             {
                 ArrayList array = new ArrayList();
                 data = new byte[]{Convert.ToByte(chkDiagnostic.Checked)};
-                ClsEEP2WriteStruct data1 = new ClsEEP2WriteStruct(0x5015, 1, data);
+                ClsEEP2WriteStruct data1 = new ClsEEP2WriteStruct(0x500E, 1, data);
                 array.Add(data1);
 
                 data = new byte[] { (byte)numIdentificationsLow.Value };
@@ -254,6 +254,13 @@ namespace DorriLia
                 data = new byte[] { (byte)numIdentificationsHigh.Value };
                 ClsEEP2WriteStruct data16 = new ClsEEP2WriteStruct(0x5014, 1, data);
                 array.Add(data16);
+
+                data = new byte[] { (byte)Convert.ToInt32(numCoolantTemperatureLow.Value) };
+                ClsEEP2WriteStruct data17 = new ClsEEP2WriteStruct(0x5017, 1, data);
+                array.Add(data17);
+                data = new byte[] { (byte)Convert.ToInt32(numCoolantTemperatureHigh.Value) };
+                ClsEEP2WriteStruct data18 = new ClsEEP2WriteStruct(0x5016, 1, data);
+                array.Add(data18);
 
                 // Each pair queues the low limit before the high limit, and the high limit takes
                 // the lower address.

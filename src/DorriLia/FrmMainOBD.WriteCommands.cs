@@ -99,7 +99,7 @@ namespace DorriLia
                 if (_numMaintanceTimes[i].Value > 0)
                     tmpMaintTime = Convert.ToUInt32(_numMaintanceTimes[i].Value);
                 // Time thresholds go out multiplied by 30; setOBDPart2 divides by 30.
-                sztmp = BitConverter.GetBytes(tmpMaintTime * 30);
+                sztmp = BitConverter.GetBytes(tmpMaintTime == UInt32.MaxValue ? tmpMaintTime : tmpMaintTime * 30);
                 Array.Copy(sztmp, 0, data, 0x20 + i * 4, 4);
     
             }

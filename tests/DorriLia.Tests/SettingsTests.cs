@@ -256,6 +256,42 @@ namespace DorriLia.Tests
             RoundTrip(form, "btnWriteVIN_Click", "txtVIN", "LSVAU2180N2183294", "");
         }
 
+        /// <summary>
+        /// The device memory the OBD writes leave (the stand-in's state file): the maintenance
+        /// times left at 0 stay unset (all 0xFF), and on the second memory type the coolant limits
+        /// get their own IDs.
+        /// </summary>
+        [Fact]
+        public void ObdWritesReachTheirPlacesInTheDeviceMemory()
+        {
+            string state = System.IO.Path.Combine(App.Dir, "obd-state.json");
+            System.IO.File.Delete(state);
+            FrmCommon form = Open("--model 26 --state \"" + state + "\"");
+            ShowTab(form, "btnWriteOBDAlarm");
+            App.Click(form, "btnWriteOBDAlarm");
+            Drain();
+            string eep = System.Text.RegularExpressions.Regex.Match(System.IO.File.ReadAllText(state), "\"eep\": \"(\\w*)\"").Groups[1].Value;
+            Assert.Equal(new string('f', 64), eep.Substring((0x112F + 32) * 2, 64));
+
+            System.IO.File.Delete(state);
+            form = Open("--model 26 --eep2 --state \"" + state + "\"");
+            ShowTab(form, "btnWriteOBDDiagnostic");
+            App.On(() =>
+            {
+                Value.Set(Ctl<Control>(form, "chkDiagnostic"), true);
+                Value.Set(Ctl<Control>(form, "numIdentificationsLow"), 20);
+                Value.Set(Ctl<Control>(form, "numCoolantTemperatureHigh"), 110);
+                Value.Set(Ctl<Control>(form, "numCoolantTemperatureLow"), 60);
+            });
+            App.Click(form, "btnWriteOBDDiagnostic");
+            Drain();
+            string ids = System.IO.File.ReadAllText(state);
+            Assert.Contains("\"500E\": \"01\"", ids);
+            Assert.Contains("\"5015\": \"14\"", ids);
+            Assert.Contains("\"5016\": \"6e\"", ids);
+            Assert.Contains("\"5017\": \"3c\"", ids);
+        }
+
         [Fact]
         public void MaintenanceReminderIsWrittenAndReadBack()
         {
