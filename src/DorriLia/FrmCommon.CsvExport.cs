@@ -166,7 +166,7 @@ namespace DorriLia
                                     (locationInfo.OBDInfo.Fuel_Consumption == 65535 ? "-" : (Convert.ToSingle( locationInfo.OBDInfo.Fuel_Consumption)/10).ToString ("0.0")) +
                                     "," +
                                     (locationInfo.OBDInfo.Intake_Air_Temperature == 255 ? "-" : locationInfo.OBDInfo.Intake_Air_Temperature.ToString ()) + "," +
-                                    (locationInfo.OBDInfo.Fuel_Pressure == 65535 ? "-" : (Convert.ToSingle(locationInfo.OBDInfo.Fuel_Pressure  /10 )).ToString ("0.0")) +
+                                    (locationInfo.OBDInfo.Fuel_Pressure == 65535 ? "-" : (Convert.ToSingle(locationInfo.OBDInfo.Fuel_Pressure) /10 ).ToString ("0.0")) +
                                     "," +
                                     (locationInfo.OBDInfo.Air_Pressure == 255 ? "-" : locationInfo.OBDInfo.Air_Pressure.ToString ()) + "," +
                                     (locationInfo.OBDInfo.InAir_Pressure == 255 ? "-" : locationInfo.OBDInfo.InAir_Pressure.ToString ()) + "," +

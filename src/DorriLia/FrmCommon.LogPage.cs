@@ -258,7 +258,7 @@ namespace DorriLia
             // Fuel consumption is stored in tenths. For example, 123 is shown as 12.3.
             dgvr.Cells[12].Value = linfo.OBDInfo.Fuel_Consumption == 65535 ? "-" : ((Convert.ToSingle(linfo.OBDInfo.Fuel_Consumption) / 10.0f)).ToString("0.0");
             dgvr.Cells[13].Value = linfo.OBDInfo.Intake_Air_Temperature == 255 ? "-" : linfo.OBDInfo.Intake_Air_Temperature.ToString();
-            dgvr.Cells[14].Value = linfo.OBDInfo.Fuel_Pressure == 65535 ? "-" : Convert.ToSingle(linfo.OBDInfo.Fuel_Pressure / 10).ToString("0.0");
+            dgvr.Cells[14].Value = linfo.OBDInfo.Fuel_Pressure == 65535 ? "-" : (Convert.ToSingle(linfo.OBDInfo.Fuel_Pressure) / 10).ToString("0.0");
             dgvr.Cells[15].Value = linfo.OBDInfo.Air_Pressure == 255 ? "-" : linfo.OBDInfo.Air_Pressure.ToString();
             dgvr.Cells[16].Value = linfo.OBDInfo.InAir_Pressure == 255 ? "-" : linfo.OBDInfo.InAir_Pressure.ToString();
             dgvr.Cells[17].Value = linfo.OBDInfo.Air_Flow == 255 ? "-" : linfo.OBDInfo.Air_Flow.ToString();

@@ -240,7 +240,7 @@ namespace DorriLia
                                 info.OBDInfo.Coolant_Temperature == System.Byte.MaxValue ? "-" : info.OBDInfo.Coolant_Temperature.ToString(),
                                 info.OBDInfo.Fuel_Consumption == System.UInt16.MaxValue ? "-" : (Convert.ToSingle(info.OBDInfo.Fuel_Consumption) / 10).ToString("0.0"),
                                 info.OBDInfo.Intake_Air_Temperature == System.Byte.MaxValue ? "-" : info.OBDInfo.Intake_Air_Temperature.ToString(),
-                               info.OBDInfo.Fuel_Pressure == System.UInt16.MaxValue ? "-" : System.Convert.ToSingle((info.OBDInfo.Fuel_Pressure / 10)).ToString("0.0"),
+                               info.OBDInfo.Fuel_Pressure == System.UInt16.MaxValue ? "-" : (System.Convert.ToSingle(info.OBDInfo.Fuel_Pressure) / 10).ToString("0.0"),
                                info.OBDInfo.Air_Pressure == System.Byte.MaxValue ? "-" : info.OBDInfo.Air_Pressure.ToString(),
                                info.OBDInfo.InAir_Pressure == System.Byte.MaxValue ? "-" : info.OBDInfo.InAir_Pressure.ToString(),
                                 info.OBDInfo.Air_Flow == System.Byte.MaxValue ? "-" : info.OBDInfo.Air_Flow.ToString(),
@@ -415,7 +415,7 @@ namespace DorriLia
                                  (info.OBDInfo.Coolant_Temperature == System.Byte.MaxValue ? "-" : info.OBDInfo.Coolant_Temperature.ToString()) + "," +
                                   (info.OBDInfo.Fuel_Consumption == System.UInt16.MaxValue ? "-" : (Convert.ToSingle(info.OBDInfo.Fuel_Consumption) / 10).ToString("0.0")) + "," +
                                    (info.OBDInfo.Intake_Air_Temperature == System.Byte.MaxValue ? "-" : info.OBDInfo.Intake_Air_Temperature.ToString()) + "," +
-                                     (info.OBDInfo.Fuel_Pressure == System.UInt16.MaxValue ? "-" : System.Convert.ToSingle((info.OBDInfo.Fuel_Pressure / 10)).ToString("0.0")) + "," +
+                                     (info.OBDInfo.Fuel_Pressure == System.UInt16.MaxValue ? "-" : (System.Convert.ToSingle(info.OBDInfo.Fuel_Pressure) / 10).ToString("0.0")) + "," +
                                       (info.OBDInfo.Air_Pressure == System.Byte.MaxValue ? "-" : info.OBDInfo.Air_Pressure.ToString()) + "," +
                                        (info.OBDInfo.InAir_Pressure == System.Byte.MaxValue ? "-" : info.OBDInfo.InAir_Pressure.ToString()) + "," +
                                      (info.OBDInfo.Air_Flow == System.Byte.MaxValue ? "-" : info.OBDInfo.Air_Flow.ToString()) + "," +

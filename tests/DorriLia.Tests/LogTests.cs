@@ -34,9 +34,9 @@ namespace DorriLia.Tests
         private string WriteFiles()
         {
             Directory.CreateDirectory(dir);
-            var track = new List<string> { "time,lat,lon,speed,direction,altitude,odometer,alarm,state,battery,voltage,rpm,coolant,throttle,fuel_left" };
+            var track = new List<string> { "time,lat,lon,speed,direction,altitude,odometer,alarm,state,battery,voltage,rpm,coolant,throttle,fuel_left,fuel_pressure" };
             for (int i = 0; i < 42; i++)
-                track.Add(string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss},{1:0.000000},{2:0.000000},{3},{4},{5},{6},{7},01A0,80,12.5,{8},85,20,70",
+                track.Add(string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss},{1:0.000000},{2:0.000000},{3},{4},{5},{6},{7},01A0,80,12.5,{8},85,20,70,123",
                     Time(i), Lat(i), Lon(i), Speed(i), i * 8, Altitude(i), Odometer(i), i == 0 ? 42 : i == 41 ? 41 : 0, 2000 + i));
             File.WriteAllLines(Path.Combine(dir, "track.csv"), track);
             File.WriteAllLines(Path.Combine(dir, "faults.csv"), new[] { "time,lat,lon,code,freeze",
@@ -206,6 +206,8 @@ namespace DorriLia.Tests
                     Enumerable.Range(0, 7).Select(c => Cell(grid, r, c)).ToArray());
                 Assert.Equal((Odometer(i) / 1000.0).ToString("0.000"), Cell(grid, r, 8));
                 Assert.Equal((2000 + i).ToString(), Cell(grid, r, 9));
+                // Fuel pressure is stored in tenths.
+                Assert.Equal("12.3", Cell(grid, r, 14));
             }
             Assert.Equal(Time(17).ToString("yyyy-MM-dd HH:mm:ss"), Cell(App.Field<DataGridView>(form, "grvMaxSpeed"), 0, 0));
             Assert.Equal(Time(25).ToString("yyyy-MM-dd HH:mm:ss"), Cell(App.Field<DataGridView>(form, "grvMaxHigh"), 0, 0));
@@ -230,6 +232,7 @@ namespace DorriLia.Tests
             Assert.Equal(43, csv.Length);
             Assert.StartsWith(string.Join(",", Time(41).ToString("yyyy-MM-dd HH:mm:ss"), imei, Lat(41).ToString("0.000000"), Lon(41).ToString("0.000000"), Speed(41).ToString("0.00"), Altitude(41)), csv[1]);
             Assert.Equal(42, csv.Skip(1).Select(l => l.Split(',')[0]).Distinct().Count());
+            Assert.Equal("12.3", csv[1].Split(',')[13]);
             XmlDocument kml = new XmlDocument();
             kml.Load(Export(form, "butExportToKML_Click", Path.Combine(dir, "track.out.KML")));
             string[] coords = kml.GetElementsByTagName("coordinates")[0].InnerText.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
