@@ -413,6 +413,7 @@ namespace DorriLia
             else
             {
                 data = System.Text.Encoding.ASCII.GetBytes(txtSMSPassword.Text);
+                Array.Resize(ref data, 4);
                 checkAndSendCommand(768, 12311, data, (UInt16)data.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
                 data = BitConverter.GetBytes(Convert.ToInt32(numSMSTimeZone.Value));

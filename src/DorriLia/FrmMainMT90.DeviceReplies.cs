@@ -817,9 +817,10 @@ namespace DorriLia
         }
         private void sendWriteSMSSettings(Boolean sendnow)
         {
-            // The SMS password is written as ASCII at address 768 with the length of the text as
-            // typed. Nothing pads or limits it to the 4-byte field that is read back.
+            // The SMS password is written as ASCII at address 768, zero-padded to the 4-byte field
+            // that is read back.
             byte[] str = System.Text.Encoding.ASCII.GetBytes(txtSMSPassword.Text);
+            Array.Resize(ref str, 4);
 
             checkAndSendCommand(768, str, (UInt16)str.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 

@@ -685,8 +685,8 @@ namespace DorriLia
         {
             byte[] password = System.Text.Encoding.ASCII.GetBytes(txtSMSPassword.Text);
 
-            // The password length is taken from the text, so an empty box queues a zero-length
-            // write.
+            // The password fills its 4-byte field, zero-padded.
+            Array.Resize(ref password, 4);
             checkAndSendCommand(0x300, password, (ushort)password.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
             password = BitConverter.GetBytes(Convert.ToInt32(numSMSTimeZone.Value));

@@ -750,9 +750,10 @@ namespace DorriLia
 
 		private void sendWriteSMSSettings(bool sendnow)
 		{
-			// The password is written as raw ASCII, with its length taken from the text, at
-			// address 768; the time zone follows as a 4-byte integer at 640.
+			// The password is written as ASCII, zero-padded to its 4-byte field, at address 768;
+			// the time zone follows as a 4-byte integer at 640.
 			byte[] bytesToSend = System.Text.Encoding.ASCII.GetBytes(txtSMSPassword.Text);
+			Array.Resize(ref bytesToSend, 4);
 			checkAndSendCommand(768u, bytesToSend, (ushort)bytesToSend.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 			bytesToSend = BitConverter.GetBytes(Convert.ToInt32(numSMSTimeZone.Value));
 			checkAndSendCommand(640u, bytesToSend, (ushort)bytesToSend.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);

@@ -661,8 +661,9 @@ namespace DorriLia {
 
 		private void sendWriteSMSSettings() {
 			byte[] pwd =System.Text.Encoding.ASCII.GetBytes(txtSMSPassword.Text);
-			// The password is sent at its own length instead of a fixed-width field, so a shorter
-			// new password does not overwrite the tail of the old one.
+			// The password fills its whole 4-byte field, zero-padded, so a shorter new password
+			// leaves none of the old one behind.
+			Array.Resize(ref pwd, 4);
 			checkAndSendCommand(0x300, pwd, (ushort)pwd.Length, DorriLia.SerialPort.EnumReadWrite.Write, DorriLia.SerialPort.EnumCommandType.WRITE_SETTINGS);
 			byte[] timezone=System.BitConverter.GetBytes(Convert.ToInt32(numSMSTimeZone.Value));
 			checkAndSendCommand(0x280, timezone, (ushort)timezone.Length, DorriLia.SerialPort.EnumReadWrite.Write, DorriLia.SerialPort.EnumCommandType.WRITE_SETTINGS);

@@ -341,6 +341,7 @@ namespace DorriLia
         private void sendWriteSMSSettings(bool sendnow)
         {
             byte[] config = Encoding.ASCII.GetBytes(txtSMSPassword.Text);
+            Array.Resize(ref config, 4);
             checkAndSendCommand(0x300, config, (ushort)config.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
 
 

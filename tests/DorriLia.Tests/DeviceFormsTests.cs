@@ -392,6 +392,8 @@ namespace DorriLia.Tests
                 { "numPulseFactor", 100 }, { "txtTrackingReport", "REPORT" }, { "txtDeviceName", "T1" }, { "txtVINNo", "VIN0001" },
                 { "txtDriverName", "Driver" }, { "numFatiguetime", 240 }, { "numResttime", 20 },
             });
+            // A shorter password leaves nothing of the one before.
+            WriteAndReadBack(form, new[] { "btnWriteSMS" }, new Dictionary<string, object> { { "txtSMSPassword", "12" } });
             Control fence = App.On(() => sms.Controls.Find("panGeoContainer", true).Last());
             Assert.Equal("22.543210", App.On(() => fence.Controls.Find("txtLatitude", true)[0].Text));
             Assert.Equal("114.057800", App.On(() => fence.Controls.Find("txtLongitude", true)[0].Text));
