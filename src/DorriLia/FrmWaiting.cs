@@ -557,6 +557,10 @@ namespace DorriLia
                 if (Program.g_bolMVT800ShowJalneria) showFormByDeviceType(EnumDeviceTypeForMM.MVT800Jalneria);
                 else showFormByDeviceType(EnumDeviceTypeForMM.MVT800Zalrotro);
             }
+            else if (index == 6)
+            {
+                if (Program.g_bolShowMVT800B) showFormByDeviceType(EnumDeviceTypeForMM.MVT800Jalneria);
+            }
             else if (index == 7)
             {
                 if (Program.g_bolShowTC68S) showFormByDeviceType(EnumDeviceTypeForMM.TC68SEN);
