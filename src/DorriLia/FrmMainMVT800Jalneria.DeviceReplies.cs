@@ -592,7 +592,7 @@ namespace DorriLia
                 checkAndSendCommand((UInt32)(196), new byte[] { }, 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
                 // The clear command is queued and then flushed at once, so it goes out without
                 // waiting for other queued commands.
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
         private void butReadData_Click(object sender, EventArgs e)

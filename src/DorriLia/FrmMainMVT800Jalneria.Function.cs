@@ -63,7 +63,7 @@ namespace DorriLia
             // indexes 1 and 1 give 1*2 + 1*4 = 6.
             res = new byte[1] { (byte)(cmbInput2TriggerMode.SelectedIndex * 2 + cmbInput3TriggerMode.SelectedIndex * 4) };
             checkAndSendCommand(0x9D, res, (ushort)res.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();            
+            if (sendnow && Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();            
         }
 
         private void btnWriteMainSettings_Click(object sender, EventArgs e)
@@ -92,7 +92,7 @@ namespace DorriLia
                 checkAndSendCommand(0x0160, res, (ushort)res.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 
 
-                if(sendnow)
+                if (sendnow && Program.g_ClsDorriLiaCOM != null)
                     Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
             else
@@ -112,7 +112,7 @@ namespace DorriLia
             byte[] res;
             res = PadBytes(System.Text.Encoding.ASCII.GetBytes(txtIPDomain1.Text), 32);
             checkAndSendCommand(0x5A, res, (ushort)res.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -158,7 +158,7 @@ namespace DorriLia
             checkAndSendCommand(0x7D, res, 5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             res = BitConverter.GetBytes(Convert.ToUInt32(numDistance.Value));
             checkAndSendCommand(0xED, res, (ushort)res.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -192,7 +192,7 @@ namespace DorriLia
             checkAndSendCommand(0x0240, res, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             res = PadBytes(System.Text.Encoding.ASCII.GetBytes(txtInput3Header.Text), 32);
             checkAndSendCommand(0x0260, res, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
         /// <summary>
@@ -314,7 +314,7 @@ namespace DorriLia
             res = new byte[1];
             res[0] = Convert.ToByte(chkLEDOff.Checked);
             checkAndSendCommand((uint)comm, res, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             
         }
@@ -342,7 +342,7 @@ namespace DorriLia
             res = new byte[1] { Convert.ToByte(Convert.ToByte(chkOutAlarm.Checked) + Convert.ToByte(chkInAlarm.Checked) * 2) };
             checkAndSendCommand(0x011A, res, (ushort)res.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
-            if (sendnow)
+            if (sendnow && Program.g_ClsDorriLiaCOM != null)
                 Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
         }
 
@@ -413,7 +413,7 @@ namespace DorriLia
                 sendWriteMainSettings(false);
                 sendWriteSMSSettings(false);
                 
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();        
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();        
             }
         }
 
@@ -423,7 +423,7 @@ namespace DorriLia
             if (Program.MessageBoxShow(Resources.Message.SureClearData, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.Yes)
             {
                 checkAndSendCommand(0xC5, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
@@ -432,7 +432,7 @@ namespace DorriLia
             if (Program.MessageBoxShow(Resources.Message.SureClearData, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.Yes)
             {
                 checkAndSendCommand(0xC6, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
+                if (Program.g_ClsDorriLiaCOM != null) Program.g_ClsDorriLiaCOM.sendCommandInBuffer();
             }
         }
 
