@@ -25,9 +25,11 @@ namespace DorriLia
 				this.notifyIcon1.Icon = DorriLia.Properties.Resources.connected;
 
 				// This flag is true only while one reply is being copied into the controls, and it
-				// is cleared at the end. Code elsewhere can read it to tell these writes apart
-				// from user edits.
+				// is cleared at the end, also when a value does not fit its control. Code
+				// elsewhere can read it to tell these writes apart from user edits.
 				_readingdata = true;
+				try
+				{
 
 				bool isQ3 = Program.g_devicetype == EnumDeviceTypeForMM.TC68CN ||
                     Program.g_devicetype == EnumDeviceTypeForMM.TC68SCN || 
@@ -3134,7 +3136,11 @@ namespace DorriLia
 						this.isSysByUser = false;
 					}
 				}
-				_readingdata = false;
+				}
+				finally
+				{
+					_readingdata = false;
+				}
 			}
 			else
 			{

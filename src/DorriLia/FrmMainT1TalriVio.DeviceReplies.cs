@@ -16,8 +16,10 @@ namespace DorriLia {
 				notifyIcon1.Icon = DorriLia.Properties.Resources.connected;
 				// While this flag is set, the CheckedChanged handlers skip writing back to the
 				// device, so filling controls from a reply does not echo the values straight back
-				// as write commands.
+				// as write commands. It is cleared at the end, also when a value does not fit its
+				// control.
 				_readingdata = true;
+				try {
 				isFirstLoad = false;
 				switch (cmdtype) {
 					case GPSSerialPort.EnumCommandType.READ_ALL_GEOFENCE_SETTINGS:
@@ -397,7 +399,9 @@ namespace DorriLia {
 						showInfoInStatus(DorriLia.Resources.Message.SyncComplete);
 					}
 				}
-				_readingdata = false;
+				} finally {
+					_readingdata = false;
+				}
 			} else {
 				this.Invoke(new DeleReadDataResponsed(ReadDataResponsed), new object[] { cmdtype, offset, data });
 			}
